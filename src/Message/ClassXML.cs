@@ -302,6 +302,7 @@ namespace MELNOZO.Message
                 gxElement.SetAttribute("value", KeyValue);
                 rootNode.AppendChild(gxElement);
                 xmlDoc.Save(FileName);
+                result = true;
             }
             catch (Exception err)
             {
@@ -366,6 +367,7 @@ namespace MELNOZO.Message
                     }
                 }
                 xmlDoc.Save(FileName);
+                result = true;
             }
             catch (Exception err)
             {

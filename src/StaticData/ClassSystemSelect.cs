@@ -284,18 +284,18 @@ namespace MELNOZO.StaticData
             try
             {
                 conn.Open();
-                OleDbDataAdapter adapter = new OleDbDataAdapter("select '入库' as 单据类型, Base.单据时间,detail.数量,detail.单价,detail.金额 from 出库单 as Base, 出库单详情 as Detail where Base.用户编号=? and Base.有效='是' and Base.单据时间<#" + ComputeDate.ToString() + "#       and Base.用户编号=Detail.用户编号 and Base.单价内码=Detail.单价内码 and Detail.有效='是' and Detail.商品=?", conn);
+                OleDbDataAdapter adapter = new OleDbDataAdapter("select '入库' as 单据类型, Base.单据时间,detail.数量,detail.单价,detail.金额 from 入库单 as Base, 入库单详情 as Detail where Base.用户编号=? and Base.有效='是' and Base.单据时间<#" + ComputeDate.ToString() + "#       and Base.用户编号=Detail.用户编号 and Base.单据内码=Detail.单据内码 and Detail.有效='是' and Detail.商品=?", conn);
                 adapter.SelectCommand.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 adapter.SelectCommand.Parameters.AddWithValue("@Merchandise", MerchandiseInnerID ?? "");
                 adapter.Fill(tempDS);
                 DataSet tempDS2 = new DataSet();
-                adapter = new OleDbDataAdapter("select '出库' as 单据类型, Base.单据时间,0-detail.数量,detail.单价,detail.金额 from 出库单 as Base, 出库单详情 as Detail where Base.用户编号=? and Base.有效='是' and Base.单据时间<#" + ComputeDate.ToString() + "#       and Base.用户编号=Detail.用户编号 and Base.单价内码=Detail.单价内码 and Detail.有效='是' and Detail.商品=?", conn);
+                adapter = new OleDbDataAdapter("select '出库' as 单据类型, Base.单据时间,detail.数量,detail.单价,detail.金额 from 出库单 as Base, 出库单详情 as Detail where Base.用户编号=? and Base.有效='是' and Base.单据时间<#" + ComputeDate.ToString() + "#       and Base.用户编号=Detail.用户编号 and Base.单据内码=Detail.单据内码 and Detail.有效='是' and Detail.商品=?", conn);
                 adapter.SelectCommand.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 adapter.SelectCommand.Parameters.AddWithValue("@Merchandise", MerchandiseInnerID ?? "");
                 adapter.Fill(tempDS2);
 
                 tempDS.Merge(tempDS2);
-                DataRow[] dataRow = tempDS.Tables[0].Select("用户编号='" + ClassLocalSetting.UserID + "'", "单据时间 asc");
+                DataRow[] dataRow = tempDS.Tables[0].Select("", "单据时间 asc");
                 for (int i = 0; i < dataRow.Length; i++)
                 {
                     if (dataRow[i]["单据类型"].ToString().Equals("入库"))

@@ -45,9 +45,16 @@ namespace System.Data.OleDb
             return inner.GetName(i);
         }
 
+        /// <summary>
+        /// 列的类型：表达式列（无声明类型）的数值为 decimal，其余为字符串，不随第一行的值而变
+        /// </summary>
         public Type GetFieldType(int i)
         {
             Type type = inner.GetFieldType(i);
+            if (inner.GetDataTypeName(i) == "")
+            {
+                return (type == typeof(long) || type == typeof(double)) ? typeof(decimal) : typeof(string);
+            }
             return type == typeof(double) ? typeof(decimal) : type;
         }
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MELNOZO.StaticData;
+using Mono.Data.Sqlite;
 using Xunit;
 
 // 窗口测试共用同一个界面线程的消息循环与静态设置，不能并行
@@ -35,6 +36,29 @@ namespace MELNOZO.Tests
             ClassLocalSetting.Authorize_PastDue = false;
             Program.Start(settingFile);
             return dir;
+        }
+
+        /// <summary>
+        /// 直接读写测试数据库（测试程序集里 System.Data 的 OleDb 与程序的替代品同名，故用 SQLite），参数为 ?
+        /// </summary>
+        public static object Scalar(string sql, params object[] values)
+        {
+            string file = ClassSystemSetting.ConnectionString.Substring(ClassSystemSetting.ConnectionString.IndexOf("Data Source=") + 12);
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + file + ";Version=3"))
+            {
+                conn.Open();
+                SqliteCommand cmd = new SqliteCommand(sql, conn);
+                foreach (object value in values)
+                {
+                    cmd.Parameters.Add(new SqliteParameter { Value = value is DateTime ? ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss") : value });
+                }
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public static void Exec(string sql, params object[] values)
+        {
+            Scalar(sql, values);
         }
     }
 
