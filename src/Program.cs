@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
+using MELNOZO.DateSynchronization;
 using MELNOZO.Message;
 using MELNOZO.StaticData;
 
@@ -22,6 +23,7 @@ namespace MELNOZO
         {
             Application.EnableVisualStyles();
             Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MELNOZO.xml"));
+            ClassWaitThread.Start();
             Application.Run(new FormMain());
         }
 
@@ -44,6 +46,7 @@ namespace MELNOZO
             ClassSystemSetting.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + databaseFile;
             LoadStaffRight();
             ClassLocalSetting.SystemOption.Load();
+            ClassDSParameters.Init(ClassLocalSetting.UserID, ClassLocalSetting.LoginnedStaffID, LoginnedStaffName, ClassLocalSetting.LocalMachineID, ServerAddress);
         }
 
         private static string ReadSetting(string settingFile, string keyName)
