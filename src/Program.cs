@@ -121,6 +121,7 @@ namespace MELNOZO
             this.ClientSize = new System.Drawing.Size(360, 80);
             this.panelButtons.Dock = DockStyle.Fill;
             this.Controls.Add(this.panelButtons);
+            AddButton("出库", delegate { return new MELNOZO.Delivering.FormDelivering(); });
         }
 
         private void AddButton(string text, Func<Form> createForm)
@@ -129,7 +130,13 @@ namespace MELNOZO
             button.Name = "button" + text;
             button.Text = text;
             button.Size = new System.Drawing.Size(100, 50);
-            button.Click += delegate { createForm().Show(this); };
+            button.Click += delegate
+            {
+                using (Form form = createForm())
+                {
+                    form.ShowDialog(this);
+                }
+            };
             this.panelButtons.Controls.Add(button);
         }
     }

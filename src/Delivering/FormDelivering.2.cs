@@ -67,14 +67,14 @@ namespace MELNOZO.Delivering
                     }
                     else   // 尝试删除其他员工的单据
                     {
-                        MessageBox.Show(this, "您没有删除其他员工输入的入库单的权限，请与管理员联系。", "拒绝访问", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(this, "您没有删除其他员工输入的出库单的权限，请与管理员联系。", "拒绝访问", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
 
                 }
                 else
                 {
-                    MessageBox.Show(this, "您没有删除“" + warehouseName + "”入库单的权限，请与管理员联系。", "拒绝访问", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, "您没有删除“" + warehouseName + "”出库单的权限，请与管理员联系。", "拒绝访问", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
         }
@@ -428,6 +428,8 @@ namespace MELNOZO.Delivering
                     comboBoxWarehouse.SelectedValue = dr[0]["店铺"].ToString();
                     userControlCustomer.CustomerInnerID = dr[0]["客户"].ToString();
                     textBoxTotalMoney.Text = Decimal.Parse(dr[0]["商品总价"].ToString()).ToString("0.00");
+                    textBoxGetMoney.Text = Decimal.Parse(dr[0]["初次付款金额"].ToString()).ToString("0.00");
+                    textBoxArrearage.Text = Decimal.Parse(dr[0]["欠款"].ToString()).ToString("0.00");
                     textBoxMemo.Text = dr[0]["备注"].ToString();
                 }
                 userControlMerchandise.MerchandiseName = "";//商品

@@ -157,6 +157,7 @@ namespace MELNOZO.Delivering
         private bool CheckValidArrearageSale()
         {
             bool IsTrue = true;
+            textBoxArrearage.Text = (decimal.Parse(textBoxTotalMoney.Text.Trim()) - decimal.Parse(textBoxGetMoney.Text.Trim())).ToString("0.00");
             string arrearage = textBoxArrearage.Text;
             if (arrearage != "")
             {
@@ -220,7 +221,7 @@ namespace MELNOZO.Delivering
         {
             bool flag = true;
             DataSet DataSourceDS = (DataSet)this.dataGridViewOutBillDetail.DataSource;
-            for (int i = 0; i < DataSourceDS.Tables[0].Rows.Count; i++)
+            for (int i = 0; DataSourceDS != null && i < DataSourceDS.Tables[0].Rows.Count; i++)
             {
                 string checkBillInnerID = DataSourceDS.Tables[0].Rows[i]["单据内码"].ToString();
                 string checkBillDataID = DataSourceDS.Tables[0].Rows[i]["数据编号"].ToString();
@@ -471,6 +472,7 @@ namespace MELNOZO.Delivering
                 if (UpdateBillBaseInfo(BillInnerID, textBoxOutBillID.Text.Trim(), comboBoxWarehouse.SelectedValue.ToString().Trim(), comboBoxOutBillCategory.Text.Trim(), userControlCustomer.CustomerInnerID, decimal.Parse(textBoxTotalMoney.Text.Trim()), decimal.Parse(textBoxGetMoney.Text.Trim()), userControlStaff.StaffInnerID, StaticData.ClassLocalSetting.LoginnedStaffID, textBoxMemo.Text.Trim(), updateDT))
                 {                    
                     tempDR[0]["单据编号"] = textBoxOutBillID.Text.Trim();
+                    tempDR[0]["单据时间"] = dateTimePickerBillDate.Value;
                     tempDR[0]["店铺"] = comboBoxWarehouse.SelectedValue.ToString().Trim();
                     tempDR[0]["出库分类"] = comboBoxOutBillCategory.Text.Trim();
                     tempDR[0]["客户"] = userControlCustomer.CustomerInnerID;
@@ -510,9 +512,10 @@ namespace MELNOZO.Delivering
                 try
                 {
                     Conn.Open();
-                    string inputText = "update 出库单 set 单据编号=?,店铺=?,出库分类=?,客户=?,商品总价=?,初次付款金额=?,备注=?,经手人=?,操作员=?,审核='是',有效='是',更新时间=?,客户端标识=? where 用户编号=? and 单据内码=?";
+                    string inputText = "update 出库单 set 单据编号=?,单据时间=?,店铺=?,出库分类=?,客户=?,商品总价=?,初次付款金额=?,备注=?,经手人=?,操作员=?,审核='是',有效='是',更新时间=?,客户端标识=? where 用户编号=? and 单据内码=?";
                     OleDbCommand tempCommand = new OleDbCommand(inputText, Conn);
                     AddParameter(tempCommand, "@billID", billID);
+                    tempCommand.Parameters.Add("@billDT", OleDbType.Date).Value = dateTimePickerBillDate.Value;
                     AddParameter(tempCommand, "@warehouse", warehouse);
                     AddParameter(tempCommand, "@type", type);
                     AddParameter(tempCommand, "@customer", customer);

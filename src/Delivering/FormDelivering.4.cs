@@ -7,7 +7,6 @@ using System.Data;
 using MELNOZO.Common;
 using System.Drawing.Imaging;
 using MELNOZO.Merchandise;
-using MELNOZO.Report;
 using System.Drawing.Printing;
 
 namespace MELNOZO.Delivering
@@ -138,6 +137,7 @@ namespace MELNOZO.Delivering
                 dataGridViewOutBillDetail.DataSource = ds;
                 dataGridViewOutBillDetail.DataMember = ds.Tables[0].TableName;
                 dataGridViewOutBillDetail.CurrentCell = dataGridViewOutBillDetail[0, dataGridViewOutBillDetail.Rows.Count - 1];
+                RefreshDetailSummary();//Mono 的表格绑定数据时不引发 RowsAdded
                 isOK = true;
             }
             else
@@ -343,6 +343,7 @@ namespace MELNOZO.Delivering
 
         private void dataGridViewOutBillDetail_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
+            RefreshDetailSummary();
         }
 
         #endregion // 单据明细
@@ -426,7 +427,7 @@ namespace MELNOZO.Delivering
             userControlCustomer_Search.Focus();
 
             //显示控件
-            userControlCustomer.BringToFront();
+            userControlCustomer_Search.BringToFront();
         }
 
         private void checkBoxStaff_CheckedChanged(object sender, EventArgs e)
@@ -442,7 +443,7 @@ namespace MELNOZO.Delivering
             userControlMerchandise_Search.Focus();
 
             //显示控件
-            userControlMerchandise.BringToFront();
+            userControlMerchandise_Search.BringToFront();
         }
         private void checkBoxTotalMoney_CheckedChanged(object sender, EventArgs e)
         {
@@ -564,6 +565,7 @@ namespace MELNOZO.Delivering
                             dataSetOutBillBase.Tables[0].ImportRow(selectDS.Tables[0].Rows[i]);
 
                         }
+                        DealWithArrearage();
                         ViewBillList();
                         tabControlMain.SelectedTab = tabControlMain.TabPages["tabPageList"];
                         buttonClearSearchReasult.Visible = true;
@@ -601,6 +603,7 @@ namespace MELNOZO.Delivering
             GetBillBaseShowDS(dataSetOutBillBase, ref ds);
             dataGridViewOutBillBase.DataSource = ds;
             dataGridViewOutBillBase.DataMember = ds.Tables[0].TableName;
+            RefreshBaseSummary();//Mono 的表格绑定数据时不引发 RowsAdded
         }
 
         //根据欠款范围字段筛选
@@ -689,7 +692,7 @@ namespace MELNOZO.Delivering
                         //筛选后判空
                         if (tempDS.Tables[0].Rows.Count <= 0)
                         {
-                            MessageBox.Show(this, "没有符合条件的客户。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(this, "没有符合条件的单据。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                     #endregion
@@ -721,6 +724,91 @@ namespace MELNOZO.Delivering
             }
         }
 
+        //根据精确查找的条件构建查询语句及其参数
+        private string GetSelectString(ref List<string> paraNameList, ref List<string> paraValueList, ref List<OleDbType> paraType)
+        {
+            string selectString = "select * from 出库单 where 用户编号=@UserID and 有效='是' "
+                + " and 单据时间>=#" + dateTimePickerDateFrom_Search.Value.ToString("yyyy-MM-dd")
+                + "# and 单据时间<#" + dateTimePickerDateTo_Search.Value.AddDays(1).ToString("yyyy-MM-dd") + "# ";
+            paraNameList.Add("@UserID");
+            paraValueList.Add(ClassLocalSetting.UserID ?? "");
+            paraType.Add(OleDbType.Char);
+
+            //出库分类
+            if (checkBoxOutCategory_Search.Checked)
+            {
+                string tempCategory = comboBoxOutCategory_Search.Text.Trim();
+                if (tempCategory.Equals("不限"))
+                {
+                    tempCategory = "%";
+                }
+                selectString = selectString + " and 出库分类 like @OutCategory ";
+                paraNameList.Add("@OutCategory");
+                paraValueList.Add(tempCategory);
+                paraType.Add(OleDbType.Char);
+            }
+
+            //出库店铺
+            if (checkBoxOutWarehouse_Search.Checked)
+            {
+                selectString = selectString + " and 店铺=@Warehouse ";
+                paraNameList.Add("@Warehouse");
+                paraValueList.Add(comboBoxWarehouse_Search.SelectedValue.ToString().Trim());
+                paraType.Add(OleDbType.Char);
+            }
+
+            //单据编号
+            if (checkBoxBillID.Checked)
+            {
+                selectString = selectString + " and 单据编号=@BillID ";
+                paraNameList.Add("@BillID");
+                paraValueList.Add(textBoxBillID_Search.Text.Trim());
+                paraType.Add(OleDbType.Char);
+            }
+
+            //客户
+            if (checkBoxCustomer.Checked)
+            {
+                selectString = selectString + " and 客户=@Customer ";
+                paraNameList.Add("@Customer");
+                paraValueList.Add(userControlCustomer_Search.CustomerInnerID);
+                paraType.Add(OleDbType.Char);
+            }
+
+            //经手人
+            if (checkBoxStaff.Checked)
+            {
+                selectString = selectString + " and 经手人=@Staff ";
+                paraNameList.Add("@Staff");
+                paraValueList.Add(userControlStaff_Search.StaffInnerID.Trim());
+                paraType.Add(OleDbType.Char);
+            }
+
+            //总金额
+            if (checkBoxTotalMoney.Checked)
+            {
+                string tempTotalMoneyFrom = textBoxTotalMoneyFrom_Search.Text.Trim();
+                if (tempTotalMoneyFrom.Equals(""))
+                {
+                    tempTotalMoneyFrom = "0.0";
+                }
+                string tempTotalMoneyTo = textBoxTotalMoneyTo_Search.Text.Trim();
+                if (tempTotalMoneyTo.Equals(""))
+                {
+                    tempTotalMoneyTo = "0.0";
+                }
+                selectString = selectString + " and 商品总价>=@TotalMoneyFrom and 商品总价<=@TotalMoneyTo ";
+                paraNameList.Add("@TotalMoneyFrom");
+                paraValueList.Add(tempTotalMoneyFrom);
+                paraType.Add(OleDbType.Decimal);
+                paraNameList.Add("@TotalMoneyTo");
+                paraValueList.Add(tempTotalMoneyTo);
+                paraType.Add(OleDbType.Decimal);
+            }
+
+            return selectString;
+        }
+
         //做出最终要查询的单据行
         private bool GetSelectedBill(string selectString, List<string> paraNameList, List<string> paraValueList,
             List<OleDbType> paraType, ref DataSet tempDS)
@@ -744,7 +832,7 @@ namespace MELNOZO.Delivering
                 }
                 catch (OleDbException ex)
                 {
-                    MessageBox.Show(this, "错误代码：201007041448。查询顾出库单发生异常。\n" + ex.ToString(), "查询异常", MessageBoxButtons.OK,
+                    MessageBox.Show(this, "错误代码：201007041448。查询出库单发生异常。\n" + ex.ToString(), "查询异常", MessageBoxButtons.OK,
                     MessageBoxIcon.Hand);
                 }
                 finally

@@ -544,7 +544,7 @@ namespace MELNOZO.Delivering
             DeleteUnauthenticationWarehouse();//删除没有权限的店铺
             if (this.dataSetWarehouse.店铺.Rows.Count == 0)
             {
-                MessageBox.Show(this, "您没有任何店铺的查看进货单权限，请与管理员联系。", "拒绝访问",
+                MessageBox.Show(this, "您没有任何店铺的查看出库单权限，请与管理员联系。", "拒绝访问",
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.Close();
             }
