@@ -121,6 +121,7 @@ namespace MELNOZO
             this.ClientSize = new System.Drawing.Size(360, 80);
             this.panelButtons.Dock = DockStyle.Fill;
             this.Controls.Add(this.panelButtons);
+            AddButton("客户", delegate { return new MELNOZO.Customer.FormCustomer(); });
             AddButton("出库", delegate { return new MELNOZO.Delivering.FormDelivering(); });
         }
 

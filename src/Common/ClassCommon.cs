@@ -1,11 +1,14 @@
 using System;
+using System.Data;
+using System.Data.OleDb;
 using System.Text;
 using System.Windows.Forms;
+using MELNOZO.StaticData;
 
 namespace MELNOZO.Common
 {
     /// <summary>
-    /// 公共函数：编号、数据校验、日期范围、单据流水号、编码、拼音码与服务地址
+    /// 公共函数：编号、数据校验、日期范围、单据流水号、编码、拼音码、服务地址与列表读取
     /// </summary>
     public class ClassCommon
     {
@@ -125,6 +128,38 @@ namespace MELNOZO.Common
             int hostStart = url.IndexOf("://") + 3;
             int pathStart = url.IndexOf('/', hostStart);
             url = url.Substring(0, hostStart) + server + (pathStart < 0 ? "" : url.Substring(pathStart));
+        }
+
+        /// <summary>
+        /// 读取列表：执行查询（values 依次对应 sql 中的 ?）；失败时提示“加载〈what〉列表失败”并返回 null
+        /// </summary>
+        public static DataTable LoadList(IWin32Window owner, string what, string sql, params object[] values)
+        {
+            OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString);
+            try
+            {
+                conn.Open();
+                OleDbDataAdapter adapter = new OleDbDataAdapter(sql, conn);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    adapter.SelectCommand.Parameters.AddWithValue("@P" + i, values[i]);
+                }
+                DataTable tempDT = new DataTable();
+                adapter.Fill(tempDT);
+                return tempDT;
+            }
+            catch (OleDbException ex)
+            {
+                MessageBox.Show(owner, "加载" + what + "列表失败。\n" + ex.ToString(), "加载失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+            finally
+            {
+                if (conn.State == ConnectionState.Open)
+                {
+                    conn.Close();
+                }
+            }
         }
     }
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MELNOZO.Common;
 using MELNOZO.StaticData;
 using System.Data.OleDb;
-using System.Management;
 using System.Threading;
 
 

@@ -511,12 +511,12 @@ namespace MELNOZO.Customer
                 case 12:
                     if (comboBoxDay.Items.Count == 29)
                     {
-                        comboBoxDay.Items.Add(30);
-                        comboBoxDay.Items.Add(31);
+                        comboBoxDay.Items.Add("30");
+                        comboBoxDay.Items.Add("31");
                     }
                     else if (comboBoxDay.Items.Count == 30)
                     {
-                        comboBoxDay.Items.Add(31);
+                        comboBoxDay.Items.Add("31");
                     }
                     break;
                 case 2:
@@ -540,7 +540,7 @@ namespace MELNOZO.Customer
                     }
                     if (comboBoxDay.Items.Count == 29)
                     {
-                        comboBoxDay.Items.Add(30);
+                        comboBoxDay.Items.Add("30");
                     }
                     break;
             }        
@@ -742,12 +742,12 @@ namespace MELNOZO.Customer
                 case 12:
                     if (comboBoxBirthDayFrom_Search.Items.Count == 29)
                     {
-                        comboBoxBirthDayFrom_Search.Items.Add(30);
-                        comboBoxBirthDayFrom_Search.Items.Add(31);
+                        comboBoxBirthDayFrom_Search.Items.Add("30");
+                        comboBoxBirthDayFrom_Search.Items.Add("31");
                     }
                     else if (comboBoxBirthDayFrom_Search.Items.Count == 30)
                     {
-                        comboBoxBirthDayFrom_Search.Items.Add(31);
+                        comboBoxBirthDayFrom_Search.Items.Add("31");
                     }
                     break;
                 case 2:
@@ -771,7 +771,7 @@ namespace MELNOZO.Customer
                     }
                     if (comboBoxBirthDayFrom_Search.Items.Count == 29)
                     {
-                        comboBoxBirthDayFrom_Search.Items.Add(30);
+                        comboBoxBirthDayFrom_Search.Items.Add("30");
                     }
                     break;
             }        
@@ -791,12 +791,12 @@ namespace MELNOZO.Customer
                 case 12:
                     if (comboBoxBirthDayTo_Search.Items.Count == 29)
                     {
-                        comboBoxBirthDayTo_Search.Items.Add(30);
-                        comboBoxBirthDayTo_Search.Items.Add(31);
+                        comboBoxBirthDayTo_Search.Items.Add("30");
+                        comboBoxBirthDayTo_Search.Items.Add("31");
                     }
                     else if (comboBoxBirthDayTo_Search.Items.Count == 30)
                     {
-                        comboBoxBirthDayTo_Search.Items.Add(31);
+                        comboBoxBirthDayTo_Search.Items.Add("31");
                     }
                     break;
                 case 2:
@@ -820,7 +820,7 @@ namespace MELNOZO.Customer
                     }
                     if (comboBoxBirthDayTo_Search.Items.Count == 29)
                     {
-                        comboBoxBirthDayTo_Search.Items.Add(30);
+                        comboBoxBirthDayTo_Search.Items.Add("30");
                     }
                     break;
             }     
@@ -926,7 +926,10 @@ namespace MELNOZO.Customer
                     {
                         customerShowDS.Clear();
                         CopyDS(ds, customerShowDS);
-                        backgroundWorker.RunWorkerAsync();
+                        if (!backgroundWorker.IsBusy)
+                        {
+                            backgroundWorker.RunWorkerAsync();
+                        }
                         tabControlMain.SelectedTab = tabControlMain.TabPages["tabPageList"];
                     }
                     else
@@ -948,6 +951,145 @@ namespace MELNOZO.Customer
                     }
                 }
             }          
+        }
+
+        /// <summary>
+        /// 全部按钮事件处理：重新加载全部客户并显示在列表中
+        /// </summary>
+        private void buttonShowAll_Click(object sender, EventArgs e)
+        {
+            this.客户TableAdapter.Connection.ConnectionString = ClassSystemSetting.ConnectionString;
+            this.客户TableAdapter.Fill(this.dataSetCustomer.客户, ClassLocalSetting.UserID);
+            customerShowDS.Clear();
+            CopyDS(this.dataSetCustomer, customerShowDS);
+            if (!backgroundWorker.IsBusy)
+            {
+                backgroundWorker.RunWorkerAsync();
+            }
+            tabControlMain.SelectedTab = tabControlMain.TabPages["tabPageList"];
+        }
+
+        /// <summary>
+        /// 通过过滤条件实现查询：列出满足所有选中条件的客户
+        /// </summary>
+        private void selectCustomerByFilterString()
+        {
+            using (OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString))
+            {
+                try
+                {
+                    conn.Open();
+                    DataSet ds = new DataSet();
+                    OleDbDataAdapter da = new OleDbDataAdapter("", conn);
+                    OleDbParameterCollection paras = da.SelectCommand.Parameters;
+                    string strSQL = "select * from 客户 where 用户编号=@UserID and 有效='是'";
+                    paras.AddWithValue("@UserID", ClassLocalSetting.UserID);
+
+                    //单据条件：该客户有一张同时满足这些条件的销售出库单
+                    string billSQL = "";
+                    if (checkBoxSaleDate.Checked)
+                    {
+                        billSQL += " and 出库单.单据时间>=@DateFrom and 出库单.单据时间<@DateTo";
+                        paras.AddWithValue("@DateFrom", dateTimePickerDateFrom.Value.Date);
+                        paras.AddWithValue("@DateTo", dateTimePickerDateTo.Value.Date.AddDays(1));
+                    }
+                    if (checkBoxMerchandise.Checked)
+                    {
+                        billSQL += " and exists (select * from 出库单详情 where 出库单详情.用户编号=出库单.用户编号"
+                            + " and 出库单详情.单据内码=出库单.单据内码 and 出库单详情.有效='是' and 出库单详情.商品=@Merchandise)";
+                        paras.AddWithValue("@Merchandise", userControlMerchandise_Search.MerchandiseInnerID);
+                    }
+                    if (checkBoxWarehouse.Checked)
+                    {
+                        billSQL += " and 出库单.店铺=@Warehouse";
+                        paras.AddWithValue("@Warehouse", Convert.ToString(comboBoxWarehouse_Search.SelectedValue));
+                    }
+                    if (checkBoxStaff.Checked)
+                    {
+                        billSQL += " and 出库单.经手人=@Staff";
+                        paras.AddWithValue("@Staff", userControlStaff.StaffInnerID);
+                    }
+                    if (checkBoxBillID.Checked)
+                    {
+                        billSQL += " and 出库单.单据编号=@BillID";
+                        paras.AddWithValue("@BillID", textBoxBillID_Search.Text.Trim());
+                    }
+                    if (checkBoxBillMoney.Checked)
+                    {
+                        billSQL += " and 出库单.商品总价 between @BillMoneyFrom and @BillMoneyTo";
+                        paras.AddWithValue("@BillMoneyFrom", GetSearchMoney(textBoxBillMoneyFrom_Search));
+                        paras.AddWithValue("@BillMoneyTo", GetSearchMoney(textBoxBillMoneyTo_Search));
+                    }
+                    if (billSQL != "")
+                    {
+                        strSQL += " and exists (select * from 出库单 where 出库单.用户编号=客户.用户编号 and 出库单.客户=客户.内码"
+                            + " and 出库单.出库分类='销售出库' and 出库单.有效='是'" + billSQL + ")";
+                    }
+
+                    //客户条件
+                    if (checkBoxTotalMoney.Checked)
+                    {
+                        strSQL += " and (select sum(出库单.商品总价) from 出库单 where 出库单.用户编号=客户.用户编号 and 出库单.客户=客户.内码"
+                            + " and 出库单.出库分类='销售出库' and 出库单.有效='是') between @TotalMoneyFrom and @TotalMoneyTo";
+                        paras.AddWithValue("@TotalMoneyFrom", GetSearchMoney(textBoxTotalMoneyFrom_Search));
+                        paras.AddWithValue("@TotalMoneyTo", GetSearchMoney(textBoxTotalMoneyTo_Search));
+                    }
+                    if (checkBoxRagion_Search.Checked)
+                    {
+                        strSQL += " and 客户.地区 like @Ragion";
+                        paras.AddWithValue("@Ragion", "%" + textBoxRagion_Search.Text.Trim() + "%");
+                    }
+                    if (checkBoxAge_Search.Checked)
+                    {
+                        strSQL += " and 客户.出生年份 between @YearFrom and @YearTo";
+                        paras.AddWithValue("@YearFrom", DateTime.Now.Year - (int)numericUpDownAgeTo.Value);
+                        paras.AddWithValue("@YearTo", DateTime.Now.Year - (int)numericUpDownAgeFrom.Value);
+                    }
+                    if (checkBoxBirthDay_Search.Checked)
+                    {
+                        strSQL += " and 客户.出生月份*100+客户.出生日期 between @BirthDayFrom and @BirthDayTo";
+                        paras.AddWithValue("@BirthDayFrom", int.Parse(comboBoxBirthMonthFrom_Search.Text) * 100 + int.Parse(comboBoxBirthDayFrom_Search.Text));
+                        paras.AddWithValue("@BirthDayTo", int.Parse(comboBoxBirthMonthTo_Search.Text) * 100 + int.Parse(comboBoxBirthDayTo_Search.Text));
+                    }
+                    da.SelectCommand.CommandText = strSQL;
+                    da.Fill(ds);
+                    if (ds.Tables[0].Rows.Count > 0)
+                    {
+                        customerShowDS.Clear();
+                        CopyDS(ds, customerShowDS);
+                        if (!backgroundWorker.IsBusy)
+                        {
+                            backgroundWorker.RunWorkerAsync();
+                        }
+                        tabControlMain.SelectedTab = tabControlMain.TabPages["tabPageList"];
+                    }
+                    else
+                    {
+                        MessageBox.Show(this, "没有符合条件的客户。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                }
+                catch (OleDbException ex)
+                {
+                    MessageBox.Show(this, "错误代码：201006302132。查询顾客发生异常。\n" + ex.ToString(), "查询异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    if (conn.State == ConnectionState.Open)
+                    {
+                        conn.Close();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 查找条件中的金额，不是有效数字时为0
+        /// </summary>
+        private decimal GetSearchMoney(TextBox textBox)
+        {
+            decimal money = 0.0M;
+            decimal.TryParse(textBox.Text.Trim(), out money);
+            return money;
         }
 
         #endregion

@@ -240,7 +240,10 @@ namespace MELNOZO.Customer
                 dataGridViewSaleHistory.DataMember = customerSaleHistoryDS.Tables[0].TableName;
 
                 CopyDS(this.dataSetCustomer, customerShowDS);
-                backgroundWorker.RunWorkerAsync();
+                if (!backgroundWorker.IsBusy)
+                {
+                    backgroundWorker.RunWorkerAsync();
+                }
 
                 SetFunction(ClassLocalSetting.LoginnedStaffSystemRight);
                 this.radioButtonFind1.Checked = true;
@@ -322,7 +325,7 @@ namespace MELNOZO.Customer
 
            for (int rowNo = 0; rowNo < showCustomerDS.Tables[0].Rows.Count; rowNo ++ )
            {
-               tempCustomerName=showCustomerDS.Tables[0].Rows[rowNo]["客户"].ToString();
+               tempCustomerName=showCustomerDS.Tables[0].Rows[rowNo]["内码"].ToString();
                arrearageSummary = 0.0M;
                pastdueArrearage = 0.0M;
                GetOneCustomerSaleSummary(tempCustomerName, ref firstSaleDate, ref SaleCount, ref SaleMoneySummary,ref arrearageSummary, ref pastdueArrearage);
@@ -661,6 +664,12 @@ namespace MELNOZO.Customer
 
            System.Data.DataColumn avgSaleMoney = new System.Data.DataColumn("单均消费额", System.Type.GetType("System.Decimal"));
            customerShowList.Columns.Add(avgSaleMoney);
+
+           System.Data.DataColumn arrearageSummary = new System.Data.DataColumn("欠款总额", System.Type.GetType("System.Decimal"));
+           customerShowList.Columns.Add(arrearageSummary);
+
+           System.Data.DataColumn pastdueArrearage = new System.Data.DataColumn("过期欠款", System.Type.GetType("System.Decimal"));
+           customerShowList.Columns.Add(pastdueArrearage);
 
            returnDS.Tables.Add(customerShowList);
 

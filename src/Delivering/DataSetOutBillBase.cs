@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using MELNOZO.StaticData;
+using MELNOZO.Common;
 
 namespace MELNOZO.Delivering
 {
@@ -56,30 +56,16 @@ namespace MELNOZO.Delivering.DataSetOutBillBaseTableAdapters
     /// <summary>
     /// 读取帐户在日期范围内、指定操作员（可用 % 通配）的有效出库单
     /// </summary>
-    public class 出库单TableAdapter
+    public class 出库单TableAdapter : TableAdapterBase
     {
-        private OleDbConnection connection = new OleDbConnection(ClassSystemSetting.ConnectionString);
-
-        public bool ClearBeforeFill { get; set; } = true;
-
-        public OleDbConnection Connection
-        {
-            get { return this.connection; }
-            set { this.connection = value; }
-        }
-
         public int Fill(DataSetOutBillBase.出库单DataTable dataTable, string UserID, DateTime DateFrom, DateTime DateTo, string Operator)
         {
-            OleDbDataAdapter adapter = new OleDbDataAdapter("select * from 出库单 where 用户编号=? and 单据时间>=? and 单据时间<=? and 操作员 like ? and 有效='是'", this.connection);
+            OleDbDataAdapter adapter = new OleDbDataAdapter("select * from 出库单 where 用户编号=? and 单据时间>=? and 单据时间<=? and 操作员 like ? and 有效='是'", this.Connection);
             adapter.SelectCommand.Parameters.AddWithValue("@UserID", UserID);
             adapter.SelectCommand.Parameters.AddWithValue("@DateFrom", DateFrom);
             adapter.SelectCommand.Parameters.AddWithValue("@DateTo", DateTo);
             adapter.SelectCommand.Parameters.AddWithValue("@Operator", Operator);
-            if (this.ClearBeforeFill)
-            {
-                dataTable.Clear();
-            }
-            return adapter.Fill(dataTable);
+            return FillTable(dataTable, adapter);
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using MELNOZO.StaticData;
+using MELNOZO.Common;
 
 namespace MELNOZO.Staff
 {
@@ -46,27 +46,13 @@ namespace MELNOZO.Staff.DataSetStaffTableAdapters
     /// <summary>
     /// 读取帐户的有效员工
     /// </summary>
-    public class 员工TableAdapter
+    public class 员工TableAdapter : TableAdapterBase
     {
-        private OleDbConnection connection = new OleDbConnection(ClassSystemSetting.ConnectionString);
-
-        public bool ClearBeforeFill { get; set; } = true;
-
-        public OleDbConnection Connection
-        {
-            get { return this.connection; }
-            set { this.connection = value; }
-        }
-
         public int Fill(DataSetStaff.员工DataTable dataTable, string UserID)
         {
-            OleDbDataAdapter adapter = new OleDbDataAdapter("select * from 员工 where 用户编号=? and 有效='是'", this.connection);
+            OleDbDataAdapter adapter = new OleDbDataAdapter("select * from 员工 where 用户编号=? and 有效='是'", this.Connection);
             adapter.SelectCommand.Parameters.AddWithValue("@UserID", UserID);
-            if (this.ClearBeforeFill)
-            {
-                dataTable.Clear();
-            }
-            return adapter.Fill(dataTable);
+            return FillTable(dataTable, adapter);
         }
     }
 }
