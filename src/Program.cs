@@ -122,6 +122,7 @@ namespace MELNOZO
             this.panelButtons.Dock = DockStyle.Fill;
             this.Controls.Add(this.panelButtons);
             AddButton("客户", delegate { return new MELNOZO.Customer.FormCustomer(); });
+            AddButton("入库", delegate { return new MELNOZO.Entering.FormEntering(); });
             AddButton("出库", delegate { return new MELNOZO.Delivering.FormDelivering(); });
         }
 

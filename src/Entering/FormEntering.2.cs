@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using MELNOZO.ReportForm;
 using MELNOZO.StaticData;
 using MELNOZO.Common;
 
@@ -169,7 +168,7 @@ namespace MELNOZO.Entering
 
             if (ClassLocalSetting.SystemOption.DefaultWarehouse != "")
             {
-                comboBoxWarehouse.Text = ClassLocalSetting.SystemOption.DefaultWarehouse;
+                comboBoxWarehouse.SelectedValue = ClassLocalSetting.SystemOption.DefaultWarehouse;
             }
             else
             {
@@ -399,6 +398,7 @@ namespace MELNOZO.Entering
             this.GetBillBaseShowDS(this.dataSetEnterBillBase, ref ShowDS);
             this.dataGridViewEnterBillBase.DataSource = ShowDS;
             this.dataGridViewEnterBillBase.DataMember = ShowDS.Tables[0].TableName;
+            this.RefreshBaseSummary();//Mono 的表格绑定数据时不引发 RowsAdded
         }
 
         private void GetBillBaseShowDS(DataSet sDS, ref DataSet dDS)

@@ -95,7 +95,7 @@ namespace MELNOZO.Entering
                                 currentCost = totalCost / newBalance;
                                 cmdMerchandise.CommandText = "update 商品 set 成本=" + currentCost.ToString()
                                     + ",更新时间=#" + DateTime.Now.ToString() + "#,客户端标识='" + ClassLocalSetting.LocalMachineID
-                                    + "'  where 用户编号=@UserID and      有效='是' and 商品=@MerchandiseID";
+                                    + "'  where 用户编号=@UserID and      有效='是' and 内码=@MerchandiseID";
                                 cmdMerchandise.Parameters.Clear();
                                 cmdMerchandise.Parameters.Add("@UserID", OleDbType.Char).Value = ClassLocalSetting.SystemOption.UserID ?? "";
                                 cmdMerchandise.Parameters.Add("@MerchandiseID", OleDbType.Char).Value = merchandiseID;
@@ -255,7 +255,7 @@ namespace MELNOZO.Entering
                     if (selectMaxBillID != null && !Convert.IsDBNull(selectMaxBillID) && selectMaxBillID.ToString().Length > 6)
                     {
                         string strMaxID = selectMaxBillID.ToString();
-                        string strMaxIDDigital = strMaxID.Substring(10, strMaxID.Length - 10);
+                        string strMaxIDDigital = strMaxID.Substring(BillHead.Length + 8);
                         string newMaxID = ClassCommon.GetNewMaxID(strMaxIDDigital);
                         // 2009-12-26修订
                         returnValue = BillHead + DateTime.Now.ToString("yyyyMMdd") + newMaxID;
@@ -324,6 +324,7 @@ namespace MELNOZO.Entering
             textBoxTotalAmount.Text = totalAmount.ToString("0.######");
             dataGridViewEnterBillDetail.DataSource = tempDS;
             dataGridViewEnterBillDetail.DataMember = tempDS.Tables[0].TableName;
+            RefreshDetailSummary();//Mono 的表格绑定数据时不引发 RowsAdded
         }
 
 
@@ -684,7 +685,7 @@ namespace MELNOZO.Entering
                 IsModifedDetail = false;
                 EnableDetail(false);
                 EnableButton(true);
-                SelectRow(tempBillID);
+                SelectRow(BillInnerID);
                 MessageBox.Show(this, "入库单保存成功。", "保存成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 tabControlMain.SelectedIndex = 0;
             }

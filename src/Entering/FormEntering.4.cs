@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using MELNOZO.Common;
 using MELNOZO.StaticData;
-using MELNOZO.Achieve;
 #endregion
 
 namespace MELNOZO.Entering
@@ -57,6 +56,7 @@ namespace MELNOZO.Entering
                 dr["客户端标识"] = ClassLocalSetting.LocalMachineID;
 
                 dataSetEnterBillBase.Tables[0].Rows.Add(dr);
+                dr.AcceptChanges();
 
 
                 if (dataGridViewEnterBillDetail.Rows.Count > 0)
@@ -283,6 +283,7 @@ namespace MELNOZO.Entering
                     DataRow dr = drLocalRow[0];
 
                     dr["单据编号"] = textBoxEnterBillID.Text.Trim();
+                    dr["单据时间"] = dateTimePickerBillDate.Value;
                     dr["店铺"] = comboBoxWarehouse.SelectedValue.ToString();
                     dr["入库分类"] = comboBoxEnterBillCategory.Text.Trim();
                     dr["供货商"] = userControlVendor.VendorInnerID;
@@ -681,6 +682,7 @@ namespace MELNOZO.Entering
 
             dataGridViewEnterBillDetail.DataSource = dsInnerTemp;
             dataGridViewEnterBillDetail.DataMember = dsInnerTemp.Tables[0].TableName; 
+            RefreshDetailSummary();//Mono 的表格绑定数据时不引发 RowsAdded
             
             dataGridViewEnterBillDetail.CurrentCell = dataGridViewEnterBillDetail[0, dataGridViewEnterBillDetail.Rows.Count - 1];
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using MELNOZO.SystemManager;
 using MELNOZO.Entering;
-using MELNOZO.Help;
 
 namespace MELNOZO.Entering
 {

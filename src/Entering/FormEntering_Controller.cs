@@ -138,6 +138,7 @@ namespace MELNOZO.Entering
 
         private void dataGridViewEnterBillDetail_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
+            this.RefreshDetailSummary();
         }
         #endregion
         #endregion
@@ -415,6 +416,7 @@ namespace MELNOZO.Entering
                         {
                             this.dataSetEnterBillBase.Tables[0].ImportRow(tempDataSet.Tables[0].Rows[i]);
                         }
+                        DealWithArrearage();
                         //显示修改之后的单据清单
                         this.ViewBillList();
                         //将输入焦点设置到数据列
@@ -695,8 +697,8 @@ namespace MELNOZO.Entering
             paraValueList.Add(Convert.ToString(ClassLocalSetting.UserID) ?? "");
             paraType.Add(OleDbType.Char);
 
-            string selectString = unchanedSelectString + " and 单据时间>=#" + this.dateTimePickerDateFrom.Value.ToString("yyyy-MM-dd")
-                        + "# and 单据时间<#" + this.dateTimePickerDateTo.Value.AddDays(1).ToString("yyyy-MM-dd")
+            string selectString = unchanedSelectString + " and 单据时间>=#" + this.dateTimePickerDateFrom_Search.Value.ToString("yyyy-MM-dd")
+                        + "# and 单据时间<#" + this.dateTimePickerDateTo_Search.Value.AddDays(1).ToString("yyyy-MM-dd")
                         + "# ";
             //如果“入库分类”的“筛选条件”被选中
             if (this.checkBoxEnterCategory_Search.Checked)
@@ -843,7 +845,7 @@ namespace MELNOZO.Entering
             if (this.textBoxEnterBillID.Text.Trim().Equals(""))
             {
                 string tempStr = "JH";
-                if (this.comboBoxEnterBillCategory.Text.Equals("报赢入库"))
+                if (this.comboBoxEnterBillCategory.Text.Equals("报盈入库"))
                 {
                     tempStr = "BY";
                 }
