@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using MELNOZO.StaticData;
+using MELNOZO.Common;
 
 namespace MELNOZO.Entering
 {
@@ -56,37 +56,23 @@ namespace MELNOZO.Entering.DataSetEnterBillBaseTableAdapters
     /// <summary>
     /// 读取帐户在日期范围内、指定操作员（可用 % 通配）的有效入库单，并把修改过的行写回
     /// </summary>
-    public class 入库单TableAdapter
+    public class 入库单TableAdapter : TableAdapterBase
     {
-        private OleDbConnection connection = new OleDbConnection(ClassSystemSetting.ConnectionString);
-
-        public bool ClearBeforeFill { get; set; } = true;
-
-        public OleDbConnection Connection
-        {
-            get { return this.connection; }
-            set { this.connection = value; }
-        }
-
         public int Fill(DataSetEnterBillBase.入库单DataTable dataTable, string UserID, DateTime DateFrom, DateTime DateTo, string Operator)
         {
-            OleDbDataAdapter adapter = new OleDbDataAdapter("select * from 入库单 where 用户编号=? and 单据时间>=? and 单据时间<=? and 操作员 like ? and 有效='是'", this.connection);
+            OleDbDataAdapter adapter = new OleDbDataAdapter("select * from 入库单 where 用户编号=? and 单据时间>=? and 单据时间<=? and 操作员 like ? and 有效='是'", this.Connection);
             adapter.SelectCommand.Parameters.AddWithValue("@UserID", UserID);
             adapter.SelectCommand.Parameters.AddWithValue("@DateFrom", DateFrom);
             adapter.SelectCommand.Parameters.AddWithValue("@DateTo", DateTo);
             adapter.SelectCommand.Parameters.AddWithValue("@Operator", Operator);
-            if (this.ClearBeforeFill)
-            {
-                dataTable.Clear();
-            }
-            return adapter.Fill(dataTable);
+            return FillTable(dataTable, adapter);
         }
 
         public int Update(DataSetEnterBillBase dataSet)
         {
             OleDbDataAdapter adapter = new OleDbDataAdapter();
             adapter.UpdateCommand = new OleDbCommand("update 入库单 set 单据编号=?,单据时间=?,店铺=?,入库分类=?,供货商=?,商品总价=?,初次付款金额=?,欠款=?,"
-                + "备注=?,经手人=?,操作员=?,有效=?,更新时间=?,客户端标识=? where 用户编号=? and 数据编号=?", this.connection);
+                + "备注=?,经手人=?,操作员=?,有效=?,更新时间=?,客户端标识=? where 用户编号=? and 数据编号=?", this.Connection);
             foreach (string column in new string[] { "单据编号", "单据时间", "店铺", "入库分类", "供货商", "商品总价", "初次付款金额", "欠款", "备注", "经手人", "操作员", "有效", "更新时间", "客户端标识" })
             {
                 adapter.UpdateCommand.Parameters.Add("@" + column, OleDbType.VarWChar, 0, column);
