@@ -285,11 +285,15 @@ namespace MELNOZO.Customer
         {
             SetDataGridViewCustomerShowListFocus( new object());
 
+            // 列表和状态栏只能在界面线程中改动（跨线程重绘会丢掉统计）
+            this.Invoke(new MethodInvoker(delegate
+            {
             int intCustomerCount = this.dataGridViewCustomerShowList.RowCount;
             this.toolStripStatusLabelSummary.Text = "共计 " + intCustomerCount.ToString() + " 位客户";
 
             GetCustomerSaleSummary(this.customerShowDS);
             RefreshSummary();
+            }));
         }
 
         private delegate void OperateDataGirdViewFocus(object dt);
