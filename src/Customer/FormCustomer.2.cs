@@ -113,10 +113,20 @@ namespace MELNOZO.Customer
         //加载消费项目。
         private void showSaleItemInfo()
         {
+            // 绑定到列表的行只能在界面线程中改动（同统计线程）；窗口已关闭就不再加载
+            try
+            {
+            this.Invoke(new MethodInvoker(delegate
+            {
             for (int i = 0; i < customerSaleHistoryDS.Tables[0].Rows.Count; i++)
             {
                 string BillID = customerSaleHistoryDS.Tables[0].Rows[i]["消费项目"].ToString();
                 customerSaleHistoryDS.Tables[0].Rows[i]["消费项目"] = getSaleMerchandiseInfo(BillID);
+            }
+            }));
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
 
