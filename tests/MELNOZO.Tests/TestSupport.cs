@@ -137,6 +137,9 @@ namespace MELNOZO.Tests
             {
                 form.Dispose();
             }
+            // 窗体留下的字体、图片在此处终结：终结线程与界面线程同时调用 libgdiplus 会使测试进程崩溃
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             ClassLocalSetting.USBKeyFound = false;
         }
     }
