@@ -283,6 +283,7 @@ namespace MELNOZO.Delivering
                 string pic = dataGridViewOutBillDetail["图片", e.RowIndex].Value.ToString();
                 FormMerchandisePicture frmPicture = new FormMerchandisePicture(pic);
                 frmPicture.ShowDialog(this);
+                frmPicture.Dispose();
             }
         }
 

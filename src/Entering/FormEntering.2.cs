@@ -585,9 +585,9 @@ namespace MELNOZO.Entering
                         // 先删除票据基础信息
                         if (MessageBox.Show(this, "您确定要删除单据“" + BaseBillceID + "”的信息吗？", "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                         {
+                            this.updateDetailBillState(BaseBillInnerID, "否");
                             if (this.updateBaseBillState(BaseBillInnerID, "否") == true)
                             {
-                                this.updateDetailBillState(BaseBillInnerID, "否");
 
                                 DataRow[] ThisRow = dataSetEnterBillBase.Tables[0].Select("单据内码='" + BaseBillInnerID + "'");
                                 if (ThisRow.Length > 0)

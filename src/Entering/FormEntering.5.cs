@@ -23,6 +23,7 @@ namespace MELNOZO.Entering
                     string billnumber = dataGridViewEnterBillBase["单据编号", dataGridViewEnterBillBase.CurrentRow.Index].Value.ToString().Trim();
                     FormPayable frmInst = new FormPayable("入库", billinternalcode,billnumber);
                     frmInst.ShowDialog(this);
+                    frmInst.Dispose();
                     this.Show();
                     this.buttonRefresh_Click(null, null);
                 }

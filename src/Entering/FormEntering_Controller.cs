@@ -58,6 +58,7 @@ namespace MELNOZO.Entering
                 string pirtureStr = this.dataGridViewEnterBillDetail["图片", e.RowIndex].Value.ToString();
                 Merchandise.FormMerchandisePicture form = new Merchandise.FormMerchandisePicture(pirtureStr);
                 form.ShowDialog(this);
+                form.Dispose();
             }
         }
         #endregion

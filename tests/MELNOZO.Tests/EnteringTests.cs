@@ -224,12 +224,13 @@ namespace MELNOZO.Tests
         }
 
         [Fact]
-        public void Delete_InvalidatesBillAndLines_RefusedWhileAPaymentRefersToIt()
+        public void Delete_InvalidatesBillAndLinesAndRestoresTheAverageCost_RefusedWhileAPaymentRefersToIt()
         {
             TestDb.Fresh();
-            Product("P1", 3, "固定成本价");
-            Bill("E1", Today, 100, 0, "我的供货商", "我的员工", "P1");
+            Product("P1", 1.8m, "平均成本价");
+            Bill("E1", Today, 1, 0, "我的供货商", "我的员工", "P1");
             Bill("E2", Today, 50, 0, "我的供货商", "我的员工", "P1");
+            Bill("E3", Today, 4, 4, "我的供货商", "我的员工", "P1");
             Pay("E2", 5);
             using (Ui ui = new Ui())
             {
@@ -239,9 +240,11 @@ namespace MELNOZO.Tests
                 Assert.Equal("该入库单有与之对应的供货商还款单，无法删除。", ui.LastMessage);
                 SelectBill(f, "E1");
                 Ui.Click(f, "buttonDelete");
-                Assert.Equal(new[] { "E2" }, Bills(f));
+                Assert.Equal(new[] { "E2", "E3" }, Bills(f));
                 Assert.Equal("否", TestDb.Scalar("select 有效 from 入库单 where 单据内码='E1'"));
                 Assert.Equal("否", TestDb.Scalar("select 有效 from 入库单详情 where 单据内码='E1'"));
+                // (3 × 1.8 − 1) / 2
+                Assert.Equal(2.2m, Convert.ToDecimal(TestDb.Scalar("select 成本 from 商品 where 内码='P1'")));
                 Assert.Equal("是", TestDb.Scalar("select 有效 from 入库单 where 单据内码='E2'"));
             }
         }
