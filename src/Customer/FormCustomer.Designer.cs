@@ -51,18 +51,28 @@ namespace MELNOZO.Customer
             this.欠款总额 = new DataGridViewTextBoxColumn();
             this.过期欠款 = new DataGridViewTextBoxColumn();
             this.tabPageDetail = new TabPage();
+            this.label1 = new Label();
             this.textBoxCustomerID = new TextBox();
+            this.label27 = new Label();
             this.textBoxName = new TextBox();
+            this.label13 = new Label();
             this.textBoxPhone = new TextBox();
+            this.label2 = new Label();
             this.comboBoxSex = new ComboBox();
+            this.label3 = new Label();
             this.comboBoxYear = new ComboBox();
             this.comboBoxMonth = new ComboBox();
             this.comboBoxDay = new ComboBox();
+            this.label12 = new Label();
             this.textBoxRagion = new TextBox();
+            this.label6 = new Label();
             this.textBoxMemo = new TextBox();
             this.checkBoxAllowArrearage = new CheckBox();
+            this.label32 = new Label();
             this.numericUpDown1 = new NumericUpDown();
+            this.label33 = new Label();
             this.userControlStaff1 = new UserControlStaff();
+            this.label9 = new Label();
             this.dataGridViewSaleHistory = new DataGridView();
             this.日期 = new DataGridViewTextBoxColumn();
             this.消费金额 = new DataGridViewTextBoxColumn();
@@ -358,18 +368,28 @@ namespace MELNOZO.Customer
             // 
             // tabPageDetail
             // 
+            this.tabPageDetail.Controls.Add(this.label1);
             this.tabPageDetail.Controls.Add(this.textBoxCustomerID);
+            this.tabPageDetail.Controls.Add(this.label27);
             this.tabPageDetail.Controls.Add(this.textBoxName);
+            this.tabPageDetail.Controls.Add(this.label13);
             this.tabPageDetail.Controls.Add(this.textBoxPhone);
+            this.tabPageDetail.Controls.Add(this.label2);
             this.tabPageDetail.Controls.Add(this.comboBoxSex);
+            this.tabPageDetail.Controls.Add(this.label3);
             this.tabPageDetail.Controls.Add(this.comboBoxYear);
             this.tabPageDetail.Controls.Add(this.comboBoxMonth);
             this.tabPageDetail.Controls.Add(this.comboBoxDay);
+            this.tabPageDetail.Controls.Add(this.label12);
             this.tabPageDetail.Controls.Add(this.textBoxRagion);
+            this.tabPageDetail.Controls.Add(this.label6);
             this.tabPageDetail.Controls.Add(this.textBoxMemo);
             this.tabPageDetail.Controls.Add(this.checkBoxAllowArrearage);
+            this.tabPageDetail.Controls.Add(this.label32);
             this.tabPageDetail.Controls.Add(this.numericUpDown1);
+            this.tabPageDetail.Controls.Add(this.label33);
             this.tabPageDetail.Controls.Add(this.userControlStaff1);
+            this.tabPageDetail.Controls.Add(this.label9);
             this.tabPageDetail.Controls.Add(this.dataGridViewSaleHistory);
             this.tabPageDetail.Controls.Add(this.dataGridViewCustomer);
             this.tabPageDetail.Controls.Add(this.buttonAddNewCustomer);
@@ -381,31 +401,67 @@ namespace MELNOZO.Customer
             this.tabPageDetail.TabIndex = 1;
             this.tabPageDetail.Text = "客户详情";
             // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(8, 12);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(29, 12);
+            this.label1.TabIndex = 17;
+            this.label1.Text = "内码";
+            // 
             // textBoxCustomerID
             // 
-            this.textBoxCustomerID.Location = new Point(8, 8);
+            this.textBoxCustomerID.Location = new Point(80, 8);
             this.textBoxCustomerID.Name = "textBoxCustomerID";
             this.textBoxCustomerID.ReadOnly = true;
             this.textBoxCustomerID.Size = new System.Drawing.Size(200, 21);
             this.textBoxCustomerID.TabIndex = 0;
             this.textBoxCustomerID.TabStop = false;
             // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.Location = new Point(8, 40);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(53, 12);
+            this.label27.TabIndex = 18;
+            this.label27.Text = "客户名称";
+            // 
             // textBoxName
             // 
             this.textBoxName.Enabled = false;
-            this.textBoxName.Location = new Point(8, 36);
+            this.textBoxName.Location = new Point(80, 36);
             this.textBoxName.Name = "textBoxName";
             this.textBoxName.Size = new System.Drawing.Size(200, 21);
             this.textBoxName.TabIndex = 1;
             // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.Location = new Point(8, 68);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(53, 12);
+            this.label13.TabIndex = 19;
+            this.label13.Text = "客户手机";
+            // 
             // textBoxPhone
             // 
             this.textBoxPhone.Enabled = false;
-            this.textBoxPhone.Location = new Point(8, 64);
+            this.textBoxPhone.Location = new Point(80, 64);
             this.textBoxPhone.Name = "textBoxPhone";
             this.textBoxPhone.Size = new System.Drawing.Size(200, 21);
             this.textBoxPhone.TabIndex = 2;
             this.textBoxPhone.TextChanged += new EventHandler(this.textBoxPhone_TextChanged);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new Point(8, 96);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(29, 12);
+            this.label2.TabIndex = 20;
+            this.label2.Text = "性别";
             // 
             // comboBoxSex
             // 
@@ -414,10 +470,19 @@ namespace MELNOZO.Customer
             this.comboBoxSex.Items.AddRange(new object[] {
             "男",
             "女"});
-            this.comboBoxSex.Location = new Point(8, 92);
+            this.comboBoxSex.Location = new Point(80, 92);
             this.comboBoxSex.Name = "comboBoxSex";
             this.comboBoxSex.Size = new System.Drawing.Size(80, 20);
             this.comboBoxSex.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new Point(8, 124);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(29, 12);
+            this.label3.TabIndex = 21;
+            this.label3.Text = "生日";
             // 
             // comboBoxYear
             // 
@@ -433,7 +498,7 @@ namespace MELNOZO.Customer
             "2000", "2001", "2002", "2003", "2004", "2005", "2006", "2007", "2008", "2009",
             "2010", "2011", "2012", "2013", "2014", "2015", "2016", "2017", "2018", "2019",
             "2020"});
-            this.comboBoxYear.Location = new Point(8, 120);
+            this.comboBoxYear.Location = new Point(80, 120);
             this.comboBoxYear.Name = "comboBoxYear";
             this.comboBoxYear.Size = new System.Drawing.Size(80, 20);
             this.comboBoxYear.TabIndex = 4;
@@ -444,7 +509,7 @@ namespace MELNOZO.Customer
             this.comboBoxMonth.Enabled = false;
             this.comboBoxMonth.Items.AddRange(new object[] {
             "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12"});
-            this.comboBoxMonth.Location = new Point(96, 120);
+            this.comboBoxMonth.Location = new Point(168, 120);
             this.comboBoxMonth.Name = "comboBoxMonth";
             this.comboBoxMonth.Size = new System.Drawing.Size(50, 20);
             this.comboBoxMonth.TabIndex = 5;
@@ -457,23 +522,41 @@ namespace MELNOZO.Customer
             this.comboBoxDay.Items.AddRange(new object[] {
             "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16",
             "17", "18", "19", "20", "21", "22", "23", "24", "25", "26", "27", "28", "29", "30", "31"});
-            this.comboBoxDay.Location = new Point(154, 120);
+            this.comboBoxDay.Location = new Point(226, 120);
             this.comboBoxDay.Name = "comboBoxDay";
             this.comboBoxDay.Size = new System.Drawing.Size(54, 20);
             this.comboBoxDay.TabIndex = 6;
             // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new Point(8, 152);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(29, 12);
+            this.label12.TabIndex = 22;
+            this.label12.Text = "地区";
+            // 
             // textBoxRagion
             // 
             this.textBoxRagion.Enabled = false;
-            this.textBoxRagion.Location = new Point(8, 148);
+            this.textBoxRagion.Location = new Point(80, 148);
             this.textBoxRagion.Name = "textBoxRagion";
             this.textBoxRagion.Size = new System.Drawing.Size(200, 21);
             this.textBoxRagion.TabIndex = 7;
             // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new Point(8, 180);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(29, 12);
+            this.label6.TabIndex = 23;
+            this.label6.Text = "备注";
+            // 
             // textBoxMemo
             // 
             this.textBoxMemo.Enabled = false;
-            this.textBoxMemo.Location = new Point(8, 176);
+            this.textBoxMemo.Location = new Point(80, 176);
             this.textBoxMemo.Name = "textBoxMemo";
             this.textBoxMemo.Size = new System.Drawing.Size(400, 21);
             this.textBoxMemo.TabIndex = 8;
@@ -487,21 +570,48 @@ namespace MELNOZO.Customer
             this.checkBoxAllowArrearage.TabIndex = 9;
             this.checkBoxAllowArrearage.Text = "允许欠款";
             // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.Location = new Point(116, 208);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(29, 12);
+            this.label32.TabIndex = 24;
+            this.label32.Text = "帐期";
+            // 
             // numericUpDown1
             // 
             this.numericUpDown1.Enabled = false;
-            this.numericUpDown1.Location = new Point(116, 204);
+            this.numericUpDown1.Location = new Point(152, 204);
             this.numericUpDown1.Name = "numericUpDown1";
             this.numericUpDown1.Size = new System.Drawing.Size(60, 21);
             this.numericUpDown1.TabIndex = 10;
             // 
+            // label33
+            // 
+            this.label33.AutoSize = true;
+            this.label33.Location = new Point(8, 236);
+            this.label33.Name = "label33";
+            this.label33.Size = new System.Drawing.Size(41, 12);
+            this.label33.TabIndex = 25;
+            this.label33.Text = "业务员";
+            // 
             // userControlStaff1
             // 
             this.userControlStaff1.Enabled = false;
-            this.userControlStaff1.Location = new Point(8, 232);
+            this.userControlStaff1.Location = new Point(80, 232);
             this.userControlStaff1.Name = "userControlStaff1";
             this.userControlStaff1.Size = new System.Drawing.Size(200, 20);
             this.userControlStaff1.TabIndex = 11;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new Point(8, 264);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(53, 12);
+            this.label9.TabIndex = 26;
+            this.label9.Text = "消费记录";
             // 
             // dataGridViewSaleHistory
             // 
@@ -511,10 +621,10 @@ namespace MELNOZO.Customer
             this.日期,
             this.消费金额,
             this.消费项目});
-            this.dataGridViewSaleHistory.Location = new Point(8, 260);
+            this.dataGridViewSaleHistory.Location = new Point(8, 284);
             this.dataGridViewSaleHistory.Name = "dataGridViewSaleHistory";
             this.dataGridViewSaleHistory.ReadOnly = true;
-            this.dataGridViewSaleHistory.Size = new System.Drawing.Size(776, 200);
+            this.dataGridViewSaleHistory.Size = new System.Drawing.Size(776, 176);
             this.dataGridViewSaleHistory.TabIndex = 12;
             // 
             // 日期
