@@ -113,6 +113,11 @@ namespace System.Data.OleDb
             {
                 throw new OleDbException(ex.Message, ex);
             }
+            finally
+            {
+                //读取器打开时，命令在读取器关闭时才释放；语句不留给终结线程（连接关闭后在那里释放会使进程崩溃）
+                command.Dispose();
+            }
         }
 
         public void Dispose()
