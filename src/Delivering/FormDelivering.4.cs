@@ -344,10 +344,142 @@ namespace MELNOZO.Delivering
 
         private void dataGridViewOutBillDetail_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
-            RefreshDetailSummary();
+            if (IsUserOperate)//Mono 的表格绑定数据时也引发 RowsRemoved，此时不刷新
+                RefreshDetailSummary();
+        }
+
+        //成本价
+        private void buttonCost_Click(object sender, EventArgs e)
+        {
+            if (userControlMerchandise.MerchandiseInnerID.Equals(""))
+            {
+                MessageBox.Show(this, "必须输入商品的名称。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                userControlMerchandise.Focus();
+                return;
+            }
+            decimal costPrice = ClassSystemSelect.GetMerchandiseCostPrice(userControlMerchandise.MerchandiseInnerID);
+            MessageBox.Show(this, "商品“" + userControlMerchandise.MerchandiseName + "”的成本价为 " + costPrice.ToString("0.00") + " 元。", "成本价", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        //历史售价：该客户购买该商品的有效出库单明细，新的在前
+        private void buttonPriceHistory_Click(object sender, EventArgs e)
+        {
+            if (userControlMerchandise.MerchandiseInnerID.Equals(""))
+            {
+                MessageBox.Show(this, "必须输入商品的名称。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                userControlMerchandise.Focus();
+                return;
+            }
+            DataSet historyDS = new DataSet();
+            using (OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString))
+            {
+                try
+                {
+                    conn.Open();
+                    OleDbDataAdapter adapter = new OleDbDataAdapter("select 出库单.单据时间,出库单详情.单价,出库单详情.数量 from 出库单,出库单详情"
+                        + " where 出库单.用户编号=出库单详情.用户编号 and 出库单.单据内码=出库单详情.单据内码 and 出库单.用户编号=@UserID"
+                        + " and 出库单.客户=@Customer and 出库单详情.商品=@Merchandise and 出库单.有效='是' and 出库单详情.有效='是'"
+                        + " order by 出库单.单据时间 desc", conn);
+                    adapter.SelectCommand.Parameters.Add("@UserID", OleDbType.Char).Value = ClassLocalSetting.UserID ?? "";
+                    adapter.SelectCommand.Parameters.Add("@Customer", OleDbType.Char).Value = userControlCustomer.CustomerInnerID;
+                    adapter.SelectCommand.Parameters.Add("@Merchandise", OleDbType.Char).Value = userControlMerchandise.MerchandiseInnerID;
+                    adapter.Fill(historyDS);
+                }
+                catch (OleDbException ex)
+                {
+                    MessageBox.Show(this, "查询历史售价发生异常。\n" + ex.ToString(), "查询异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+            string history = "";
+            foreach (DataRow row in historyDS.Tables[0].Rows)
+            {
+                history += Convert.ToDateTime(row["单据时间"]).ToString("yyyy-MM-dd") + "  单价 " + Convert.ToDecimal(row["单价"]).ToString("0.00")
+                    + "  数量 " + Convert.ToDecimal(row["数量"]).ToString("0.######") + "\n";
+            }
+            if (history.Equals(""))
+            {
+                history = "客户“" + userControlCustomer.CustomerName + "”没有购买商品“" + userControlMerchandise.MerchandiseName + "”的记录。";
+            }
+            MessageBox.Show(this, history, "历史售价", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         #endregion // 单据明细
+
+        #region 管理店铺、客户、员工、商品
+
+        private void buttonManagementWarehouse_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            Warehouse.FormWarehouse form = new MELNOZO.Warehouse.FormWarehouse("选择");
+            form.ShowDialog();
+            this.Show();
+            //刷新店铺列表
+            this.FillWarehouse();
+
+            //取得可能返回的店铺
+            ClassWarehouse tempWarehouse = (ClassWarehouse)form.Tag;
+            if (null != tempWarehouse)
+            {
+                this.comboBoxWarehouse.SelectedValue = tempWarehouse.ID;
+            }
+        }
+
+        private void buttonManagementCustomer_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            Customer.FormCustomer form = new MELNOZO.Customer.FormCustomer("选择");
+            form.ShowDialog();
+            this.Show();
+            //刷新客户列表
+            this.userControlCustomer.LoadData(ClassLocalSetting.UserID);
+            this.userControlCustomer_Search.LoadData(ClassLocalSetting.UserID);
+
+            //取得可能返回的客户
+            ClassCustomer tempCustomer = (ClassCustomer)form.Tag;
+            if (null != tempCustomer)
+            {
+                this.userControlCustomer.CustomerInnerID = tempCustomer.ID;
+            }
+        }
+
+        private void buttonManagementStaff_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            Staff.FormStaff form = new MELNOZO.Staff.FormStaff("选择");
+            form.ShowDialog();
+            this.Show();
+            //刷新员工列表
+            this.userControlStaff.LoadData(ClassLocalSetting.UserID);
+            this.userControlStaff_Search.LoadData(ClassLocalSetting.UserID);
+
+            //取得可能返回的员工
+            ClassStaff tempStaff = (ClassStaff)form.Tag;
+            if (null != tempStaff)
+            {
+                this.userControlStaff.StaffInnerID = tempStaff.ID;
+            }
+        }
+
+        private void buttonManagementMerchandise_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            Merchandise.FormMerchandise form = new MELNOZO.Merchandise.FormMerchandise("选择");
+            form.ShowDialog();
+            this.Show();
+            //刷新商品列表
+            this.userControlMerchandise.LoadData(ClassLocalSetting.UserID);
+            this.userControlMerchandise_Search.LoadData(ClassLocalSetting.UserID);
+
+            //取得可能返回的商品
+            ClassMerchandise tempMerchandise = (ClassMerchandise)form.Tag;
+            if (null != tempMerchandise)
+            {
+                this.userControlMerchandise.MerchandiseInnerID = tempMerchandise.ID;
+            }
+        }
+
+        #endregion // 管理店铺、客户、员工、商品
 
 
 

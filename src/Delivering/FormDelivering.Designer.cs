@@ -408,6 +408,7 @@ namespace MELNOZO.Delivering
             this.buttonGetMoney.Size = new System.Drawing.Size(81, 25);
             this.buttonGetMoney.TabIndex = 11;
             this.buttonGetMoney.Text = "收款";
+            this.buttonGetMoney.Click += new EventHandler(this.buttonGetMoney_Click);
             // 
             // buttonQuit
             // 
@@ -560,6 +561,7 @@ namespace MELNOZO.Delivering
             this.buttonManagementWarehouse.Size = new System.Drawing.Size(28, 25);
             this.buttonManagementWarehouse.TabIndex = 8;
             this.buttonManagementWarehouse.Text = "...";
+            this.buttonManagementWarehouse.Click += new EventHandler(this.buttonManagementWarehouse_Click);
             // 
             // label12
             // 
@@ -586,6 +588,7 @@ namespace MELNOZO.Delivering
             this.buttonManagementCustomer.Size = new System.Drawing.Size(28, 25);
             this.buttonManagementCustomer.TabIndex = 11;
             this.buttonManagementCustomer.Text = "...";
+            this.buttonManagementCustomer.Click += new EventHandler(this.buttonManagementCustomer_Click);
             // 
             // label10
             // 
@@ -612,6 +615,7 @@ namespace MELNOZO.Delivering
             this.buttonManagementStaff.Size = new System.Drawing.Size(28, 25);
             this.buttonManagementStaff.TabIndex = 14;
             this.buttonManagementStaff.Text = "...";
+            this.buttonManagementStaff.Click += new EventHandler(this.buttonManagementStaff_Click);
             // 
             // buttonBillNew2
             // 
@@ -646,6 +650,7 @@ namespace MELNOZO.Delivering
             this.buttonManagementMerchandise.Size = new System.Drawing.Size(28, 25);
             this.buttonManagementMerchandise.TabIndex = 18;
             this.buttonManagementMerchandise.Text = "...";
+            this.buttonManagementMerchandise.Click += new EventHandler(this.buttonManagementMerchandise_Click);
             // 
             // label11
             // 
@@ -697,6 +702,7 @@ namespace MELNOZO.Delivering
             this.buttonPriceHistory.Size = new System.Drawing.Size(84, 25);
             this.buttonPriceHistory.TabIndex = 24;
             this.buttonPriceHistory.Text = "历史售价";
+            this.buttonPriceHistory.Click += new EventHandler(this.buttonPriceHistory_Click);
             // 
             // buttonCost
             // 
@@ -706,6 +712,7 @@ namespace MELNOZO.Delivering
             this.buttonCost.Size = new System.Drawing.Size(84, 25);
             this.buttonCost.TabIndex = 25;
             this.buttonCost.Text = "成本价";
+            this.buttonCost.Click += new EventHandler(this.buttonCost_Click);
             // 
             // dataGridViewOutBillDetail
             // 

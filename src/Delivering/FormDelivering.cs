@@ -731,5 +731,29 @@ namespace MELNOZO.Delivering
         {
             DeleteBill();
         }
+
+        // 收款
+        private void buttonGetMoney_Click(object sender, EventArgs e)
+        {
+            if (dataGridViewOutBillBase.CurrentRow != null)
+            {
+                decimal arrearage = Convert.ToDecimal(dataGridViewOutBillBase["欠款", dataGridViewOutBillBase.CurrentRow.Index].Value);
+                if (arrearage > 0)
+                {
+                    this.Hide();
+                    string billIncode = dataGridViewOutBillBase["单据内码", dataGridViewOutBillBase.CurrentRow.Index].Value.ToString().Trim();
+                    string billID = dataGridViewOutBillBase["单据编号", dataGridViewOutBillBase.CurrentRow.Index].Value.ToString().Trim();
+                    SystemManager.FormPayable frmInst = new SystemManager.FormPayable("出库", billIncode, billID);
+                    frmInst.ShowDialog(this);
+                    frmInst.Dispose();
+                    this.Show();
+                    RefreshBillList();
+                }
+                else
+                {
+                    MessageBox.Show(this, "选定单据没有欠款记录。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+        }
     }
 }

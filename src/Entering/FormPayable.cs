@@ -9,12 +9,14 @@ using MELNOZO.Common;
 namespace MELNOZO.SystemManager
 {
     /// <summary>
-    /// 描    述：应付款：显示单据及其欠款，付款记入供货商还款单
+    /// 描    述：应付款（入库）或应收款（出库）：显示单据及其欠款，付款记入供货商还款单，收款记入客户还款单
     /// </summary>
     public class FormPayable : Form
     {
         private string BillType;//单据类型，如“入库”
         private string BillIncode;//单据内码
+        private string PayName;//“付款”或“收款”
+        private string RepayTable;//还款单表
         private decimal Arrearage = 0.0M;//欠款
 
         public FormPayable(string billType, string billIncode, string billID)
@@ -22,7 +24,11 @@ namespace MELNOZO.SystemManager
             InitializeComponent();
             BillType = billType;
             BillIncode = billIncode;
-            this.Text = BillType + "单付款";
+            PayName = billType == "出库" ? "收款" : "付款";
+            RepayTable = billType == "出库" ? "客户还款单" : "供货商还款单";
+            this.Text = BillType + "单" + PayName;
+            label3.Text = PayName + "金额";
+            buttonPay.Text = PayName;
             textBoxBillID.Text = billID;
         }
 
@@ -36,11 +42,11 @@ namespace MELNOZO.SystemManager
                 try
                 {
                     conn.Open();
-                    OleDbCommand cmd = new OleDbCommand("select 商品总价-初次付款金额 from 入库单 where 用户编号=? and 单据内码=?", conn);
+                    OleDbCommand cmd = new OleDbCommand("select 商品总价-初次付款金额 from " + BillType + "单 where 用户编号=? and 单据内码=?", conn);
                     cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID);
                     cmd.Parameters.AddWithValue("@BillIncode", BillIncode);
                     object firstArrearage = cmd.ExecuteScalar();
-                    cmd.CommandText = "select sum(金额) from 供货商还款单 where 用户编号=? and 入库单内码=? and 有效='是' and 审核='是' and (分类='付款' or 分类='免除')";
+                    cmd.CommandText = "select sum(金额) from " + RepayTable + " where 用户编号=? and " + BillType + "单内码=? and 有效='是' and 审核='是' and (分类='" + PayName + "' or 分类='免除')";
                     object paid = cmd.ExecuteScalar();
                     Arrearage = (firstArrearage == null || firstArrearage == DBNull.Value) ? 0.0M : Convert.ToDecimal(firstArrearage);
                     Arrearage = Arrearage - ((paid == null || paid == DBNull.Value) ? 0.0M : Convert.ToDecimal(paid));
@@ -65,20 +71,20 @@ namespace MELNOZO.SystemManager
             string money = textBoxMoney.Text.Trim();
             if (money.Equals(""))
             {
-                MessageBox.Show(this, "请输入付款金额。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(this, "请输入" + PayName + "金额。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textBoxMoney.Focus();
                 return;
             }
             if (!ClassCommon.IsValidNumber(money) || decimal.Parse(money) <= 0)
             {
-                MessageBox.Show(this, "付款金额必须是大于零的数字，请重新输入。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(this, PayName + "金额必须是大于零的数字，请重新输入。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textBoxMoney.Focus();
                 textBoxMoney.SelectAll();
                 return;
             }
             if (decimal.Parse(money) > Arrearage)
             {
-                MessageBox.Show(this, "付款金额不能超过欠款金额" + Arrearage.ToString("0.00") + "元，请重新输入。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(this, PayName + "金额不能超过欠款金额" + Arrearage.ToString("0.00") + "元，请重新输入。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textBoxMoney.Focus();
                 textBoxMoney.SelectAll();
                 return;
@@ -88,8 +94,8 @@ namespace MELNOZO.SystemManager
                 try
                 {
                     conn.Open();
-                    OleDbCommand cmd = new OleDbCommand("insert into 供货商还款单 (用户编号,数据编号,有效,更新时间,客户端标识,入库单内码,单据时间,分类,金额,备注,操作员,审核) "
-                        + "values(?,?,'是',?,?,?,?,'付款',?,'',?,'是')", conn);
+                    OleDbCommand cmd = new OleDbCommand("insert into " + RepayTable + " (用户编号,数据编号,有效,更新时间,客户端标识," + BillType + "单内码,单据时间,分类,金额,备注,操作员,审核) "
+                        + "values(?,?,'是',?,?,?,?,'" + PayName + "',?,'',?,'是')", conn);
                     cmd.Parameters.AddWithValue("@用户编号", ClassLocalSetting.UserID);
                     cmd.Parameters.AddWithValue("@数据编号", ClassCommon.NewDataID());
                     cmd.Parameters.Add("@更新时间", OleDbType.Date).Value = DateTime.Now;
@@ -99,12 +105,12 @@ namespace MELNOZO.SystemManager
                     cmd.Parameters.Add("@金额", OleDbType.Decimal).Value = decimal.Parse(money);
                     cmd.Parameters.AddWithValue("@操作员", ClassLocalSetting.LoginnedStaffID);
                     cmd.ExecuteNonQuery();
-                    MessageBox.Show(this, "付款成功。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, PayName + "成功。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
                 }
                 catch (OleDbException ex)
                 {
-                    MessageBox.Show(this, "保存付款信息失败。\n" + ex.ToString(), "保存异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, "保存" + PayName + "信息失败。\n" + ex.ToString(), "保存异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

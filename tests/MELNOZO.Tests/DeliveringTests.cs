@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MELNOZO.Common;
@@ -211,8 +212,17 @@ namespace MELNOZO.Tests
                 Ui.Click(f, "buttonViewBill");
                 Assert.Equal("20.00", Box(f, "textBoxGetMoney").Text);
                 Assert.Equal("10.00", Box(f, "textBoxArrearage").Text);
+                Assert.Equal("30.00", Box(f, "textBoxTotalMoney").Text);
+                Assert.Equal("2", Box(f, "textBoxTotalAmount").Text);
                 Assert.Equal(2, Detail(f).Rows.Count);
                 Tab(f, "tabPageList");
+
+                // 只改收款，明细不动：商品总价不变
+                Ui.Click(f, "buttonModify");
+                Box(f, "textBoxGetMoney").Text = "30";
+                Ui.Click(f, "buttonSave");
+                Assert.Equal("出库单保存成功。", ui.LastMessage);
+                Assert.Equal(1L, TestDb.Scalar("select count(*) from 出库单 where 单据内码='D1' and 商品总价=30 and 初次付款金额=30"));
 
                 Ui.Click(f, "buttonModify");
                 CellEvent(Detail(f), "CellContentClick", "修改", Row(Detail(f), "商品内码", "P1"));
@@ -229,6 +239,103 @@ namespace MELNOZO.Tests
                 Assert.Equal(1L, TestDb.Scalar("select count(*) from 出库单 where 单据内码='D1' and 商品总价=60 and 初次付款金额=60 and 单据时间=?", Today.AddHours(-2)));
                 Assert.Equal(1L, TestDb.Scalar("select count(*) from 出库单详情 where 商品='P1' and 数量=4 and 金额=60 and 有效='是'"));
                 Assert.Equal("否", TestDb.Scalar("select 有效 from 出库单详情 where 商品='P2'"));
+            }
+        }
+
+        // 对话框里的点击放到对话框自己的消息循环中
+        [Fact]
+        public void GetMoney_RecordsTheReceiptAndLowersTheDebt_RefusesEmptyZeroOrTooMuch()
+        {
+            TestDb.Fresh();
+            Customer("C1", "张三", "是");
+            Bill("D1", Today, "C1", 100, 30);
+            using (Ui ui = new Ui())
+            {
+                FormDelivering f = Open(new FormDelivering());
+                ui.OnDialog = d => d.BeginInvoke((Action)(() =>
+                {
+                    foreach (string money in new[] { "", "0", "70.01", "25" })
+                    {
+                        Box(d, "textBoxMoney").Text = money;
+                        Ui.Click(d, "buttonPay");
+                    }
+                }));
+                Ui.Click(f, "buttonGetMoney");
+                Assert.Equal(new[] { "请输入收款金额。", "收款金额必须是大于零的数字，请重新输入。", "收款金额不能超过欠款金额70.00元，请重新输入。", "收款成功。" }, ui.Messages);
+                Assert.Equal(1L, TestDb.Scalar("select count(*) from 客户还款单 where 出库单内码='D1' and 金额=25 and 分类='收款' and 有效='是' and 审核='是' and 客户端标识='client1'"));
+                Assert.Equal(45m, List(f)["欠款", 0].Value);
+            }
+        }
+
+        [Fact]
+        public void ManagementButtons_OpenTheSelectDialogsAndTheChoiceLandsInTheForm()
+        {
+            string dir = TestDb.Fresh();
+            Stock("P1", 6, 10);
+            Customer("C1", "张三", "否");
+            TestDb.Exec("insert into 员工 (用户编号,数据编号,内码,姓名) values (?,'S2','S2','李四')", ClassLocalSetting.UserID);
+            TestDb.Exec("insert into 店铺 (用户编号,数据编号,内码,店铺) values (?,'W2','W2','乙店')", ClassLocalSetting.UserID);
+            TestDb.Exec("insert into 员工店铺权限 (用户编号,数据编号,员工,店铺,权限) values (?,'R2','我的员工','W2','100201,100202')", ClassLocalSetting.UserID);
+            Program.Start(Path.Combine(dir, "MELNOZO.xml"));
+            using (Ui ui = new Ui())
+            {
+                FormDelivering f = Open(new FormDelivering());
+                Ui.Click(f, "buttonAdd");
+                string pick = "";
+                ui.OnDialog = d =>
+                {
+                    bool customer = d is FormCustomer;
+                    DataGridView g = customer ? Grid(d, "dataGridViewCustomerShowList") : d.Controls.OfType<DataGridView>().First();
+                    DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["内码"].Value) == pick);
+                    g.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Ui.Click(d, customer ? "buttonQuit" : "buttonSelect");
+                };
+                pick = "C1";
+                Ui.Click(f, "buttonManagementCustomer");
+                pick = "S2";
+                Ui.Click(f, "buttonManagementStaff");
+                pick = "P1";
+                Ui.Click(f, "buttonManagementMerchandise");
+                pick = "W2";
+                Ui.Click(f, "buttonManagementWarehouse");
+                Assert.Equal("C1", Ui.Get<UserControlCustomer>(f, "userControlCustomer").CustomerInnerID);
+                Assert.Equal("S2", Ui.Get<UserControlStaff>(f, "userControlStaff").StaffInnerID);
+                Assert.Equal("P1", Ui.Get<UserControlMerchandise>(f, "userControlMerchandise").MerchandiseInnerID);
+                Assert.Equal("W2", Ui.Get<ComboBox>(f, "comboBoxWarehouse").SelectedValue);
+                Assert.Empty(ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void CostAndPriceHistory_ShowTheFiguresOfTheChosenMerchandiseAndCustomer()
+        {
+            TestDb.Fresh();
+            Stock("P1", 6, 10);
+            Customer("C1", "张三", "否");
+            Customer("C2", "李四", "否");
+            Bill("D1", Today.AddDays(-1), "C1", 10, 10, "P1");
+            Bill("D2", Today, "C1", 12, 12, "P1");
+            Bill("D3", Today, "C1", 99, 99, "P1");
+            TestDb.Exec("update 出库单 set 有效='否' where 单据内码='D3'");
+            Bill("D4", Today, "散客", 11, 11, "P1");
+            using (Ui ui = new Ui())
+            {
+                FormDelivering f = Open(new FormDelivering());
+                Ui.Click(f, "buttonAdd");
+                Ui.Click(f, "buttonCost");
+                Ui.Click(f, "buttonPriceHistory");
+                Assert.Equal(new[] { "必须输入商品的名称。", "必须输入商品的名称。" }, ui.Messages);
+
+                Ui.Get<UserControlMerchandise>(f, "userControlMerchandise").MerchandiseInnerID = "P1";
+                Ui.Click(f, "buttonCost");
+                Assert.Equal("商品“商品P1”的成本价为 6.00 元。", ui.LastMessage);
+                UserControlCustomer customer = Ui.Get<UserControlCustomer>(f, "userControlCustomer");
+                customer.CustomerInnerID = "C1";
+                Ui.Click(f, "buttonPriceHistory");
+                Assert.Equal(Today.ToString("yyyy-MM-dd") + "  单价 12.00  数量 1\n" + Today.AddDays(-1).ToString("yyyy-MM-dd") + "  单价 10.00  数量 1\n", ui.LastMessage);
+                customer.CustomerInnerID = "C2";
+                Ui.Click(f, "buttonPriceHistory");
+                Assert.Equal("客户“李四”没有购买商品“商品P1”的记录。", ui.LastMessage);
             }
         }
 
