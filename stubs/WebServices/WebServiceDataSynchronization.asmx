@@ -2,7 +2,7 @@
 // 替代品（replacement）：数据同步服务器 WebServiceDataSynchronization 的替代，原服务器无法获得。
 // 存储是本目录的 SQLite 文件 WebServiceDataSynchronization.db（运行时生成，git 忽略）：上传的行按帐户、表和
 // (用户编号, 数据编号) 保存（各列以文本保存），每行记下本服务器的变更时间与上传它的客户端；每个客户端每张表
-// 一个下载水位。内容未变的行重传时不算变更。
+// 一个下载水位。内容未变的行重传时不算变更；更新时间早于已存行的行不替换它（保留较新的行）。
 // 在线检查就是帐户的授权检查：本替代服务器总是回答“未连接”（isConnected=false，isSameUser=false，返回 true），
 // 所以客户端的 ClassLocalSetting.Authorize_NetworkLoginned 保持为 false。
 using System;
@@ -36,7 +36,7 @@ public class WebServiceDataSynchronization : WebService
         return DateTime.Now;
     }
 
-    //保存一批行；与已存内容相同的行不改变更时间
+    //保存一批行；与已存内容相同的行不改变更时间，更新时间早于已存行的行不保存
     [WebMethod]
     public bool UpdateToServer(string encodeUserID, string clientCode, string tableName, DataSet ds, ref string returnInfo)
     {
@@ -61,7 +61,9 @@ public class WebServiceDataSynchronization : WebService
                 id.Value = row["数据编号"];
                 data.Value = string.Join(columnSplit.ToString(), cells.ToArray());
                 cmd.CommandText = "select 数据 from 行 where 帐户=@a and 表名=@t and 数据编号=@id";
-                if (!data.Value.Equals(cmd.ExecuteScalar()))
+                string stored = cmd.ExecuteScalar() as string;
+                //更新时间为 yyyy-MM-dd HH:mm:ss 文本，可按字符比较
+                if (!data.Value.Equals(stored) && string.CompareOrdinal(Convert.ToString(row["更新时间"]), UpdateTime(stored)) >= 0)
                 {
                     cmd.CommandText = "insert or replace into 行 values (@a, @t, @id, @data, @time, @c)";
                     cmd.ExecuteNonQuery();
@@ -141,6 +143,19 @@ public class WebServiceDataSynchronization : WebService
             cmd.Parameters.AddWithValue("@time", downloadTime.Ticks);
             return cmd.ExecuteNonQuery() == 1;
         });
+    }
+
+    //已存行的更新时间，没有已存行时为空
+    private static string UpdateTime(string data)
+    {
+        foreach (string cell in (data ?? "").Split(columnSplit))
+        {
+            if (cell.StartsWith("更新时间" + nameValueSplit))
+            {
+                return cell.Substring(5);
+            }
+        }
+        return "";
     }
 
     private delegate bool Work(SqliteCommand cmd, string account);

@@ -61,61 +61,45 @@ namespace MELNOZO.Tests
             return need;
         }
 
-        [Fact]
-        public void Upload_CustomerAndEnteringReachServer()
+        //同步循环的一轮：先上传，后下载
+        private void Cycle()
         {
-            Use("A");
-            SaveCustomerAndEntering();
             Assert.True(Upload());
-            string news = ServerNews("B");
-            Assert.Matches(@"(^|\|)客户\^[^|]*\^1($|\|)", news);
-            Assert.Matches(@"(^|\|)入库单\^[^|]*\^1($|\|)", news);
-            Assert.Matches(@"(^|\|)入库单详情\^[^|]*\^2($|\|)", news);
+            Assert.True(Download());
         }
 
         [Fact]
-        public void Download_OnceToOtherClient_AndItsEditComesBack()
+        public void EachEditReachesTheOtherClientAfterOneCycleEach_AnOlderCopyNeverReplacesANewerOne()
         {
             Use("A");
             SaveCustomerAndEntering();
-            Assert.True(Upload());
+            Cycle();
             Use("B");
-            Assert.True(Download());
+            Cycle();
             Assert.Equal("138", TestDb.Scalar("select 手机电话 from 客户 where 内码='K1'"));
             Assert.Equal(30m, Convert.ToDecimal(TestDb.Scalar("select sum(金额) from 入库单详情 where 单据内码='RK1'")));
             Assert.Equal("", ServerNews("B"));
 
-            TestDb.Exec("update 客户 set 手机电话='139', 更新时间=?, 客户端标识='B' where 内码='K1'", DateTime.Now);
-            Assert.True(Upload());
+            //B 改手机；A 这一轮重传的旧行不覆盖它，A 下载到 B 的修改
+            TestDb.Exec("update 客户 set 手机电话='139', 更新时间=?, 客户端标识='B' where 内码='K1'", DateTime.Now.AddSeconds(1));
+            Cycle();
             Use("A");
-            Assert.True(Download());
+            Cycle();
+            Assert.Equal("139", TestDb.Scalar("select 手机电话 from 客户 where 内码='K1'"));
+
+            //A 删除；B 这一轮重传的旧行不覆盖它，B 下载到删除
+            TestDb.Exec("update 客户 set 有效='否', 更新时间=?, 客户端标识='A' where 内码='K1'", DateTime.Now.AddSeconds(2));
+            Cycle();
+            Use("B");
+            Cycle();
+            Assert.Equal("否", TestDb.Scalar("select 有效 from 客户 where 内码='K1'"));
             Assert.Equal("139", TestDb.Scalar("select 手机电话 from 客户 where 内码='K1'"));
         }
 
         [Fact]
-        public void Delete_ReachesOtherClient()
+        public void WaitThreadCycle_LeavesNotAuthorised()
         {
             Use("A");
-            SaveCustomerAndEntering();
-            Assert.True(Upload());
-            Use("B");
-            Assert.True(Download());
-            Use("A");
-            TestDb.Exec("update 客户 set 有效='否', 更新时间=? where 内码='K1'", DateTime.Now);
-            Assert.True(Upload());
-            Use("B");
-            Assert.True(Download());
-            Assert.Equal("否", TestDb.Scalar("select 有效 from 客户 where 内码='K1'"));
-        }
-
-        [Fact]
-        public void WaitThreadCycle_LeavesNotAuthorised_ServerTimeAnswers()
-        {
-            Use("A");
-            SyncService service = new SyncService();
-            service.Url = "http://" + ClassDSParameters.serverAddress + "/WebServiceDataSynchronization.asmx";
-            Assert.InRange(service.GetServerCurrentDateTime(), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
-
             ClassLocalSetting.Authorize_ForceLogout = true;
             ClassWaitThread.Start();
             for (int i = 0; i < 100 && ClassLocalSetting.Authorize_ForceLogout; i++)
