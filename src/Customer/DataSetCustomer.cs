@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using MELNOZO.StaticData;
+using MELNOZO.Common;
 
 namespace MELNOZO.Customer
 {
@@ -56,27 +56,13 @@ namespace MELNOZO.Customer.DataSetCustomerTableAdapters
     /// <summary>
     /// 读取帐户的有效客户，并把修改过的客户写回
     /// </summary>
-    public class 客户TableAdapter
+    public class 客户TableAdapter : TableAdapterBase
     {
-        private OleDbConnection connection = new OleDbConnection(ClassSystemSetting.ConnectionString);
-
-        public bool ClearBeforeFill { get; set; } = true;
-
-        public OleDbConnection Connection
-        {
-            get { return this.connection; }
-            set { this.connection = value; }
-        }
-
         public int Fill(DataSetCustomer.客户DataTable dataTable, string UserID)
         {
-            OleDbDataAdapter adapter = new OleDbDataAdapter("select * from 客户 where 用户编号=? and 有效='是'", this.connection);
+            OleDbDataAdapter adapter = new OleDbDataAdapter("select * from 客户 where 用户编号=? and 有效='是'", this.Connection);
             adapter.SelectCommand.Parameters.AddWithValue("@UserID", UserID);
-            if (this.ClearBeforeFill)
-            {
-                dataTable.Clear();
-            }
-            return adapter.Fill(dataTable);
+            return FillTable(dataTable, adapter);
         }
 
         /// <summary>
@@ -86,7 +72,7 @@ namespace MELNOZO.Customer.DataSetCustomerTableAdapters
         {
             OleDbDataAdapter adapter = new OleDbDataAdapter();
             adapter.UpdateCommand = new OleDbCommand("update 客户 set 有效=?,更新时间=?,客户端标识=?,内码=?,客户=?,拼音码=?,手机电话=?,性别=?,地区=?"
-                + ",出生年份=?,出生月份=?,出生日期=?,备注=?,是否允许欠款=?,帐期=?,业务员=? where 用户编号=? and 数据编号=?", this.connection);
+                + ",出生年份=?,出生月份=?,出生日期=?,备注=?,是否允许欠款=?,帐期=?,业务员=? where 用户编号=? and 数据编号=?", this.Connection);
             foreach (string column in new string[] { "有效", "更新时间", "客户端标识", "内码", "客户", "拼音码", "手机电话", "性别", "地区",
                 "出生年份", "出生月份", "出生日期", "备注", "是否允许欠款", "帐期", "业务员" })
             {

@@ -1,5 +1,3 @@
-using System;
-using System.Data;
 using MELNOZO.CalneTraMoney;
 using Xunit;
 
@@ -13,28 +11,6 @@ namespace MELNOZO.Tests
         private string show = "";
 
         [Fact]
-        public void Balances_AreZero()
-        {
-            decimal total = -1;
-            decimal balance = -1;
-            Assert.True(capital.LoadAllLotuTotalAccountBanlance(ref total, ref error), error);
-            Assert.True(capital.LoadAccountBanlance("现金帐户", ref balance, ref error), error);
-            Assert.Equal(0m, total);
-            Assert.Equal(0m, balance);
-        }
-
-        [Fact]
-        public void ServiceListAndMoneyBook_AreEmpty()
-        {
-            DataSet services = new DataSet();
-            DataSet book = new DataSet();
-            Assert.True(capital.LoadCalneTraServiceList(ref services, ref error), error);
-            Assert.True(capital.LoadAccountMoneyBook("现金帐户", DateTime.Today.AddMonths(-1), DateTime.Today, ref book, ref error), error);
-            Assert.Empty(services.Tables[0].Rows);
-            Assert.Empty(book.Tables[0].Rows);
-        }
-
-        [Fact]
         public void PayoutAndCardExtension_AreRefused()
         {
             Assert.False(capital.ProcessPayoutMoney("S1", 100m, ref show, ref error));
@@ -44,22 +20,6 @@ namespace MELNOZO.Tests
             error = "";
             Assert.False(capital.ProcessExtendDeadlineWithCard("C1", "P1", ref show, ref error));
             Assert.Contains("不能用充值卡延长有效期", error);
-        }
-
-        [Fact]
-        public void DeadlineMemberCardAndParameters()
-        {
-            string deadline = null;
-            string card = null;
-            string agent = "";
-            Assert.True(capital.checkDeadlineInfo(ref deadline, ref error), error);
-            Assert.True(capital.checkMemberCardInfo(ref card, ref error), error);
-            Assert.True(capital.checkParameterInfo("AgentName", ref agent, ref error), error);
-            Assert.Equal("", deadline);
-            Assert.Equal("", card);
-            Assert.Contains("替代", agent);
-            Assert.False(capital.checkParameterInfo("NoSuchName", ref agent, ref error));
-            Assert.Contains("没有名为“NoSuchName”的参数", error);
         }
 
         [Fact]

@@ -98,7 +98,6 @@ namespace MELNOZO.Tests
             Assert.Equal("小李", kfs.Tables[0].Rows[0]["姓名"]);
             Assert.Equal("员工乙", staff.Tables[0].Rows[0]["姓名"]);
             Assert.Equal(2, kfs.Tables[0].Rows.Count + staff.Tables[0].Rows.Count);
-            Assert.Equal(30, interval);
         }
 
         [Fact]

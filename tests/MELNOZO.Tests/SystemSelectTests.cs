@@ -130,10 +130,11 @@ namespace MELNOZO.Tests
         public void WarehouseLookups_ByNameAndInnerID()
         {
             TestDb.Fresh();
+            TestDb.Exec("insert into 店铺 (用户编号,数据编号,内码,店铺) values (?,'W2','W2','乙店')", ClassLocalSetting.UserID);
             DataSet ds = new DataSet();
             Assert.True(ClassSystemSelect.GetWarehouseDS(ref ds));
-            Assert.Equal("我的店铺", ClassSystemSelect.GetWarehouseInnerID(ds, "我的店铺"));
-            Assert.Equal("我的店铺", ClassSystemSelect.GetWarehouseName(ds, "我的店铺"));
+            Assert.Equal("W2", ClassSystemSelect.GetWarehouseInnerID(ds, "乙店"));
+            Assert.Equal("乙店", ClassSystemSelect.GetWarehouseName(ds, "W2"));
             Assert.Equal("", ClassSystemSelect.GetWarehouseName(ds, "没有"));
         }
     }
