@@ -450,6 +450,10 @@ namespace MELNOZO.Delivering
                     tempDS.Tables[0].Rows[i]["删除"] = "删除";
                 }
             }
+            else
+            {
+                tempDS.Tables.Add();//读取失败时明细为空
+            }
             textBoxTotalAmount.Text = totalAmount.ToString("0.######");//商品总数
 
             dataGridViewOutBillDetail.DataSource = tempDS;

@@ -37,7 +37,7 @@ namespace MELNOZO.Delivering
 
             if (IsTrue)
             {
-                string inPutWarehouseIncode = comboBoxWarehouse.SelectedValue.ToString().Trim();
+                string inPutWarehouseIncode = Convert.ToString(comboBoxWarehouse.SelectedValue).Trim();
                 string inputWarehouseName = comboBoxWarehouse.Text.Trim();
 
                 string inputOpName = "";
@@ -354,16 +354,21 @@ namespace MELNOZO.Delivering
                 tempDR["客户端标识"] = StaticData.ClassLocalSetting.LocalMachineID;
                 dataSetOutBillBase.Tables[0].Rows.Add(tempDR);
 
+                bool detailOK = true;//明细未全部保存时不报告成功，单据内码保留，再次保存时按修改补齐
                 if (dataGridViewOutBillDetail.Rows.Count > 0)
                 {
                     DataSet dataGridViewDS = (DataSet)this.dataGridViewOutBillDetail.DataSource;                    
                     for (int j = 0; j < dataGridViewDS.Tables[0].Rows.Count; j++)
                     {
-                        InsertBillDetailToDB(dataGridViewDS.Tables[0].Rows[j], (j + 1));
+                        detailOK = InsertBillDetailToDB(dataGridViewDS.Tables[0].Rows[j], (j + 1)) && detailOK;
                     }
                 }
                 ViewBillList();
-                flag = true;
+                flag = detailOK;
+            }
+            else
+            {
+                BillInnerID = "";//基本信息未保存，再次保存时仍按新增
             }
             return flag;       
         }        
@@ -431,7 +436,7 @@ namespace MELNOZO.Delivering
                     Conn.Open();
                     OleDbCommand Command = new OleDbCommand("insert into 出库单详情 (用户编号,数据编号,单据内码,单据编号,序号,商品,单价,数量,金额,成本单价,毛利润,有效,更新时间,客户端标识) " + " values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)", Conn);
                     AddParameter(Command, "@userID", StaticData.ClassLocalSetting.SystemOption.UserID);
-                    AddParameter(Command, "@dataID", Common.ClassCommon.NewDataID());
+                    AddParameter(Command, "@dataID", tempDR["数据编号"].ToString());
                     AddParameter(Command, "@billInnerID", BillInnerID);
                     AddParameter(Command, "@billID", textBoxOutBillID.Text.Trim());
                     AddParameter(Command, "@flowID", flowID);
@@ -486,15 +491,16 @@ namespace MELNOZO.Delivering
                     tempDR[0]["更新时间"] = updateDT;
                     tempDR[0]["客户端标识"] = StaticData.ClassLocalSetting.LocalMachineID;
 
+                    bool detailOK = true;//明细未全部保存时不报告成功
                     if (this.IsModifedDetail == true && this.dataGridViewOutBillDetail.Rows.Count > 0)
                     {
                         DataSet dataGridViewDS = (DataSet)this.dataGridViewOutBillDetail.DataSource;
                         for (int j = 0; j < dataGridViewDS.Tables[0].Rows.Count; j++)
                         {
-                            UpdateBillDetailToDB(dataGridViewDS.Tables[0].Rows[j], (j + 1));
+                            detailOK = UpdateBillDetailToDB(dataGridViewDS.Tables[0].Rows[j], (j + 1)) && detailOK;
                         }
                     }
-                    flag = true;
+                    flag = detailOK;
                     ViewBillList();
                 }
             }
@@ -592,7 +598,7 @@ namespace MELNOZO.Delivering
                         Command.CommandText = "insert into 出库单详情 (用户编号,数据编号,单据内码,单据编号,序号,商品,单价,数量,金额,成本单价,毛利润,有效,更新时间,客户端标识) "
                         + " values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                         AddParameter(Command, "@userID", StaticData.ClassLocalSetting.SystemOption.UserID);
-                        AddParameter(Command, "@dataID", Common.ClassCommon.NewDataID());
+                        AddParameter(Command, "@dataID", tempDR["数据编号"].ToString());
                         AddParameter(Command, "@billInnerID", BillInnerID);
                         AddParameter(Command, "@billID", textBoxOutBillID.Text.Trim());
                         AddParameter(Command, "@flowID", flowID);
@@ -607,7 +613,7 @@ namespace MELNOZO.Delivering
                         AddParameter(Command, "@clientIncode", StaticData.ClassLocalSetting.LocalMachineID);
                         Command.ExecuteNonQuery();
                     }
-                    
+                    flag = true;
                 }
                 catch (OleDbException oldbex)
                 {

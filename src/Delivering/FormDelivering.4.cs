@@ -38,7 +38,7 @@ namespace MELNOZO.Delivering
                 {
                     // 店铺库存的验证
                     DataSet ds = (DataSet)dataGridViewOutBillDetail.DataSource;
-                    int index = dataGridViewOutBillDetail.CurrentRow.Index;
+                    int index = ModifyRowIndex;
                     decimal amountNow = decimal.Parse(textBoxAmount.Text.Trim());
 
                     bool isService = false;
@@ -239,6 +239,10 @@ namespace MELNOZO.Delivering
         //单据详情表格单击事件
         private void dataGridViewOutBillDetail_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)//标题单元格
+            {
+                return;
+            }
             #region 编辑
             if (comboBoxOutBillCategory.Enabled)
             {
@@ -247,6 +251,7 @@ namespace MELNOZO.Delivering
                 {
                     userControlMerchandise.MerchandiseInnerID = dataGridViewOutBillDetail["商品内码", e.RowIndex].Value.ToString().Trim();
                     ModifyMerchandiseID = userControlMerchandise.MerchandiseInnerID;
+                    ModifyRowIndex = e.RowIndex;
 
 
                     textBoxPrice.Text = decimal.Parse(dataGridViewOutBillDetail["单价", e.RowIndex].Value.ToString().Trim()).ToString("0.00");
@@ -423,6 +428,7 @@ namespace MELNOZO.Delivering
             {
                 this.comboBoxWarehouse.SelectedValue = tempWarehouse.ID;
             }
+            form.Dispose();
         }
 
         private void buttonManagementCustomer_Click(object sender, EventArgs e)
@@ -441,6 +447,7 @@ namespace MELNOZO.Delivering
             {
                 this.userControlCustomer.CustomerInnerID = tempCustomer.ID;
             }
+            form.Dispose();
         }
 
         private void buttonManagementStaff_Click(object sender, EventArgs e)
@@ -459,6 +466,7 @@ namespace MELNOZO.Delivering
             {
                 this.userControlStaff.StaffInnerID = tempStaff.ID;
             }
+            form.Dispose();
         }
 
         private void buttonManagementMerchandise_Click(object sender, EventArgs e)
@@ -477,6 +485,7 @@ namespace MELNOZO.Delivering
             {
                 this.userControlMerchandise.MerchandiseInnerID = tempMerchandise.ID;
             }
+            form.Dispose();
         }
 
         #endregion // 管理店铺、客户、员工、商品
@@ -745,15 +754,24 @@ namespace MELNOZO.Delivering
             if (checkBoxArrearage.Checked)
             {
                 decimal ArrearageFrom = 0.00M;
-                decimal ArrearageTo = 0.00M;
+                decimal ArrearageTo = decimal.MaxValue;//上限为空时不限
 
-                if (textBoxArrearageFrom_Search.Text != "")
+                try
                 {
-                    ArrearageFrom = decimal.Parse(textBoxArrearageFrom_Search.Text);
+                    if (textBoxArrearageFrom_Search.Text != "")
+                    {
+                        ArrearageFrom = decimal.Parse(textBoxArrearageFrom_Search.Text);
+                    }
+                    if (textBoxArrearageTo_Search.Text != "")
+                    {
+                        ArrearageTo = decimal.Parse(textBoxArrearageTo_Search.Text);
+                    }
                 }
-                if (textBoxArrearageTo_Search.Text != "")
+                catch
                 {
-                    ArrearageTo = decimal.Parse(textBoxArrearageTo_Search.Text);
+                    MessageBox.Show(this, "您输入的不是有效数字，请重新输入！", "数据不合法", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    DS.Clear();//不显示未按欠款筛选的结果
+                    return;
                 }
                 if (DS.Tables.Count > 0)
                 {
@@ -782,7 +800,10 @@ namespace MELNOZO.Delivering
                             }
                         }
                         catch (Exception e)
-                        { MessageBox.Show(this, "查询欠款信息失败。\n" + e.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }
+                        {
+                            MessageBox.Show(this, "查询欠款信息失败。\n" + e.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            DS.Clear();//不显示只筛选了一部分的结果
+                        }
                         finally
                         {
                             conn.Close();
@@ -928,7 +949,7 @@ namespace MELNOZO.Delivering
                 string tempTotalMoneyTo = textBoxTotalMoneyTo_Search.Text.Trim();
                 if (tempTotalMoneyTo.Equals(""))
                 {
-                    tempTotalMoneyTo = "0.0";
+                    tempTotalMoneyTo = decimal.MaxValue.ToString();//上限为空时不限
                 }
                 selectString = selectString + " and 商品总价>=@TotalMoneyFrom and 商品总价<=@TotalMoneyTo ";
                 paraNameList.Add("@TotalMoneyFrom");

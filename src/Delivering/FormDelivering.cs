@@ -37,6 +37,7 @@ namespace MELNOZO.Delivering
         private DataSet RIGHT_WAREHOUSEDS;
         private string BillInnerID = "";
         private string ModifyMerchandiseID = "";
+        private int ModifyRowIndex = -1;//正在修改的明细行
 
         private bool isSelectMode;//为真时选择出库单，否则为管理出库单
 
@@ -638,12 +639,12 @@ namespace MELNOZO.Delivering
             userControlStaff.Enabled = state;
             comboBoxWarehouse.Enabled = state;
             userControlCustomer.Enabled = state;
-            buttonManagementCustomer.Enabled = state;
+            buttonManagementCustomer.Enabled = (state == true && RIGHT_SYSTEM_CUSTOMER == true);
 
             userControlMerchandise.Enabled = state;
             textBoxPrice.Enabled = state;
             buttonPriceHistory.Enabled = state;
-            buttonCost.Enabled = state;
+            buttonCost.Enabled = (state == true && RIGHT_SYSTEM_MERCHANDISE_VIEWCOST == true);
             textBoxAmount.Enabled = state;
             buttonAddDetail.Enabled = state;
 

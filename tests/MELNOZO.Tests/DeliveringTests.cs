@@ -162,6 +162,65 @@ namespace MELNOZO.Tests
         }
 
         [Fact]
+        public void Rights_WithoutCustomerOrViewCostRight_TheirButtonsStayOffWhileEditing()
+        {
+            TestDb.Fresh();
+            ClassLocalSetting.LoginnedStaffSystemRight = "004000,002000,003000";
+            using (Ui ui = new Ui())
+            {
+                FormDelivering f = Open(new FormDelivering());
+                Ui.Click(f, "buttonAdd");
+                Assert.True(Ui.Get<Button>(f, "buttonManagementMerchandise").Enabled);
+                Assert.False(Ui.Get<Button>(f, "buttonManagementCustomer").Enabled);
+                Assert.False(Ui.Get<Button>(f, "buttonCost").Enabled);
+            }
+        }
+
+        // 数据库拒绝写入时（触发器），保存不报告成功；问题排除后再次保存，单据完整且没有重复的明细
+        [Fact]
+        public void Save_AFailedWriteIsNotReportedAsSaved_SavingAgainCompletesTheBill()
+        {
+            TestDb.Fresh();
+            Stock("P1", 6, 10);
+            Stock("P2", 4, 10);
+            using (Ui ui = new Ui())
+            {
+                FormDelivering f = Open(new FormDelivering());
+                Ui.Click(f, "buttonAdd");
+                Box(f, "textBoxOutBillID").Text = "CK001";
+                AddLine(f, "P1", "10", "3");
+                AddLine(f, "P2", "5", "2");
+                Box(f, "textBoxGetMoney").Text = "40";
+                foreach (string refusal in new[] { "before insert on 出库单", "before insert on 出库单详情 when new.商品='P2'" })
+                {
+                    TestDb.Exec("create trigger 拒绝 " + refusal + " begin select raise(abort, '磁盘已满'); end");
+                    Ui.Click(f, "buttonSave");
+                    TestDb.Exec("drop trigger 拒绝");
+                    Assert.DoesNotContain("出库单保存成功。", ui.Messages);
+                }
+                Ui.Click(f, "buttonSave");
+                Assert.Equal("出库单保存成功。", ui.LastMessage);
+                Assert.Equal(1L, TestDb.Scalar("select count(*) from 出库单"));
+                Assert.Equal(2L, TestDb.Scalar("select count(*) from 出库单详情 where 单据内码=(select 单据内码 from 出库单)"));
+
+                Ui.Click(f, "buttonModify");
+                CellEvent(Detail(f), "CellContentClick", "修改", Row(Detail(f), "商品内码", "P1"));
+                Box(f, "textBoxAmount").Text = "4";
+                Ui.Click(f, "buttonAddDetail");
+                Box(f, "textBoxGetMoney").Text = "50";
+                ui.Messages.Clear();
+                TestDb.Exec("create trigger 拒绝 before update on 出库单详情 begin select raise(abort, '磁盘已满'); end");
+                Ui.Click(f, "buttonSave");
+                TestDb.Exec("drop trigger 拒绝");
+                Assert.DoesNotContain("出库单保存成功。", ui.Messages);
+                Ui.Click(f, "buttonSave");
+                Assert.Equal("出库单保存成功。", ui.LastMessage);
+                Assert.Equal(1L, TestDb.Scalar("select count(*) from 出库单详情 where 商品='P1' and 数量=4"));
+                Assert.Equal(2L, TestDb.Scalar("select count(*) from 出库单详情"));
+            }
+        }
+
+        [Fact]
         public void Refusals_OverStock_EmptyStaff_CreditSaleToWalkInOrNotAllowedCustomer()
         {
             TestDb.Fresh();
@@ -183,6 +242,10 @@ namespace MELNOZO.Tests
                 Ui.Click(f, "buttonSave");
                 Assert.Equal("请输入经手人。", ui.LastMessage);
                 staff.StaffInnerID = "我的员工";
+                Ui.Get<ComboBox>(f, "comboBoxWarehouse").SelectedIndex = -1;
+                Ui.Click(f, "buttonSave");
+                Assert.Equal("请选择出库的店铺。", ui.LastMessage);
+                Ui.Get<ComboBox>(f, "comboBoxWarehouse").SelectedValue = "我的店铺";
                 Ui.Click(f, "buttonSave");
                 Assert.Equal("不允许对“散客”进行欠款销售。", ui.LastMessage);
                 UserControlCustomer customer = Ui.Get<UserControlCustomer>(f, "userControlCustomer");
@@ -226,6 +289,7 @@ namespace MELNOZO.Tests
 
                 Ui.Click(f, "buttonModify");
                 CellEvent(Detail(f), "CellContentClick", "修改", Row(Detail(f), "商品内码", "P1"));
+                Detail(f).CurrentCell = Detail(f)["数量", Row(Detail(f), "商品内码", "P2")];//修改中选中了别的行
                 Box(f, "textBoxAmount").Text = "4";
                 Ui.Click(f, "buttonAddDetail");
                 CellEvent(Detail(f), "CellContentClick", "删除", Row(Detail(f), "商品内码", "P2"));
