@@ -17,6 +17,7 @@ namespace MELNOZO.Entering
 
         // 判断商品参数改变的主键
         private string ModifyMerchandiseID = "";
+        private int ModifyRowIndex = -1;//正在修改的明细行
 
         /// <summary>
         /// 默认构造函数
@@ -222,7 +223,7 @@ namespace MELNOZO.Entering
             userControlStaff.Enabled = state;
             comboBoxWarehouse.Enabled = state;
             userControlVendor.Enabled = state;
-            buttonManagementVendor.Enabled = state;
+            buttonManagementVendor.Enabled = state && RIGHT_SYSTEM_VENDOR;
 
             userControlMerchandise.Enabled = state;
             textBoxPrice.Enabled = state;
@@ -585,8 +586,7 @@ namespace MELNOZO.Entering
                         // 先删除票据基础信息
                         if (MessageBox.Show(this, "您确定要删除单据“" + BaseBillceID + "”的信息吗？", "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                         {
-                            this.updateDetailBillState(BaseBillInnerID, "否");
-                            if (this.updateBaseBillState(BaseBillInnerID, "否") == true)
+                            if (this.updateDetailBillState(BaseBillInnerID, "否") && this.updateBaseBillState(BaseBillInnerID, "否") == true)
                             {
 
                                 DataRow[] ThisRow = dataSetEnterBillBase.Tables[0].Select("单据内码='" + BaseBillInnerID + "'");

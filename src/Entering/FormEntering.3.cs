@@ -38,7 +38,10 @@ namespace MELNOZO.Entering
                     detailDA.SelectCommand.Parameters.Add("@UserID", OleDbType.Char).Value = ClassLocalSetting.UserID ?? "";
                     detailDA.SelectCommand.Parameters.Add("@BaseBillInnerID", OleDbType.Char).Value = BaseBillInnerID ?? "";
                     detailDA.Fill(detailDS);
-                    RestoreMerchandiseCost(detailDS);
+                    if (!RestoreMerchandiseCost(detailDS))
+                    {
+                        return false;//成本未能恢复，明细不标记删除
+                    }
 
                     cmdUpdate.Parameters.Clear();
                     cmdUpdate.CommandText = "update 入库单详情 set 有效='" + DataState + "',更新时间=#" + DateTime.Now.ToString() + "#,客户端标识='" + ClassLocalSetting.LocalMachineID + "'  where 用户编号=@UserID and 单据内码=@BaseBillInnerID";
@@ -65,8 +68,9 @@ namespace MELNOZO.Entering
             return returnValue;
         }
 
-        private void RestoreMerchandiseCost(DataSet tempDS)
+        private bool RestoreMerchandiseCost(DataSet tempDS)
         {
+            bool returnValue = false;
             using (OleDbConnection connectionUpdate = new OleDbConnection(ClassSystemSetting.ConnectionString))
             {
                 try
@@ -103,7 +107,7 @@ namespace MELNOZO.Entering
                             }
                         }
                     }
-
+                    returnValue = true;
                 }
                 catch (Exception ex)
                 {
@@ -118,6 +122,7 @@ namespace MELNOZO.Entering
                     }
                 }
             }
+            return returnValue;
         }
 
         /// <summary>
@@ -320,6 +325,10 @@ namespace MELNOZO.Entering
                     tempDS.Tables[0].Rows[i]["修改"] = "修改";
                     tempDS.Tables[0].Rows[i]["删除"] = "删除";
                 }
+            }
+            else
+            {
+                tempDS.Tables.Add();//读取失败时明细为空
             }
             textBoxTotalAmount.Text = totalAmount.ToString("0.######");
             dataGridViewEnterBillDetail.DataSource = tempDS;
@@ -562,7 +571,7 @@ namespace MELNOZO.Entering
             }
             if (isValid)
             {
-                string warehouseInnerid = comboBoxWarehouse.SelectedValue.ToString().Trim();
+                string warehouseInnerid = Convert.ToString(comboBoxWarehouse.SelectedValue).Trim();
                 string warehouseName = comboBoxWarehouse.Text.Trim();
                 string userRight = "";
                 if (BillState == "新增")

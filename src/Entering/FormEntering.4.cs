@@ -59,18 +59,23 @@ namespace MELNOZO.Entering
                 dr.AcceptChanges();
 
 
+                bool detailOK = true;//明细未全部保存时不报告成功，单据内码保留，再次保存时按修改补齐
                 if (dataGridViewEnterBillDetail.Rows.Count > 0)
                 {
                     DataSet ds = (DataSet)dataGridViewEnterBillDetail.DataSource;
                     for (int k = 0; k < ds.Tables[0].Rows.Count; k++)
                     {
-                        InsertBillDetailToDB(comboBoxWarehouse.Text.Trim(), ds.Tables[0].Rows[k], k + 1);
+                        detailOK = InsertBillDetailToDB(comboBoxWarehouse.Text.Trim(), ds.Tables[0].Rows[k], k + 1) && detailOK;
                     }
                 }
                 #endregion
 
                 ViewBillList();
-                result = true;
+                result = detailOK;
+            }
+            else
+            {
+                BillInnerID = "";//基本信息未保存，再次保存时仍按新增
             }
             return result;
         }
@@ -199,7 +204,7 @@ namespace MELNOZO.Entering
                                             " values(?,?,?,?,?,?,?,?,?,?,?,?)";
                     com.Parameters.Clear();
                     com.Parameters.AddWithValue("@用户编号", ClassLocalSetting.SystemOption.UserID ?? "");
-                    com.Parameters.AddWithValue("@数据编号", ClassCommon.NewDataID());
+                    com.Parameters.AddWithValue("@数据编号", tempDR["数据编号"].ToString());
                     com.Parameters.AddWithValue("@单据内码", BillInnerID ?? "");
                     com.Parameters.AddWithValue("@单据编号", textBoxEnterBillID.Text.Trim());
                     com.Parameters.Add("@序号", OleDbType.Integer).Value = flowID;
@@ -300,18 +305,19 @@ namespace MELNOZO.Entering
 
                     入库单TableAdapter.Update(dataSetEnterBillBase);
                     #endregion
-                    //更新详情到数据库
+                    //更新详情到数据库，明细未全部保存时不报告成功
+                    bool detailOK = true;
                     if (IsModifedDetail && dataGridViewEnterBillDetail.Rows.Count > 0)
                     {
                         DataSet ds = (DataSet)dataGridViewEnterBillDetail.DataSource;
                         for (int k = 0; k < ds.Tables[0].Rows.Count; k++)
                         {
-                            UpdateDetailToDB(ds.Tables[0].Rows[k], k + 1);
+                            detailOK = UpdateDetailToDB(ds.Tables[0].Rows[k], k + 1) && detailOK;
                         }
                     }
 
                     ViewBillList();
-                    result = true;
+                    result = detailOK;
                 }
 
             }
@@ -436,17 +442,26 @@ namespace MELNOZO.Entering
                         else
                         {
                             dr.Close();
-                            //查询出商品
-                            com.CommandText = "select 商品  from 入库单详情  where 用户编号=? and 数据编号=? and 有效='是' ";
+                            //查询出原来的商品及其数量、金额
+                            com.CommandText = "select 商品,数量,金额  from 入库单详情  where 用户编号=? and 数据编号=? and 有效='是' ";
                             com.Parameters.Clear();
                             com.Parameters.AddWithValue("@用户编号", ClassLocalSetting.SystemOption.UserID ?? "");
                             com.Parameters.AddWithValue("@数据编号", tempDR["数据编号"].ToString());
-                            object ov = com.ExecuteScalar();
+                            dr = com.ExecuteReader();
                             string szOldMerchandiseID = "";
-                            if (ov != null && ov != System.DBNull.Value)
+                            decimal dOldAmount = 0;
+                            decimal dOldMoney = 0;
+                            if (dr.Read())
                             {
-                                szOldMerchandiseID = ov.ToString();
+                                szOldMerchandiseID = dr[0].ToString();
+                                try
+                                {
+                                    dOldAmount = dr.GetDecimal(1);
+                                    dOldMoney = dr.GetDecimal(2);
+                                }
+                                catch { }
                             }
+                            dr.Close();
 
                             string szOldCategory = ClassSystemSelect.GetMerchandiseTotalCategory(szOldMerchandiseID);
                             string szOldCostMode = ClassSystemSelect.GetMerchandiseCostMode(szOldMerchandiseID);
@@ -455,8 +470,8 @@ namespace MELNOZO.Entering
                                 decimal dOldCostPrice = ClassSystemSelect.GetMerchandiseCostPrice(szOldMerchandiseID);
                                 decimal dOldAllBalance = 0;
                                 ClassSystemSelect.GetOneMerchandiseAllWarehouseBalance(szOldMerchandiseID, ref dOldAllBalance);
-                                decimal allBalanceDel = dOldAllBalance - balance;
-                                decimal allBalanceMoneyDel = dOldAllBalance * dOldCostPrice - balanceMoney;
+                                decimal allBalanceDel = dOldAllBalance - dOldAmount;
+                                decimal allBalanceMoneyDel = dOldAllBalance * dOldCostPrice - dOldMoney;
 
                                 if (allBalanceDel != 0)
                                 {
@@ -499,7 +514,7 @@ namespace MELNOZO.Entering
                                             " values(?,?,?,?,?,?,?,?,?,?,?,?)";
                         com.Parameters.Clear();
                         com.Parameters.AddWithValue("@用户编号", ClassLocalSetting.SystemOption.UserID ?? "");
-                        com.Parameters.AddWithValue("@数据编号", ClassCommon.NewDataID());
+                        com.Parameters.AddWithValue("@数据编号", tempDR["数据编号"].ToString());
                         com.Parameters.AddWithValue("@单据内码", BillInnerID ?? "");
                         com.Parameters.AddWithValue("@单据编号", textBoxEnterBillID.Text.Trim());
                         com.Parameters.Add("@序号", OleDbType.Integer).Value = flowID;
@@ -614,7 +629,7 @@ namespace MELNOZO.Entering
                     ModifyMerchandiseID = "";
 
                     DataSet dsTemp = (DataSet)dataGridViewEnterBillDetail.DataSource;
-                    int curSelectRow = dataGridViewEnterBillDetail.CurrentRow.Index;
+                    int curSelectRow = ModifyRowIndex;
                     dsTemp.Tables[0].Rows[curSelectRow]["商品"] = userControlMerchandise.MerchandiseInnerID;
                     dsTemp.Tables[0].Rows[curSelectRow]["商品名称"] = userControlMerchandise.MerchandiseName;
                     dsTemp.Tables[0].Rows[curSelectRow]["单价"] = decimal.Parse(textBoxPrice.Text.Trim());

@@ -71,7 +71,8 @@ namespace MELNOZO.Entering
             try
             {
                 Decimal ArrearageTo_ForId = Decimal.Parse(strArrearageTo);
-                if (textBoxArrearageFrom_Search.Text != "" && ArrearageTo_ForId < Decimal.Parse(textBoxArrearageFrom_Search.Text))
+                Decimal ArrearageFrom_ForId;//下限不是有效数字时由下限框自己提示
+                if (Decimal.TryParse(textBoxArrearageFrom_Search.Text, out ArrearageFrom_ForId) && ArrearageTo_ForId < ArrearageFrom_ForId)
                 {
                     MessageBox.Show(this, "您输入的上限金额小于下限金额，请重新输入！", "数据不合法", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.textBoxArrearageTo_Search.Focus();

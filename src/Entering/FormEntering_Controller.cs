@@ -19,6 +19,10 @@ namespace MELNOZO.Entering
         /// </summary>
         private void dataGridViewEnterBillDetail_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)//标题单元格
+            {
+                return;
+            }
             if (true == this.comboBoxEnterBillCategory.Enabled)
             {
                 if (this.dataGridViewEnterBillDetail.Columns[e.ColumnIndex].Name.Equals("修改"))
@@ -26,6 +30,7 @@ namespace MELNOZO.Entering
                     //如果是编辑：在编辑区加载数据
                     this.userControlMerchandise.MerchandiseInnerID = this.dataGridViewEnterBillDetail["商品内码", e.RowIndex].Value.ToString().Trim();
                     this.ModifyMerchandiseID = this.userControlMerchandise.MerchandiseInnerID;
+                    this.ModifyRowIndex = e.RowIndex;
                     this.textBoxPrice.Text = decimal.Parse(this.dataGridViewEnterBillDetail["单价", e.RowIndex].Value.ToString().Trim()).ToString("0.00");
                     this.textBoxAmount.Text = decimal.Parse(this.dataGridViewEnterBillDetail["数量", e.RowIndex].Value.ToString().Trim()).ToString("0.######");
                 }
@@ -467,17 +472,25 @@ namespace MELNOZO.Entering
                 //创建连接对象
                 //连接数据库：单据表
                 decimal leftlimit = 0.0m;
-                decimal rightlimit = 0.0m;
+                decimal rightlimit = decimal.MaxValue;//上限为空时不限
 
                 //检测查找条件中的最大值和最小值
-
-                if (this.textBoxArrearageFrom_Search.Text != "")
+                try
                 {
-                    leftlimit = decimal.Parse(this.textBoxArrearageFrom_Search.Text);
+                    if (this.textBoxArrearageFrom_Search.Text != "")
+                    {
+                        leftlimit = decimal.Parse(this.textBoxArrearageFrom_Search.Text);
+                    }
+                    if (this.textBoxArrearageTo_Search.Text != "")
+                    {
+                        rightlimit = decimal.Parse(this.textBoxArrearageTo_Search.Text);
+                    }
                 }
-                if (this.textBoxArrearageTo_Search.Text != "")
+                catch
                 {
-                    rightlimit = decimal.Parse(this.textBoxArrearageTo_Search.Text);
+                    MessageBox.Show(this, "您输入的不是有效数字，请重新输入！", "数据不合法", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    DS.Clear();//不显示未按欠款筛选的结果
+                    return;
                 }
 
 
@@ -513,6 +526,7 @@ namespace MELNOZO.Entering
                         catch (Exception ex)
                         {
                             MessageBox.Show(this, "查询欠款信息失败。\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            DS.Clear();//不显示只筛选了一部分的结果
                         }
                         finally
                         {
@@ -762,7 +776,7 @@ namespace MELNOZO.Entering
                 string tempTotalMoneyTo = this.textBoxTotalMoneyTo_Search.Text.Trim();
                 if (tempTotalMoneyTo.Equals(""))
                 {
-                    tempTotalMoneyTo = "0.0";
+                    tempTotalMoneyTo = decimal.MaxValue.ToString();//上限为空时不限
                 }
                 selectString = selectString + " and 商品总价 >=@totalMoneyFrom and 商品总价<=@totalMoneyTo ";
                 paraNameList.Add("@totalMoneyFrom");
@@ -882,6 +896,7 @@ namespace MELNOZO.Entering
             {
                 this.userControlVendor.VendorInnerID = tempVendor.ID;
             }
+            form.Dispose();
         }
 
         /// <summary>
@@ -903,6 +918,7 @@ namespace MELNOZO.Entering
             {
                 this.userControlStaff.StaffInnerID = tempStaff.ID;
             }
+            form.Dispose();
         }
 
         /// <summary>
@@ -924,6 +940,7 @@ namespace MELNOZO.Entering
             {
                 this.userControlMerchandise.MerchandiseInnerID = tempMerchandise.ID;
             }
+            form.Dispose();
         }
 
         /// <summary>
@@ -944,6 +961,7 @@ namespace MELNOZO.Entering
             {
                 this.comboBoxWarehouse.SelectedValue = tempWarehouse.ID;
             }
+            form.Dispose();
         }
         #endregion
 

@@ -153,6 +153,30 @@ namespace MELNOZO.Tests
             }
         }
 
+        // 数据库拒绝写入时（触发器），保存不报告成功；问题排除后再次保存，单据完整且没有重复的明细
+        [Fact]
+        public void Save_AFailedWriteIsNotReportedAsSaved_SavingAgainCompletesTheBill()
+        {
+            TestDb.Fresh();
+            Product("P1", 3, "固定成本价");
+            Product("P2", 1, "固定成本价");
+            using (Ui ui = new Ui())
+            {
+                FormEntering f = Open(new FormEntering());
+                TestDb.Exec("create trigger 拒绝 before insert on 入库单 begin select raise(abort, '磁盘已满'); end");
+                NewBill(f);
+                TestDb.Exec("drop trigger 拒绝");
+                TestDb.Exec("create trigger 拒绝 before insert on 入库单详情 when new.商品='P2' begin select raise(abort, '磁盘已满'); end");
+                Ui.Click(f, "buttonSave");
+                TestDb.Exec("drop trigger 拒绝");
+                Assert.DoesNotContain("入库单保存成功。", ui.Messages);
+                Ui.Click(f, "buttonSave");
+                Assert.Equal("入库单保存成功。", ui.LastMessage);
+                Assert.Equal(1L, TestDb.Scalar("select count(*) from 入库单"));
+                Assert.Equal(2L, TestDb.Scalar("select count(*) from 入库单详情"));
+            }
+        }
+
         [Fact]
         public void BillNumber_HasTheCategorysPrefixAndTheNextSerialOfThatPrefix()
         {
@@ -187,6 +211,10 @@ namespace MELNOZO.Tests
                 Box(f, "textBoxPaiedMoney").Text = "0";
                 Ui.Click(f, "buttonSave");
                 Assert.Equal("请输入经手人。", ui.LastMessage);
+                Ui.Get<UserControlStaff>(f, "userControlStaff").StaffInnerID = "我的员工";
+                Ui.Get<ComboBox>(f, "comboBoxWarehouse").SelectedIndex = -1;
+                Ui.Click(f, "buttonSave");
+                Assert.Equal("请选择入库的店铺。", ui.LastMessage);
                 Assert.Equal(0L, TestDb.Scalar("select count(*) from 入库单"));
                 Assert.Equal(0L, TestDb.Scalar("select count(*) from 入库单详情"));
             }
@@ -209,6 +237,7 @@ namespace MELNOZO.Tests
                 Tab(f, "tabPageList");
                 Ui.Click(f, "buttonModify");
                 CellEvent(Detail(f), "CellContentClick", "修改", Row(Detail(f), "商品内码", "P1"));
+                Detail(f).CurrentCell = Detail(f)["数量", Row(Detail(f), "商品内码", "P2")];//修改中选中了别的行
                 Box(f, "textBoxAmount").Text = "12";
                 Ui.Click(f, "buttonAddDetail");
                 Ui.Get<DateTimePicker>(f, "dateTimePickerBillDate").Value = Today.AddDays(-1);
@@ -220,6 +249,45 @@ namespace MELNOZO.Tests
                 Assert.Equal(60m, Convert.ToDecimal(TestDb.Scalar("select 商品总价 from 入库单")));
                 Assert.Equal(Today.AddDays(-1).Date, Convert.ToDateTime(TestDb.Scalar("select 单据时间 from 入库单")).Date);
                 Assert.Equal(12m, Convert.ToDecimal(TestDb.Scalar("select sum(数量) from 入库单详情 where 有效='是'")));
+            }
+        }
+
+        [Fact]
+        public void Modify_ALineChangedToAnotherAverageCostMerchandise_TheOldOnesCostDropsTheLine()
+        {
+            TestDb.Fresh();
+            Product("P1", 3, "平均成本价");
+            Product("P2", 5, "平均成本价");
+            Bill("E1", Today, 20, 20, "我的供货商", "我的员工", "P1");
+            Bill("E2", Today, 40, 40, "我的供货商", "我的员工", "P1");
+            TestDb.Exec("update 入库单详情 set 数量=10,单价=金额/10");
+            using (Ui ui = new Ui())
+            {
+                FormEntering f = Open(new FormEntering());
+                SelectBill(f, "E2");
+                Ui.Click(f, "buttonModify");
+                CellEvent(Detail(f), "CellContentClick", "修改", 0);
+                Ui.Get<UserControlMerchandise>(f, "userControlMerchandise").MerchandiseName = "商品P2";
+                Ui.Click(f, "buttonAddDetail");
+                Ui.Click(f, "buttonSave");
+                Assert.Equal("入库单保存成功。", ui.LastMessage);
+                // P1：(20 × 3 − 40) / (20 − 10)；P2：只有这一行
+                Assert.Equal(2m, Convert.ToDecimal(TestDb.Scalar("select 成本 from 商品 where 内码='P1'")));
+                Assert.Equal(4m, Convert.ToDecimal(TestDb.Scalar("select 成本 from 商品 where 内码='P2'")));
+            }
+        }
+
+        [Fact]
+        public void Rights_WithoutVendorRight_TheVendorButtonStaysOffWhileEditing()
+        {
+            TestDb.Fresh();
+            ClassLocalSetting.LoginnedStaffSystemRight = "004000,002000,003000";
+            using (Ui ui = new Ui())
+            {
+                FormEntering f = Open(new FormEntering());
+                Ui.Click(f, "buttonAdd");
+                Assert.True(Ui.Get<Button>(f, "buttonManagementMerchandise").Enabled);
+                Assert.False(Ui.Get<Button>(f, "buttonManagementVendor").Enabled);
             }
         }
 
@@ -337,6 +405,38 @@ namespace MELNOZO.Tests
                 Box(f, "textBoxBillID_Search").Text = "E3";
                 Ui.Click(f, "buttonSearch");
                 Assert.Equal(new[] { "E3" }, Bills(f));
+            }
+        }
+
+        [Fact]
+        public void Search_AnEmptyUpperBoundHasNoLimit_ANonNumberBoundIsRefused()
+        {
+            TestDb.Fresh();
+            Bill("E1", Today, 100, 100);
+            Bill("E2", Today, 80, 20);
+            Bill("E3", Today, 30, 0);
+            using (Ui ui = new Ui())
+            {
+                FormEntering f = Open(new FormEntering());
+                Tab(f, "tabPageSearch");
+                Ui.Get<RadioButton>(f, "radioButtonFind2").Checked = true;
+                Ui.Get<CheckBox>(f, "checkBoxTotalMoney").Checked = true;
+                Box(f, "textBoxTotalMoneyFrom_Search").Text = "50";
+                Ui.Click(f, "buttonSearch");
+                Assert.Equal(new[] { "E1", "E2" }, Bills(f));
+
+                Tab(f, "tabPageSearch");
+                Ui.Get<CheckBox>(f, "checkBoxTotalMoney").Checked = false;
+                Ui.Get<CheckBox>(f, "checkBoxArrearage").Checked = true;
+                Box(f, "textBoxArrearageFrom_Search").Text = "40";
+                Ui.Click(f, "buttonSearch");
+                Assert.Equal(new[] { "E2" }, Bills(f));
+
+                Tab(f, "tabPageSearch");
+                Box(f, "textBoxArrearageFrom_Search").Text = "四十";
+                Ui.Click(f, "buttonSearch");
+                Assert.Equal("您输入的不是有效数字，请重新输入！", ui.LastMessage);
+                Assert.Equal(new[] { "E2" }, Bills(f));
             }
         }
 
