@@ -27,6 +27,7 @@ namespace MELNOZO.StaticData
             }
             catch (Exception exc)
             {
+                IsOK = false;
                 string ErrorMessage = "错误代码：201007010923，获得仓库信息失败。\n" + exc.ToString();
                 MessageBox.Show(ErrorMessage, "加载失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -113,9 +114,9 @@ namespace MELNOZO.StaticData
                         Price = 0;
                     }
 
-                    else if (reader["成本"] != null)
+                    else if (reader["成本"] != DBNull.Value)
                     {
-                        Price = reader.GetDecimal(1);
+                        Price = Convert.ToDecimal(reader.GetValue(1));
                     }
                 }
                 reader.Close();
@@ -239,7 +240,7 @@ namespace MELNOZO.StaticData
 
                     else
                     {
-                        if (reader["成本"] != null)
+                        if (reader["成本"] != DBNull.Value)
                         {
                             Price =Convert.ToDecimal(reader.GetDouble(1));
                         }
@@ -361,6 +362,7 @@ namespace MELNOZO.StaticData
             }
             catch (Exception exc)
             {
+                IsOK = false;
                 string ErrorMessage = "错误代码：201007030923，获得仓库信息失败。\n" + exc.ToString();
                 MessageBox.Show(ErrorMessage, "加载失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -558,7 +560,7 @@ namespace MELNOZO.StaticData
         public static string GetWarehouseInnerID(DataSet WarehouseDS, string warehouseName)
         {
             string ID = "";
-            DataRow[] tmpDataRow = WarehouseDS.Tables[0].Select("店铺='" + warehouseName + "'");
+            DataRow[] tmpDataRow = WarehouseDS.Tables[0].Select("店铺='" + warehouseName.Replace("'", "''") + "'");
             if (tmpDataRow.Length > 0)
             {
                 ID = tmpDataRow[0]["内码"].ToString();
@@ -706,7 +708,7 @@ namespace MELNOZO.StaticData
                 for (int i = 0; i < tempDS.Tables[0].Rows.Count; i++)
                 {
                     fieldValue = tempDS.Tables[0].Rows[i][colunmName].ToString().Trim();
-                    Cmd.CommandText = "select '['+手机电话+']'+客户 as 客户 from 客户  where 用户编号=?        and 内码=?";
+                    Cmd.CommandText = "select '['+IIf(手机电话 Is Null,'',手机电话)+']'+客户 as 客户 from 客户  where 用户编号=?        and 内码=?";
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.SystemOption.UserID ?? "");
                     Cmd.Parameters.AddWithValue("@InnerID", fieldValue);

@@ -76,6 +76,11 @@ namespace MELNOZO.Tests
             Assert.Equal("产品", ClassSystemSelect.GetMerchandiseTotalCategory("没有的商品"));
             Assert.Equal("平均成本价", ClassSystemSelect.GetMerchandiseCostMode("P1"));
             Assert.Equal("固定成本价", ClassSystemSelect.GetMerchandiseCostMode("没有的商品"));
+
+            Product("P3", "产品", 0, "固定成本价");
+            TestDb.Exec("update 商品 set 成本=null where 内码='P3'");
+            Assert.Equal(0m, ClassSystemSelect.GetMerchandiseCostPrice("P3"));
+            Assert.Equal(0m, ClassSystemSelect.ComputeMoveAverageCostPrice("P3", Day));
         }
 
         [Fact]
@@ -83,11 +88,14 @@ namespace MELNOZO.Tests
         {
             TestDb.Fresh();
             TestDb.Exec("insert into 客户 (用户编号,数据编号,内码,客户,手机电话) values (?,?,?,?,?)", ClassLocalSetting.UserID, "C1", "C1", "张三", "13800000000");
+            TestDb.Exec("insert into 客户 (用户编号,数据编号,内码,客户,手机电话) values (?,?,?,?,null)", ClassLocalSetting.UserID, "C2", "C2", "李四");
             DataSet ds = new DataSet();
             ds.Tables.Add().Columns.Add("客户");
             ds.Tables[0].Rows.Add("C1");
+            ds.Tables[0].Rows.Add("C2");
             Assert.True(ClassSystemSelect.UpdateDataSetCustomer(ref ds, "客户"));
             Assert.Equal("[13800000000]张三", ds.Tables[0].Rows[0]["客户"]);
+            Assert.Equal("[]李四", ds.Tables[0].Rows[1]["客户"]);
         }
 
         [Fact]
