@@ -11,7 +11,7 @@ namespace MELNOZO.Message
             // we need to determine the height of the grid and also the height of its headers
             // to tell us what space we have 
 
-            if (DG.TableStyles.Count > 0)
+            if (DG.TableStyles.Count > 0 && DG.TableStyles[0].GridColumnStyles.Count > 0)
             {
                 int totalWidth = DG.Width;
                 int headerWidth = DG.TableStyles[0].RowHeaderWidth;
@@ -129,7 +129,7 @@ namespace MELNOZO.Message
 
                 //calculate the true available datagrid space less the scrollbar
                 int newtotalAvailableWidth = totalWidth - headerWidth - gridBuffer - 2;//2:app border to border:app window border on datagrid pane border
-                decimal growFactor = (decimal)(newtotalAvailableWidth + 4) / totalAvailableWidth;
+                decimal growFactor = totalAvailableWidth == 0 ? 1 : (decimal)(newtotalAvailableWidth + 4) / totalAvailableWidth;//没有可见列时不调整
                 if (Math.Abs(growFactor - 1) > new decimal(.01))//resize columns only if the size changes by more than 1 %
                 {
                     int newruningWidthTotal = 0;

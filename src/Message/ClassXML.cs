@@ -67,8 +67,8 @@ namespace MELNOZO.Message
                 for (int i = 0; i < xn.Count; i++)
                 {
                     //转换成XmlElement类型
-                    XmlElement xe = (XmlElement)xn.Item(i);
-                    if (xe.GetAttribute("key") == KeyName)
+                    XmlElement xe = xn.Item(i) as XmlElement;
+                    if (xe != null && xe.GetAttribute("key") == KeyName)
                     {
                         Value = true;
                         ReturnValue = xe.Attributes["value"].Value;
@@ -123,8 +123,8 @@ namespace MELNOZO.Message
                 for (int i = 0; i < xnl.Count; i++)
                 {
                     //转换成XmlElement类型
-                    XmlElement xe = (XmlElement)xnl.Item(i);
-                    if (xe.GetAttribute("key") == KeyName)
+                    XmlElement xe = xnl.Item(i) as XmlElement;
+                    if (xe != null && xe.GetAttribute("key") == KeyName)
                     {
                         Value = true;
                         ReturnValue = xe.Attributes["value"].Value;
@@ -207,15 +207,14 @@ namespace MELNOZO.Message
                 if (Read(FileName, KeyName, ref ValueReader, ref ErrMessage))
                 {
                     //修改。
-                    Update(FileName, KeyName, KeyValue, ref ErrMessage);
+                    Value = Update(FileName, KeyName, KeyValue, ref ErrMessage);
                 }
                 else
                 {
                     //新增。
-                    AddNode(FileName, KeyName, KeyValue, ref ErrMessage);
+                    Value = AddNode(FileName, KeyName, KeyValue, ref ErrMessage);
                 }
 
-                Value = true;
             }
             catch (Exception err)
             {
@@ -258,15 +257,14 @@ namespace MELNOZO.Message
                 if (Read(FileName, KeyName, ref ValueReader, ref ErrMessage))
                 {
                     //修改。
-                    Update(FileName, KeyName, KeyValue, ref ErrMessage);
+                    Value = Update(FileName, KeyName, KeyValue, ref ErrMessage);
                 }
                 else
                 {
                     //新增。
-                    AddNode(FileName, KeyName, KeyValue, ref ErrMessage);
+                    Value = AddNode(FileName, KeyName, KeyValue, ref ErrMessage);
                 }
 
-                Value = true;
             }
             catch (Exception err)
             {
@@ -324,8 +322,8 @@ namespace MELNOZO.Message
                 XmlNodeList rootNodeList = rootNode.ChildNodes;
                 foreach (XmlNode xNode in rootNodeList)
                 {
-                    XmlElement gxElement = (XmlElement)xNode;
-                    if(gxElement.GetAttribute("key")==KeyName)
+                    XmlElement gxElement = xNode as XmlElement;
+                    if(gxElement != null && gxElement.GetAttribute("key")==KeyName)
                     {
                         rootNode.RemoveChild(xNode);
                         break;
@@ -358,9 +356,9 @@ namespace MELNOZO.Message
                 //循环取出节点中的内容
                 foreach (XmlNode xNode in rootNodeList)
                 {
-                    XmlElement gxElement = (XmlElement)xNode;
+                    XmlElement gxElement = xNode as XmlElement;
 
-                    if (gxElement.GetAttribute("key") == KeyName)
+                    if (gxElement != null && gxElement.GetAttribute("key") == KeyName)
                     {
                         gxElement.SetAttribute("value", KeyValue);
                         break;
@@ -397,8 +395,8 @@ namespace MELNOZO.Message
                 bool flag = false;
                 foreach (XmlNode xnc in xn)
                 {
-                    xmleamer = (XmlElement)xnc;
-                    if (xmleamer.GetAttribute("key").IndexOf(KeyName) != -1)
+                    xmleamer = xnc as XmlElement;
+                    if (xmleamer != null && xmleamer.GetAttribute("key") == KeyName)
                     {
                         flag = true;
                         break;

@@ -44,6 +44,31 @@ namespace MELNOZO.Tests
         }
 
         [Fact]
+        public void XmlSetting_SkipsCommentsMatchesWholeKeys_AWriteThatCannotSaveFails()
+        {
+            string file = Path.GetTempFileName();
+            string xml = "<configuration><!-- 帐户 --><add key=\"用户编号\" value=\"10001\" />"
+                + "<appSettings><add key=\"服务器地址2\" value=\"备用\" /><add key=\"服务器地址\" value=\"主\" /></appSettings></configuration>";
+            File.WriteAllText(file, xml);
+            string value = "";
+            string error = "";
+            Assert.True(ClassXML.Read(file, "用户编号", ref value, ref error), error);
+            Assert.True(ClassXML.Read(file, true, "用户编号", ref value, ref error), error);
+            Assert.Equal("10001", value);
+            Assert.True(ClassXML.GetAppConfigSetting(file, "服务器地址", ref value, ref error), error);
+            Assert.Equal("主", value);
+
+            foreach (bool isLoad in new[] { false, true })
+            {
+                File.WriteAllText(file, xml);
+                using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))//别的程序正读着设置文件，不让写
+                {
+                    Assert.False(isLoad ? ClassXML.Write(file, true, "用户编号", "10002", ref error) : ClassXML.Write(file, "用户编号", "10002", ref error));
+                }
+            }
+        }
+
+        [Fact]
         public void ResizeDataGridView_SharesTheGridWidthAmongColumns()
         {
             DataGridView grid = new DataGridView();
