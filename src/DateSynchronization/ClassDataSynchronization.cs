@@ -155,7 +155,9 @@ namespace MELNOZO.DateSynchronization
                 reader.Close();
                 OleDbCommand cmdUpdate = new OleDbCommand("update [" + tableName + "] set [" + string.Join("]=?,[", columns.ToArray()) + "]=? where 用户编号=? and 数据编号=?", conn);
                 OleDbCommand cmdInsert = new OleDbCommand("insert into [" + tableName + "] ([" + string.Join("],[", columns.ToArray()) + "]) values (" + string.Join(",", columns.ConvertAll(c => "?").ToArray()) + ")", conn);
-                new OleDbCommand("begin", conn).ExecuteNonQuery();
+                OleDbTransaction transaction = conn.BeginTransaction();
+                cmdUpdate.Transaction = transaction;
+                cmdInsert.Transaction = transaction;
                 foreach (DataRow row in rows.Rows)
                 {
                     cmdUpdate.Parameters.Clear();
@@ -174,7 +176,7 @@ namespace MELNOZO.DateSynchronization
                         cmdInsert.ExecuteNonQuery();
                     }
                 }
-                new OleDbCommand("commit", conn).ExecuteNonQuery();
+                transaction.Commit();
             }
             catch (OleDbException ex)
             {

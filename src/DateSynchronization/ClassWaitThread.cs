@@ -185,11 +185,9 @@ namespace MELNOZO.DateSynchronization
                             double duetimeByMSeconds = ((duetime.Hours * 60 + duetime.Minutes) * 60 + duetime.Seconds) * 1000 + duetime.Milliseconds;
                             if (duetimeByMSeconds < ClassDSParameters.acceptNetWordDueMillionSeconds && duetimeByMSeconds >= 0)
                             {
-                                //修改系统时间   
-                                if (SetLocalSystemDateTime(NetDateTimeReturn.AddMilliseconds(duetimeByMSeconds / 2)))
-                                {
-                                    break;
-                                }
+                                //修改系统时间，失败（如没有修改时间的权限）时重试也无用，同样结束
+                                SetLocalSystemDateTime(NetDateTimeReturn.AddMilliseconds(duetimeByMSeconds / 2));
+                                break;
                             }
                         }
                         Thread.Sleep(1000);

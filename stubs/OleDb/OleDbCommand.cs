@@ -77,6 +77,7 @@ namespace System.Data.OleDb
 
         public string CommandText { get; set; }
         public OleDbConnection Connection { get; set; }
+        public OleDbTransaction Transaction { get; set; }
         public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
 
         public int ExecuteNonQuery()
@@ -194,6 +195,10 @@ namespace System.Data.OleDb
             }
 
             SqliteCommand command = new SqliteCommand(sql.ToString(), Connection.Inner);
+            if (Transaction != null)
+            {
+                command.Transaction = Transaction.Inner;
+            }
             for (int i = 0; i < names.Count; i++)
             {
                 if (i >= Parameters.Count)

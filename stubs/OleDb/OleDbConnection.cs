@@ -77,9 +77,32 @@ namespace System.Data.OleDb
             return new OleDbCommand("", this);
         }
 
+        public OleDbTransaction BeginTransaction()
+        {
+            return new OleDbTransaction(Inner.BeginTransaction());
+        }
+
         public void Dispose()
         {
             Close();
+        }
+    }
+
+    /// <summary>
+    /// 连接上的事务：未提交的改动在连接关闭时撤销
+    /// </summary>
+    public sealed class OleDbTransaction
+    {
+        internal SqliteTransaction Inner;
+
+        internal OleDbTransaction(SqliteTransaction inner)
+        {
+            Inner = inner;
+        }
+
+        public void Commit()
+        {
+            Inner.Commit();
         }
     }
 

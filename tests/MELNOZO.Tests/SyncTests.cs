@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using MELNOZO.Common;
 using MELNOZO.DateSynchronization;
@@ -110,6 +111,26 @@ namespace MELNOZO.Tests
             ClassWaitThread.Stop();
             Assert.False(ClassLocalSetting.Authorize_ForceLogout);
             Assert.False(ClassLocalSetting.Authorize_NetworkLoginned);
+        }
+
+        // 修改本机时间失败（这里没有 Windows 的 SetSystemTime）时，校时线程结束而不是每秒重试
+        [Fact]
+        public void ClockCorrection_EndsWhenTheClockCannotBeSet()
+        {
+            Use("A");
+            MethodInfo setTime = typeof(ClassWaitThread).GetMethod("SetLocalSystemTime", BindingFlags.NonPublic | BindingFlags.Static);
+            Thread thread = new Thread(() => setTime.Invoke(null, null));
+            ClassLocalSetting.Authorize_NetworkLoginned = true;//网络帐户已通过检查
+            try
+            {
+                thread.Start();
+                Assert.True(thread.Join(20000));
+            }
+            finally
+            {
+                ClassLocalSetting.Authorize_NetworkLoginned = false;
+                thread.Join();
+            }
         }
 
         [Fact]
