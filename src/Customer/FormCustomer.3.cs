@@ -241,7 +241,7 @@ namespace MELNOZO.Customer
             }
             else
             {
-                if (OldCustomerID.Equals(""))
+                if (OldCustomerID.Equals("") || !OldCustomerPhone.Equals(phone))
                 {
                     if (IsPhoneExist(phone))
                     {
@@ -847,9 +847,11 @@ namespace MELNOZO.Customer
                 {
                     conn.Open();
                     DataSet ds = new DataSet();
-                    OleDbDataAdapter da = new OleDbDataAdapter("select * from 商品  where 用户编号=@UserID and 有效='是'", conn);
+                    OleDbDataAdapter da = new OleDbDataAdapter("select * from 商品  where 用户编号=@UserID and 有效='是' and 商品 like @MerchandiseInfo", conn);
                     da.SelectCommand.Parameters.Add("@UserID", OleDbType.Char);
                     da.SelectCommand.Parameters["@UserID"].Value = Convert.ToString(ClassLocalSetting.UserID);
+                    da.SelectCommand.Parameters.Add("@MerchandiseInfo", OleDbType.Char);
+                    da.SelectCommand.Parameters["@MerchandiseInfo"].Value = "%" + merchandiseInfo + "%";
                     da.Fill(ds);
                     if (ds.Tables[0].Rows.Count == 1)
                     {
@@ -860,6 +862,7 @@ namespace MELNOZO.Customer
                         FormSelectMerchandise formSelectMerchandise = new FormSelectMerchandise(ds);
                         formSelectMerchandise.ShowDialog();
                         merchandise = formSelectMerchandise.Tag.ToString();
+                        formSelectMerchandise.Dispose();
                     }
                 }
                 catch (OleDbException ex)

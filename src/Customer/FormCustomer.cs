@@ -240,12 +240,12 @@ namespace MELNOZO.Customer
                 dataGridViewSaleHistory.DataMember = customerSaleHistoryDS.Tables[0].TableName;
 
                 CopyDS(this.dataSetCustomer, customerShowDS);
-                if (!backgroundWorker.IsBusy)
+                SetFunction(ClassLocalSetting.LoginnedStaffSystemRight);
+                if (!backgroundWorker.IsBusy && !this.IsDisposed)//没有任何权限时窗体已关闭
                 {
                     backgroundWorker.RunWorkerAsync();
                 }
 
-                SetFunction(ClassLocalSetting.LoginnedStaffSystemRight);
                 this.radioButtonFind1.Checked = true;
             }
             else
