@@ -193,9 +193,7 @@ namespace MELNOZO.Tests
                 Box(f, "textBoxGetMoney").Text = "40";
                 foreach (string refusal in new[] { "before insert on 出库单", "before insert on 出库单详情 when new.商品='P2'" })
                 {
-                    TestDb.Exec("create trigger 拒绝 " + refusal + " begin select raise(abort, '磁盘已满'); end");
-                    Ui.Click(f, "buttonSave");
-                    TestDb.Exec("drop trigger 拒绝");
+                    TestDb.Refusing(refusal, () => Ui.Click(f, "buttonSave"));
                     Assert.DoesNotContain("出库单保存成功。", ui.Messages);
                 }
                 Ui.Click(f, "buttonSave");
@@ -209,9 +207,7 @@ namespace MELNOZO.Tests
                 Ui.Click(f, "buttonAddDetail");
                 Box(f, "textBoxGetMoney").Text = "50";
                 ui.Messages.Clear();
-                TestDb.Exec("create trigger 拒绝 before update on 出库单详情 begin select raise(abort, '磁盘已满'); end");
-                Ui.Click(f, "buttonSave");
-                TestDb.Exec("drop trigger 拒绝");
+                TestDb.Refusing("before update on 出库单详情", () => Ui.Click(f, "buttonSave"));
                 Assert.DoesNotContain("出库单保存成功。", ui.Messages);
                 Ui.Click(f, "buttonSave");
                 Assert.Equal("出库单保存成功。", ui.LastMessage);

@@ -163,12 +163,8 @@ namespace MELNOZO.Tests
             using (Ui ui = new Ui())
             {
                 FormEntering f = Open(new FormEntering());
-                TestDb.Exec("create trigger 拒绝 before insert on 入库单 begin select raise(abort, '磁盘已满'); end");
-                NewBill(f);
-                TestDb.Exec("drop trigger 拒绝");
-                TestDb.Exec("create trigger 拒绝 before insert on 入库单详情 when new.商品='P2' begin select raise(abort, '磁盘已满'); end");
-                Ui.Click(f, "buttonSave");
-                TestDb.Exec("drop trigger 拒绝");
+                TestDb.Refusing("before insert on 入库单", () => NewBill(f));
+                TestDb.Refusing("before insert on 入库单详情 when new.商品='P2'", () => Ui.Click(f, "buttonSave"));
                 Assert.DoesNotContain("入库单保存成功。", ui.Messages);
                 Ui.Click(f, "buttonSave");
                 Assert.Equal("入库单保存成功。", ui.LastMessage);

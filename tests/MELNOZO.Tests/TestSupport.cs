@@ -60,6 +60,22 @@ namespace MELNOZO.Tests
         {
             Scalar(sql, values);
         }
+
+        /// <summary>
+        /// action 期间数据库拒绝 when 所说的写入（触发器），如磁盘已满
+        /// </summary>
+        public static void Refusing(string when, Action action)
+        {
+            Exec("create trigger 拒绝 " + when + " begin select raise(abort, '磁盘已满'); end");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Exec("drop trigger 拒绝");
+            }
+        }
     }
 
     /// <summary>
