@@ -64,7 +64,7 @@ namespace MELNOZO.Customer
             this.comboBoxMonth = new ComboBox();
             this.comboBoxDay = new ComboBox();
             this.label12 = new Label();
-            this.textBoxRagion = new TextBox();
+            this.textBoxRegion = new TextBox();
             this.label6 = new Label();
             this.textBoxMemo = new TextBox();
             this.checkBoxAllowArrearage = new CheckBox();
@@ -94,7 +94,7 @@ namespace MELNOZO.Customer
             this.dataSetCustomer = new DataSetCustomer();
             this.buttonAddNewCustomer = new Button();
             this.buttonSave = new Button();
-            this.buttonCancle = new Button();
+            this.buttonCancel = new Button();
             this.tabPageSearch = new TabPage();
             this.radioButtonFind1 = new RadioButton();
             this.textBoxKeyword = new TextBox();
@@ -119,8 +119,8 @@ namespace MELNOZO.Customer
             this.checkBoxTotalMoney = new CheckBox();
             this.textBoxTotalMoneyFrom_Search = new TextBox();
             this.textBoxTotalMoneyTo_Search = new TextBox();
-            this.checkBoxRagion_Search = new CheckBox();
-            this.textBoxRagion_Search = new TextBox();
+            this.checkBoxRegion_Search = new CheckBox();
+            this.textBoxRegion_Search = new TextBox();
             this.checkBoxAge_Search = new CheckBox();
             this.numericUpDownAgeFrom = new NumericUpDown();
             this.numericUpDownAgeTo = new NumericUpDown();
@@ -135,7 +135,7 @@ namespace MELNOZO.Customer
             this.员工TableAdapter = new MELNOZO.Staff.DataSetStaffTableAdapters.员工TableAdapter();
             this.店铺TableAdapter = new MELNOZO.Warehouse.DataSetWarehouseTableAdapters.店铺TableAdapter();
             this.backgroundWorker = new BackgroundWorker();
-            this.backgroundWorkerOneCustomerStatics = new BackgroundWorker();
+            this.backgroundWorkerOneCustomerStatistics = new BackgroundWorker();
             this.tabControlMain.SuspendLayout();
             this.tabPageList.SuspendLayout();
             this.statusStripState.SuspendLayout();
@@ -381,7 +381,7 @@ namespace MELNOZO.Customer
             this.tabPageDetail.Controls.Add(this.comboBoxMonth);
             this.tabPageDetail.Controls.Add(this.comboBoxDay);
             this.tabPageDetail.Controls.Add(this.label12);
-            this.tabPageDetail.Controls.Add(this.textBoxRagion);
+            this.tabPageDetail.Controls.Add(this.textBoxRegion);
             this.tabPageDetail.Controls.Add(this.label6);
             this.tabPageDetail.Controls.Add(this.textBoxMemo);
             this.tabPageDetail.Controls.Add(this.checkBoxAllowArrearage);
@@ -394,7 +394,7 @@ namespace MELNOZO.Customer
             this.tabPageDetail.Controls.Add(this.dataGridViewCustomer);
             this.tabPageDetail.Controls.Add(this.buttonAddNewCustomer);
             this.tabPageDetail.Controls.Add(this.buttonSave);
-            this.tabPageDetail.Controls.Add(this.buttonCancle);
+            this.tabPageDetail.Controls.Add(this.buttonCancel);
             this.tabPageDetail.Location = new Point(4, 22);
             this.tabPageDetail.Name = "tabPageDetail";
             this.tabPageDetail.Size = new System.Drawing.Size(792, 534);
@@ -536,13 +536,13 @@ namespace MELNOZO.Customer
             this.label12.TabIndex = 22;
             this.label12.Text = "地区";
             // 
-            // textBoxRagion
+            // textBoxRegion
             // 
-            this.textBoxRagion.Enabled = false;
-            this.textBoxRagion.Location = new Point(80, 148);
-            this.textBoxRagion.Name = "textBoxRagion";
-            this.textBoxRagion.Size = new System.Drawing.Size(200, 21);
-            this.textBoxRagion.TabIndex = 7;
+            this.textBoxRegion.Enabled = false;
+            this.textBoxRegion.Location = new Point(80, 148);
+            this.textBoxRegion.Name = "textBoxRegion";
+            this.textBoxRegion.Size = new System.Drawing.Size(200, 21);
+            this.textBoxRegion.TabIndex = 7;
             // 
             // label6
             // 
@@ -770,15 +770,15 @@ namespace MELNOZO.Customer
             this.buttonSave.Text = "保存";
             this.buttonSave.Click += new EventHandler(this.buttonSave_Click);
             // 
-            // buttonCancle
+            // buttonCancel
             // 
-            this.buttonCancle.Enabled = false;
-            this.buttonCancle.Location = new Point(709, 470);
-            this.buttonCancle.Name = "buttonCancle";
-            this.buttonCancle.Size = new System.Drawing.Size(75, 25);
-            this.buttonCancle.TabIndex = 15;
-            this.buttonCancle.Text = "取消";
-            this.buttonCancle.Click += new EventHandler(this.buttonCancle_Click);
+            this.buttonCancel.Enabled = false;
+            this.buttonCancel.Location = new Point(709, 470);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(75, 25);
+            this.buttonCancel.TabIndex = 15;
+            this.buttonCancel.Text = "取消";
+            this.buttonCancel.Click += new EventHandler(this.buttonCancel_Click);
             // 
             // tabPageSearch
             // 
@@ -803,8 +803,8 @@ namespace MELNOZO.Customer
             this.tabPageSearch.Controls.Add(this.checkBoxTotalMoney);
             this.tabPageSearch.Controls.Add(this.textBoxTotalMoneyFrom_Search);
             this.tabPageSearch.Controls.Add(this.textBoxTotalMoneyTo_Search);
-            this.tabPageSearch.Controls.Add(this.checkBoxRagion_Search);
-            this.tabPageSearch.Controls.Add(this.textBoxRagion_Search);
+            this.tabPageSearch.Controls.Add(this.checkBoxRegion_Search);
+            this.tabPageSearch.Controls.Add(this.textBoxRegion_Search);
             this.tabPageSearch.Controls.Add(this.checkBoxAge_Search);
             this.tabPageSearch.Controls.Add(this.numericUpDownAgeFrom);
             this.tabPageSearch.Controls.Add(this.numericUpDownAgeTo);
@@ -1013,23 +1013,23 @@ namespace MELNOZO.Customer
             this.textBoxTotalMoneyTo_Search.Size = new System.Drawing.Size(150, 21);
             this.textBoxTotalMoneyTo_Search.TabIndex = 20;
             // 
-            // checkBoxRagion_Search
+            // checkBoxRegion_Search
             // 
-            this.checkBoxRagion_Search.Enabled = false;
-            this.checkBoxRagion_Search.Location = new Point(30, 280);
-            this.checkBoxRagion_Search.Name = "checkBoxRagion_Search";
-            this.checkBoxRagion_Search.Size = new System.Drawing.Size(100, 20);
-            this.checkBoxRagion_Search.TabIndex = 21;
-            this.checkBoxRagion_Search.Text = "地区";
-            this.checkBoxRagion_Search.CheckedChanged += new EventHandler(this.checkBoxRagion_Search_CheckedChanged);
+            this.checkBoxRegion_Search.Enabled = false;
+            this.checkBoxRegion_Search.Location = new Point(30, 280);
+            this.checkBoxRegion_Search.Name = "checkBoxRegion_Search";
+            this.checkBoxRegion_Search.Size = new System.Drawing.Size(100, 20);
+            this.checkBoxRegion_Search.TabIndex = 21;
+            this.checkBoxRegion_Search.Text = "地区";
+            this.checkBoxRegion_Search.CheckedChanged += new EventHandler(this.checkBoxRegion_Search_CheckedChanged);
             // 
-            // textBoxRagion_Search
+            // textBoxRegion_Search
             // 
-            this.textBoxRagion_Search.Enabled = false;
-            this.textBoxRagion_Search.Location = new Point(140, 280);
-            this.textBoxRagion_Search.Name = "textBoxRagion_Search";
-            this.textBoxRagion_Search.Size = new System.Drawing.Size(150, 21);
-            this.textBoxRagion_Search.TabIndex = 22;
+            this.textBoxRegion_Search.Enabled = false;
+            this.textBoxRegion_Search.Location = new Point(140, 280);
+            this.textBoxRegion_Search.Name = "textBoxRegion_Search";
+            this.textBoxRegion_Search.Size = new System.Drawing.Size(150, 21);
+            this.textBoxRegion_Search.TabIndex = 22;
             // 
             // checkBoxAge_Search
             // 
@@ -1140,9 +1140,9 @@ namespace MELNOZO.Customer
             // 
             this.backgroundWorker.DoWork += new DoWorkEventHandler(this.backgroundWorker_DoWork);
             // 
-            // backgroundWorkerOneCustomerStatics
+            // backgroundWorkerOneCustomerStatistics
             // 
-            this.backgroundWorkerOneCustomerStatics.DoWork += new DoWorkEventHandler(this.backgroundWorkerOneCustomerStatics_DoWork);
+            this.backgroundWorkerOneCustomerStatistics.DoWork += new DoWorkEventHandler(this.backgroundWorkerOneCustomerStatistics_DoWork);
             // 
             // FormCustomer
             // 

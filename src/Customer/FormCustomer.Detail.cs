@@ -72,7 +72,7 @@ namespace MELNOZO.Customer
                         this.comboBoxYear.SelectedItem = this.dataGridViewCustomer["出生年份DataGridViewTextBoxColumn", row].Value.ToString().Trim();
                         this.comboBoxMonth.SelectedItem = this.dataGridViewCustomer["出生月份DataGridViewTextBoxColumn", row].Value.ToString().Trim();
                         this.comboBoxDay.SelectedItem = this.dataGridViewCustomer["出生日期DataGridViewTextBoxColumn", row].Value.ToString().Trim();
-                        this.textBoxRagion.Text = this.dataGridViewCustomer["地区DataGridViewTextBoxColumn", row].Value.ToString().Trim();
+                        this.textBoxRegion.Text = this.dataGridViewCustomer["地区DataGridViewTextBoxColumn", row].Value.ToString().Trim();
                         this.textBoxMemo.Text = this.dataGridViewCustomer["备注DataGridViewTextBoxColumn", row].Value.ToString().Trim();
                         this.checkBoxAllowArrearage.Checked = this.dataGridViewCustomer["是否允许欠款DataGridViewTextBoxColumn", row].Value.ToString().Trim().Equals("是");
                         this.numericUpDown1.Value = Convert.ToInt32(this.dataGridViewCustomer["帐期DataGridViewTextBoxColumn", row].Value.ToString().Trim());
@@ -249,10 +249,10 @@ namespace MELNOZO.Customer
             this.comboBoxYear.Enabled = state;
             this.comboBoxMonth.Enabled = state;
             this.comboBoxDay.Enabled = state;
-            this.textBoxRagion.Enabled = state;
+            this.textBoxRegion.Enabled = state;
             this.textBoxMemo.Enabled = state;
             this.buttonSave.Enabled = state;
-            this.buttonCancle.Enabled = state;
+            this.buttonCancel.Enabled = state;
             this.checkBoxAllowArrearage.Enabled = state;
             this.numericUpDown1.Enabled = state && checkBoxAllowArrearage.Checked;
             this.userControlStaff1.Enabled = state;
@@ -451,18 +451,18 @@ namespace MELNOZO.Customer
                 string year = "";
                 string month = "";
                 string day = "";
-                string ragion = "";
+                string region = "";
                 string memo = "";
                 string allowArrearage = "是";
                 string saleMan = "";
                 int delayDays = 0;
 
-                GetData(ref customerID, ref customerName, ref telephone, ref sex, ref year, ref month, ref day, ref ragion, ref memo, ref allowArrearage, ref delayDays, ref saleMan);
+                GetData(ref customerID, ref customerName, ref telephone, ref sex, ref year, ref month, ref day, ref region, ref memo, ref allowArrearage, ref delayDays, ref saleMan);
                 string dataID = ClassCommon.NewDataID();
                 System.DateTime currentDateTime = System.DateTime.Now;
                 string pinyinMa = ClassCommon.ChineseCap(customerName);
 
-                if (InsertNewCustomer(dataID, customerID, customerName, pinyinMa, telephone, sex, ragion, int.Parse(year), int.Parse(month), int.Parse(day), memo, currentDateTime, allowArrearage, delayDays, saleMan))
+                if (InsertNewCustomer(dataID, customerID, customerName, pinyinMa, telephone, sex, region, int.Parse(year), int.Parse(month), int.Parse(day), memo, currentDateTime, allowArrearage, delayDays, saleMan))
                 {
                     DataRow laterDR = this.dataSetCustomer.Tables["客户"].NewRow();
                     laterDR["内码"] = customerID;
@@ -470,7 +470,7 @@ namespace MELNOZO.Customer
                     laterDR["拼音码"] = pinyinMa;
                     laterDR["手机电话"] = telephone;
                     laterDR["性别"] = sex;
-                    laterDR["地区"] = ragion;
+                    laterDR["地区"] = region;
                     laterDR["出生年份"] = year;
                     laterDR["出生月份"] = month;
                     laterDR["出生日期"] = day;
@@ -506,7 +506,7 @@ namespace MELNOZO.Customer
         }
 
         private bool InsertNewCustomer(string dataID, string customerID, string customerName, string pinyinMa, string telephone, string sex,
-            string ragion, int birthYear, int birthMonth, int birthDay,string memo,System.DateTime insertDT,string allowArrearage,int delayDays,string saleMan)
+            string region, int birthYear, int birthMonth, int birthDay,string memo,System.DateTime insertDT,string allowArrearage,int delayDays,string saleMan)
         {
             bool flag = false;
             string userID = ClassLocalSetting.UserID;
@@ -519,7 +519,7 @@ namespace MELNOZO.Customer
                     con.Open();
                     string sqlStr = "insert into 客户(用户编号,数据编号,内码,客户,拼音码,手机电话,性别,地区,出生年份,出生月份,出生日期,备注,是否允许欠款" +
                         ",帐期,业务员,更新时间,客户端标识) values(@userID,@dataID,@customerID,@customerName,@pinyinMa,@telephone" +
-                        ",@sex,@ragion,@birthYear,@birthMonth,@birthDay,@memo,@allowArrearage,@delayDays,@saleMan,@insertDT,@localMachineID)";
+                        ",@sex,@region,@birthYear,@birthMonth,@birthDay,@memo,@allowArrearage,@delayDays,@saleMan,@insertDT,@localMachineID)";
                     using (OleDbCommand dcmd = new OleDbCommand(sqlStr, con))
                     {
                         dcmd.Parameters.Add("@userID", OleDbType.Char);
@@ -529,7 +529,7 @@ namespace MELNOZO.Customer
                         dcmd.Parameters.Add("@pinyinMa", OleDbType.Char);
                         dcmd.Parameters.Add("@telephone", OleDbType.Char);
                         dcmd.Parameters.Add("@sex", OleDbType.Char);
-                        dcmd.Parameters.Add("@ragion", OleDbType.Char);
+                        dcmd.Parameters.Add("@region", OleDbType.Char);
                         dcmd.Parameters.Add("@birthYear", OleDbType.Integer);
                         dcmd.Parameters.Add("@birthMonth", OleDbType.Integer);
                         dcmd.Parameters.Add("@birthDay", OleDbType.Integer);
@@ -547,7 +547,7 @@ namespace MELNOZO.Customer
                         dcmd.Parameters["@pinyinMa"].Value = pinyinMa;
                         dcmd.Parameters["@telephone"].Value = telephone;
                         dcmd.Parameters["@sex"].Value = sex;
-                        dcmd.Parameters["@ragion"].Value = ragion;
+                        dcmd.Parameters["@region"].Value = region;
                         dcmd.Parameters["@birthYear"].Value = birthYear;
                         dcmd.Parameters["@birthMonth"].Value = birthMonth;
                         dcmd.Parameters["@birthDay"].Value = birthDay;
@@ -592,13 +592,13 @@ namespace MELNOZO.Customer
             string year = "";
             string month = "";
             string day = "";
-            string ragion = "";
+            string region = "";
             string memo = "";
             string allowArrearage = "是";
             string saleMan = "";
             int delayDays = 0;
 
-            GetData(ref customerID, ref customerName, ref telephone, ref sex, ref year, ref month, ref day, ref ragion, ref memo, ref allowArrearage, ref delayDays, ref saleMan);
+            GetData(ref customerID, ref customerName, ref telephone, ref sex, ref year, ref month, ref day, ref region, ref memo, ref allowArrearage, ref delayDays, ref saleMan);
             string pinyinMa = ClassCommon.ChineseCap(customerName);
             System.DateTime currentDateTime = System.DateTime.Now;
             try
@@ -608,13 +608,13 @@ namespace MELNOZO.Customer
                     string ID = this.dataSetCustomer.Tables["客户"].Rows[i]["内码"].ToString();
                     if (ID == OldCustomerID)
                     {
-                        if (UpdateCustomerDetail(customerID, customerName, pinyinMa, telephone, sex, ragion, int.Parse(year), int.Parse(month), int.Parse(day), memo, currentDateTime, allowArrearage, delayDays, saleMan))
+                        if (UpdateCustomerDetail(customerID, customerName, pinyinMa, telephone, sex, region, int.Parse(year), int.Parse(month), int.Parse(day), memo, currentDateTime, allowArrearage, delayDays, saleMan))
                         {
                             this.dataSetCustomer.Tables["客户"].Rows[i]["客户"] = customerName;
                             this.dataSetCustomer.Tables["客户"].Rows[i]["拼音码"] = pinyinMa;
                             this.dataSetCustomer.Tables["客户"].Rows[i]["手机电话"] = telephone;
                             this.dataSetCustomer.Tables["客户"].Rows[i]["性别"] = sex;
-                            this.dataSetCustomer.Tables["客户"].Rows[i]["地区"] = ragion;
+                            this.dataSetCustomer.Tables["客户"].Rows[i]["地区"] = region;
                             this.dataSetCustomer.Tables["客户"].Rows[i]["备注"] = memo;
                             this.dataSetCustomer.Tables["客户"].Rows[i]["是否允许欠款"] = allowArrearage;
                             this.dataSetCustomer.Tables["客户"].Rows[i]["业务员"] = saleMan;
@@ -645,13 +645,13 @@ namespace MELNOZO.Customer
             return flag;
         }
 
-        private bool UpdateCustomerDetail(string customerID, string customerName, string pinyinMa, string telephone, string sex, string ragion, int birthYear, int birthMonth, int birthDay, string memo, System.DateTime updateDT,
+        private bool UpdateCustomerDetail(string customerID, string customerName, string pinyinMa, string telephone, string sex, string region, int birthYear, int birthMonth, int birthDay, string memo, System.DateTime updateDT,
             string allowArrearage, int delayDays, string saleMan)
         {
             bool flag = false;
             string userID = ClassLocalSetting.UserID;
             string LocalMachineID = ClassLocalSetting.LocalMachineID;
-            string commStr = "update 客户 set 客户=@customerName,拼音码=@pinyinMa,手机电话=@telephone,性别=@sex,地区=@ragion" +
+            string commStr = "update 客户 set 客户=@customerName,拼音码=@pinyinMa,手机电话=@telephone,性别=@sex,地区=@region" +
                 ",出生年份=@birthYear,出生月份=@birthMonth,出生日期=@birthDay,备注=@memo" +
                 ",是否允许欠款=@allowArrearage,帐期=@delayDays,业务员=@saleMan" +
                 ",更新时间=@updateDT,客户端标识=@localMachineID where 用户编号=@userID and 内码=@customerID";
@@ -667,7 +667,7 @@ namespace MELNOZO.Customer
                         myCommand.Parameters.Add("@pinyinMa", OleDbType.Char).Value = pinyinMa;
                         myCommand.Parameters.Add("@telephone", OleDbType.Char).Value = telephone;
                         myCommand.Parameters.Add("@sex", OleDbType.Char).Value = sex;
-                        myCommand.Parameters.Add("@ragion", OleDbType.Char).Value = ragion;
+                        myCommand.Parameters.Add("@region", OleDbType.Char).Value = region;
                         myCommand.Parameters.Add("@birthYear", OleDbType.Integer).Value = birthYear;
                         myCommand.Parameters.Add("@birthMonth", OleDbType.Integer).Value = birthMonth;
                         myCommand.Parameters.Add("@birthDay", OleDbType.Integer).Value = birthDay;

@@ -24,14 +24,14 @@ namespace MELNOZO.Customer
         /// <param name="BirthYear">客户生日年份</param>
         /// <param name="BirthMonth">客户生日月份</param>
         /// <param name="BirthDay">客户生日日期</param>
-        /// <param name="Ragion">客户地区</param>
+        /// <param name="Region">客户地区</param>
         /// <param name="Memo">备注</param>
         /// <param name="allowArrearage">是否能欠款</param>
         /// <param name="delayDays">延迟付款天数</param>
         /// <param name="saleMan">销售员</param>
 
         private void GetData(ref string customerID, ref string name, ref string telephone, ref string sex, ref string BirthYear,
-            ref string BirthMonth, ref string BirthDay, ref string Ragion, ref string Memo, ref string allowArrearage, ref int delayDays,ref string saleMan)
+            ref string BirthMonth, ref string BirthDay, ref string Region, ref string Memo, ref string allowArrearage, ref int delayDays,ref string saleMan)
         {
             customerID = textBoxCustomerID.Text.Trim();
             name = textBoxName.Text.Trim();
@@ -40,7 +40,7 @@ namespace MELNOZO.Customer
             BirthYear = comboBoxYear.Text.Trim();
             BirthMonth = comboBoxMonth.Text.Trim();
             BirthDay = comboBoxDay.Text.Trim();
-            Ragion = textBoxRagion.Text.Trim();
+            Region = textBoxRegion.Text.Trim();
             Memo = textBoxMemo.Text.Trim();
             if (checkBoxAllowArrearage.Checked)
             {
@@ -62,7 +62,7 @@ namespace MELNOZO.Customer
         /// <summary>
         /// 取消
         /// </summary>
-        private void buttonCancle_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
             if (IsModifed)
             {
@@ -110,7 +110,7 @@ namespace MELNOZO.Customer
             }
             if (state)
             {
-                state = checkRagionValid();
+                state = checkRegionValid();
             }
             if (state)
             {
@@ -301,17 +301,17 @@ namespace MELNOZO.Customer
         /// 检查地区的合法性
         /// </summary>
         /// <returns>地区是否合法，true为合法，false为不合法</returns>
-        private bool checkRagionValid()
+        private bool checkRegionValid()
         {
             bool state=true;
             string error = "";
-            string ragion = textBoxRagion.Text.Trim();
-            if (!ClassCommon.ValidString(ragion,0,50,"地区",ref error))
+            string region = textBoxRegion.Text.Trim();
+            if (!ClassCommon.ValidString(region,0,50,"地区",ref error))
             {
                 state = false;
                 MessageBox.Show(this, error, "数据无效", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                textBoxRagion.SelectAll();
-                textBoxRagion.Focus();
+                textBoxRegion.SelectAll();
+                textBoxRegion.Focus();
 
             }
             return state;
@@ -357,7 +357,7 @@ namespace MELNOZO.Customer
                     comboBoxYear.SelectedItem = comboBoxYear.Items[0];
                     comboBoxMonth.SelectedItem = comboBoxMonth.Items[0];
                     comboBoxDay.SelectedItem = comboBoxDay.Items[0];
-                    textBoxRagion.Text = "";
+                    textBoxRegion.Text = "";
                     textBoxMemo.Text = "";
                     checkBoxAllowArrearage.Checked = false;
                     numericUpDown1.Value = 30;
@@ -488,7 +488,7 @@ namespace MELNOZO.Customer
             }
         }
 
-        private void backgroundWorkerOneCustomerStatics_DoWork(object sender, DoWorkEventArgs e)
+        private void backgroundWorkerOneCustomerStatistics_DoWork(object sender, DoWorkEventArgs e)
         {
 
         }
@@ -499,8 +499,8 @@ namespace MELNOZO.Customer
         /// </summary>
         private void comboBoxMonth_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int mouth = int.Parse(comboBoxMonth.Text.Trim());
-            switch (mouth)
+            int month = int.Parse(comboBoxMonth.Text.Trim());
+            switch (month)
             {
                 case 1:
                 case 3:
@@ -578,7 +578,7 @@ namespace MELNOZO.Customer
             checkBoxBillID.Enabled = radioButtonFind2.Checked;
             checkBoxBillMoney.Enabled = radioButtonFind2.Checked;
             checkBoxTotalMoney.Enabled = radioButtonFind2.Checked;
-            checkBoxRagion_Search.Enabled = radioButtonFind2.Checked;
+            checkBoxRegion_Search.Enabled = radioButtonFind2.Checked;
             checkBoxAge_Search.Enabled = radioButtonFind2.Checked;
             checkBoxBirthDay_Search.Enabled = radioButtonFind2.Checked;
             if (!radioButtonFind2.Checked)
@@ -594,7 +594,7 @@ namespace MELNOZO.Customer
                 textBoxBillMoneyTo_Search.Enabled = false;
                 textBoxTotalMoneyFrom_Search.Enabled = false;
                 textBoxTotalMoneyTo_Search.Enabled = false;
-                textBoxRagion_Search.Enabled = false;
+                textBoxRegion_Search.Enabled = false;
                 numericUpDownAgeFrom.Enabled = false;
                 numericUpDownAgeTo.Enabled = false;
                 comboBoxBirthMonthFrom_Search.Enabled = false;
@@ -611,7 +611,7 @@ namespace MELNOZO.Customer
                 checkBoxBillID_CheckedChanged(null, null);
                 checkBoxBillMoney_CheckedChanged(null, null);
                 checkBoxTotalMoney_CheckedChanged(null, null);
-                checkBoxRagion_Search_CheckedChanged(null, null);
+                checkBoxRegion_Search_CheckedChanged(null, null);
                 checkBoxAge_Search_CheckedChanged(null, null);
                 checkBoxBirthDay_Search_CheckedChanged(null, null);
             }
@@ -620,10 +620,10 @@ namespace MELNOZO.Customer
         /// <summary>
         /// 按地区查找前发生的事件
         /// </summary>        
-        private void checkBoxRagion_Search_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxRegion_Search_CheckedChanged(object sender, EventArgs e)
         {
-            textBoxRagion_Search.Enabled = checkBoxRagion_Search.Checked;
-            textBoxRagion_Search.Focus();
+            textBoxRegion_Search.Enabled = checkBoxRegion_Search.Checked;
+            textBoxRegion_Search.Focus();
         }
 
         /// <summary>
@@ -1037,10 +1037,10 @@ namespace MELNOZO.Customer
                         paras.AddWithValue("@TotalMoneyFrom", GetSearchMoney(textBoxTotalMoneyFrom_Search));
                         paras.AddWithValue("@TotalMoneyTo", GetSearchMoney(textBoxTotalMoneyTo_Search));
                     }
-                    if (checkBoxRagion_Search.Checked)
+                    if (checkBoxRegion_Search.Checked)
                     {
-                        strSQL += " and 客户.地区 like @Ragion";
-                        paras.AddWithValue("@Ragion", "%" + textBoxRagion_Search.Text.Trim() + "%");
+                        strSQL += " and 客户.地区 like @Region";
+                        paras.AddWithValue("@Region", "%" + textBoxRegion_Search.Text.Trim() + "%");
                     }
                     if (checkBoxAge_Search.Checked)
                     {

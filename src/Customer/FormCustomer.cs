@@ -49,7 +49,7 @@ namespace MELNOZO.Customer
         private System.Windows.Forms.DataGridView dataGridViewCustomerShowList;
         private System.Windows.Forms.TabPage tabPageDetail;
         private System.Windows.Forms.Button buttonAddNewCustomer;
-        private System.Windows.Forms.Button buttonCancle;
+        private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Button buttonSave;
         private System.Windows.Forms.TabPage tabPageSearch;
         private System.Windows.Forms.LinkLabel linkLabel1;
@@ -103,7 +103,7 @@ namespace MELNOZO.Customer
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox textBoxTotalMoneyFrom_Search;
         private System.Windows.Forms.Button buttonMassSendMessage;
-        private System.Windows.Forms.TextBox textBoxRagion;
+        private System.Windows.Forms.TextBox textBoxRegion;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.ComboBox comboBoxDay;
         private System.Windows.Forms.ComboBox comboBoxMonth;
@@ -113,7 +113,7 @@ namespace MELNOZO.Customer
         private DataSetCustomer dataSetCustomer;
         private System.Windows.Forms.BindingSource 客户BindingSource;
         private MELNOZO.Customer.DataSetCustomerTableAdapters.客户TableAdapter 客户TableAdapter;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerOneCustomerStatics;
+        private System.ComponentModel.BackgroundWorker backgroundWorkerOneCustomerStatistics;
         private MELNOZO.Staff.DataSetStaff dataSetStaff;
         private System.Windows.Forms.BindingSource 员工BindingSource;
         private MELNOZO.Staff.DataSetStaffTableAdapters.员工TableAdapter 员工TableAdapter;
@@ -127,8 +127,8 @@ namespace MELNOZO.Customer
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.CheckBox checkBoxAge_Search;
-        private System.Windows.Forms.CheckBox checkBoxRagion_Search;
-        private System.Windows.Forms.TextBox textBoxRagion_Search;
+        private System.Windows.Forms.CheckBox checkBoxRegion_Search;
+        private System.Windows.Forms.TextBox textBoxRegion_Search;
         private System.Windows.Forms.ComboBox comboBoxBirthDayTo_Search;
         private System.Windows.Forms.ComboBox comboBoxBirthMonthTo_Search;
         private System.Windows.Forms.Label label29;
@@ -296,14 +296,14 @@ namespace MELNOZO.Customer
             }));
         }
 
-        private delegate void OperateDataGirdViewFocus(object dt);
+        private delegate void OperateDataGridViewFocus(object dt);
 
        private void SetDataGridViewCustomerShowListFocus(object tempObject)
         {
             if (this.dataGridViewCustomerShowList.InvokeRequired)
             {
-                OperateDataGirdViewFocus operateDataGirdViewFocus = new OperateDataGirdViewFocus(SetDataGridViewCustomerShowListFocus);
-                this.dataGridViewCustomerShowList.Invoke(operateDataGirdViewFocus, new object[1]);
+                OperateDataGridViewFocus operateDataGridViewFocus = new OperateDataGridViewFocus(SetDataGridViewCustomerShowListFocus);
+                this.dataGridViewCustomerShowList.Invoke(operateDataGridViewFocus, new object[1]);
 
             }
             else
@@ -522,7 +522,7 @@ namespace MELNOZO.Customer
                            for (int i = 0; i < tempDS.Tables[0].Rows.Count; i++)
                            {
                                tempBillID = tempDS.Tables[0].Rows[i]["单据内码"].ToString();
-                                tempArrearageSum=GetArreaageByDeliverBillID(tempBillID, Convert.ToDecimal(tempDS.Tables[0].Rows[i]["商品总价"]) - Convert.ToDecimal(tempDS.Tables[0].Rows[i]["初次付款金额"]), ref Comm, ref da);
+                                tempArrearageSum=GetArrearageByDeliverBillID(tempBillID, Convert.ToDecimal(tempDS.Tables[0].Rows[i]["商品总价"]) - Convert.ToDecimal(tempDS.Tables[0].Rows[i]["初次付款金额"]), ref Comm, ref da);
                                if( CheckIsPastdueByDeliverBillID(tempBillID,tempCustomerName,ref Comm))
                                {
                                    pastdueArrearage += tempArrearageSum;
@@ -595,7 +595,7 @@ namespace MELNOZO.Customer
        }
 
 
-       private decimal GetArreaageByDeliverBillID(string billIncode, decimal firstArrearageMoney, ref OleDbCommand cmd, ref OleDbDataAdapter oda)
+       private decimal GetArrearageByDeliverBillID(string billIncode, decimal firstArrearageMoney, ref OleDbCommand cmd, ref OleDbDataAdapter oda)
        {
            decimal returnDecimal = 0.0M;
            try

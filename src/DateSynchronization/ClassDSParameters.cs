@@ -6,7 +6,7 @@ namespace MELNOZO.DateSynchronization
         /// <summary>
         /// N张表后释放网络资源
         /// </summary>
-        public const int tableCountInteval = 3;
+        public const int tableCountInterval = 3;
        /// <summary>
        /// 上传记录数
        /// </summary>

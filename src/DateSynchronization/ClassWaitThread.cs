@@ -200,7 +200,7 @@ namespace MELNOZO.DateSynchronization
         //修改机器时间
         private static bool SetLocalSystemDateTime(DateTime ServerDateTime)
         {
-            bool isSuccessfull = false ;
+            bool isSuccessful = false ;
             try
             {
                 //换算为世界基准时间
@@ -214,13 +214,13 @@ namespace MELNOZO.DateSynchronization
                 time.wHour = Convert.ToUInt16(utcDateTime.Hour);
                 time.wMinute = Convert.ToUInt16(utcDateTime.Minute);
                 time.wSecond = Convert.ToUInt16(utcDateTime.Second);
-                time.wMiliseconds = Convert.ToUInt16(utcDateTime.Millisecond);
+                time.wMilliseconds = Convert.ToUInt16(utcDateTime.Millisecond);
 
-                isSuccessfull = Win32.SetSystemTime(ref time); //调用win32函数设置系统时间  
+                isSuccessful = Win32.SetSystemTime(ref time); //调用win32函数设置系统时间  
              }
 	         catch 
 	         {}
-            return isSuccessfull;
+            return isSuccessful;
         }
         //检查当前的网络状态是否可达
         private static bool NetWorkStatusValid()
@@ -285,7 +285,7 @@ namespace MELNOZO.DateSynchronization
             public ushort wHour;
             public ushort wMinute;
             public ushort wSecond;
-            public ushort wMiliseconds;
+            public ushort wMilliseconds;
         }
 #endregion
 

@@ -83,7 +83,7 @@ namespace MELNOZO.Delivering
         /// 检查单据是否有客户还款记录
         /// </summary>
         /// <returns></returns>
-        private bool CheckIsHaveReceiveArrearageBill(string delieverBillIncode)
+        private bool CheckIsHaveReceiveArrearageBill(string deliverBillIncode)
         {
             bool flag = true;
 
@@ -98,7 +98,7 @@ namespace MELNOZO.Delivering
                     mycom.Parameters.Add("@UserID", OleDbType.Char);
                     mycom.Parameters.Add("@BillIncode", OleDbType.Char);
                     mycom.Parameters["@UserID"].Value = userID ?? "";
-                    mycom.Parameters["@BillIncode"].Value = delieverBillIncode ?? "";
+                    mycom.Parameters["@BillIncode"].Value = deliverBillIncode ?? "";
                     if (Convert.ToInt32(mycom.ExecuteScalar()) <= 0)
                     {
                         flag = false;
@@ -373,12 +373,12 @@ namespace MELNOZO.Delivering
                 {
                     mycon.Open();
                     OleDbCommand myselectcom = new OleDbCommand("select max(单据编号) from 出库单 "
-                          + " where 用户编号=@UerID and 单据编号 like @BillHead and 有效='是' and 单据时间>#"+DateTime.Now.ToString("yyyy-MM-dd")
+                          + " where 用户编号=@UserID and 单据编号 like @BillHead and 有效='是' and 单据时间>#"+DateTime.Now.ToString("yyyy-MM-dd")
                           +"#", mycon);
 
-                    myselectcom.Parameters.Add("@UerID", OleDbType.Char);
+                    myselectcom.Parameters.Add("@UserID", OleDbType.Char);
                     myselectcom.Parameters.Add("@BillHead", OleDbType.Char);
-                    myselectcom.Parameters["@UerID"].Value = ClassLocalSetting.SystemOption.UserID;
+                    myselectcom.Parameters["@UserID"].Value = ClassLocalSetting.SystemOption.UserID;
                     myselectcom.Parameters["@BillHead"].Value = BillHead + "________%";
                     object tempobj = myselectcom.ExecuteScalar();
                     if (tempobj != null && !Convert.IsDBNull(tempobj))
@@ -445,7 +445,7 @@ namespace MELNOZO.Delivering
                 for (int i = 0; i < tempDS.Tables[0].Rows.Count; i++)
                 {
                     totalAmount = totalAmount + decimal.Parse(tempDS.Tables[0].Rows[i]["数量"].ToString());
-                    tempDS.Tables[0].Rows[i]["图片"] = this.getMerchandisePicRUL(tempDS.Tables[0].Rows[i]["商品"].ToString());
+                    tempDS.Tables[0].Rows[i]["图片"] = this.getMerchandisePicURL(tempDS.Tables[0].Rows[i]["商品"].ToString());
                     tempDS.Tables[0].Rows[i]["修改"] = "修改";
                     tempDS.Tables[0].Rows[i]["删除"] = "删除";
                 }
@@ -464,9 +464,9 @@ namespace MELNOZO.Delivering
         /// </summary>
         /// <param name="merchandiseInnerID"></param>
         /// <returns></returns>
-        private string getMerchandisePicRUL(string merchandiseInnerID)
+        private string getMerchandisePicURL(string merchandiseInnerID)
         {
-            string merchandisePicRUL = "";
+            string merchandisePicURL = "";
             using (OleDbConnection mycon = new OleDbConnection(ClassSystemSetting.ConnectionString))
             {
                 try
@@ -483,14 +483,14 @@ namespace MELNOZO.Delivering
                     object tempobj = myselectcom.ExecuteScalar();
                     if (tempobj != null && tempobj != DBNull.Value)
                     {
-                        string _merchandisePicRUL = tempobj.ToString();
-                        if (_merchandisePicRUL.Contains("http://"))
+                        string _merchandisePicURL = tempobj.ToString();
+                        if (_merchandisePicURL.Contains("http://"))
                         {
-                            merchandisePicRUL = _merchandisePicRUL;
+                            merchandisePicURL = _merchandisePicURL;
                         }
-                        else if (!_merchandisePicRUL.Contains("无图片") && !_merchandisePicRUL.Equals(""))
+                        else if (!_merchandisePicURL.Contains("无图片") && !_merchandisePicURL.Equals(""))
                         {
-                            merchandisePicRUL = ClassLocalSetting.SystemOption.MerchandiseURLRoot + _merchandisePicRUL;
+                            merchandisePicURL = ClassLocalSetting.SystemOption.MerchandiseURLRoot + _merchandisePicURL;
                         }
                     }
                 }
@@ -506,7 +506,7 @@ namespace MELNOZO.Delivering
                     }
                 }
             }
-            return merchandisePicRUL;
+            return merchandisePicURL;
         }
         /// <summary>
         /// 获得选中商品的价格
@@ -654,7 +654,7 @@ namespace MELNOZO.Delivering
             }
         }
 
-        private void buttonCancle_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
             if (this.IsModifed || this.IsModifedDetail)
             {

@@ -27,7 +27,7 @@ namespace MELNOZO.Delivering
             this.tabControlMain = new TabControl();
             this.tabPageList = new TabPage();
             this.label1ListTip = new Label();
-            this.buttonClearSearchReasult = new Button();
+            this.buttonClearSearchResult = new Button();
             this.dateTimePickerDateFrom = new DateTimePicker();
             this.labelBillDateTo = new Label();
             this.dateTimePickerDateTo = new DateTimePicker();
@@ -93,7 +93,7 @@ namespace MELNOZO.Delivering
             this.label17 = new Label();
             this.textBoxArrearage = new TextBox();
             this.buttonSave = new Button();
-            this.buttonCancle = new Button();
+            this.buttonCancel = new Button();
             this.商品 = new DataGridViewTextBoxColumn();
             this.商品内码 = new DataGridViewTextBoxColumn();
             this.序号 = new DataGridViewTextBoxColumn();
@@ -169,7 +169,7 @@ namespace MELNOZO.Delivering
             // tabPageList
             // 
             this.tabPageList.Controls.Add(this.label1ListTip);
-            this.tabPageList.Controls.Add(this.buttonClearSearchReasult);
+            this.tabPageList.Controls.Add(this.buttonClearSearchResult);
             this.tabPageList.Controls.Add(this.dateTimePickerDateFrom);
             this.tabPageList.Controls.Add(this.labelBillDateTo);
             this.tabPageList.Controls.Add(this.dateTimePickerDateTo);
@@ -196,15 +196,15 @@ namespace MELNOZO.Delivering
             this.label1ListTip.TabIndex = 0;
             this.label1ListTip.Text = "列表范围：";
             // 
-            // buttonClearSearchReasult
+            // buttonClearSearchResult
             // 
-            this.buttonClearSearchReasult.Location = new Point(107, 9);
-            this.buttonClearSearchReasult.Name = "buttonClearSearchReasult";
-            this.buttonClearSearchReasult.Size = new System.Drawing.Size(100, 25);
-            this.buttonClearSearchReasult.TabIndex = 1;
-            this.buttonClearSearchReasult.Text = "清除搜索结果";
-            this.buttonClearSearchReasult.Visible = false;
-            this.buttonClearSearchReasult.Click += new EventHandler(this.buttonClearSearchReasult_Click);
+            this.buttonClearSearchResult.Location = new Point(107, 9);
+            this.buttonClearSearchResult.Name = "buttonClearSearchResult";
+            this.buttonClearSearchResult.Size = new System.Drawing.Size(100, 25);
+            this.buttonClearSearchResult.TabIndex = 1;
+            this.buttonClearSearchResult.Text = "清除搜索结果";
+            this.buttonClearSearchResult.Visible = false;
+            this.buttonClearSearchResult.Click += new EventHandler(this.buttonClearSearchResult_Click);
             // 
             // dateTimePickerDateFrom
             // 
@@ -469,7 +469,7 @@ namespace MELNOZO.Delivering
             this.tabPageDetail.Controls.Add(this.label17);
             this.tabPageDetail.Controls.Add(this.textBoxArrearage);
             this.tabPageDetail.Controls.Add(this.buttonSave);
-            this.tabPageDetail.Controls.Add(this.buttonCancle);
+            this.tabPageDetail.Controls.Add(this.buttonCancel);
             this.tabPageDetail.Location = new Point(4, 22);
             this.tabPageDetail.Name = "tabPageDetail";
             this.tabPageDetail.Size = new System.Drawing.Size(928, 464);
@@ -905,15 +905,15 @@ namespace MELNOZO.Delivering
             this.buttonSave.Text = "确认";
             this.buttonSave.Click += new EventHandler(this.buttonSave_Click);
             // 
-            // buttonCancle
+            // buttonCancel
             // 
-            this.buttonCancle.Enabled = false;
-            this.buttonCancle.Location = new Point(803, 381);
-            this.buttonCancle.Name = "buttonCancle";
-            this.buttonCancle.Size = new System.Drawing.Size(116, 55);
-            this.buttonCancle.TabIndex = 38;
-            this.buttonCancle.Text = "取消";
-            this.buttonCancle.Click += new EventHandler(this.buttonCancle_Click);
+            this.buttonCancel.Enabled = false;
+            this.buttonCancel.Location = new Point(803, 381);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(116, 55);
+            this.buttonCancel.TabIndex = 38;
+            this.buttonCancel.Text = "取消";
+            this.buttonCancel.Click += new EventHandler(this.buttonCancel_Click);
             // 
             // 店铺BindingSource
             // 

@@ -130,7 +130,7 @@ namespace MELNOZO.Delivering
                 row["金额"] = price * amount;
                 row["有效"] = "是";
                 row["更新时间"] = System.DateTime.Now;
-                row["图片"] = getMerchandisePicRUL(merchandiseInnerID);
+                row["图片"] = getMerchandisePicURL(merchandiseInnerID);
                 row["修改"] = "修改";
                 row["删除"] = "删除";
                 ds.Tables[0].Rows.Add(row);
@@ -710,7 +710,7 @@ namespace MELNOZO.Delivering
                         DealWithArrearage();
                         ViewBillList();
                         tabControlMain.SelectedTab = tabControlMain.TabPages["tabPageList"];
-                        buttonClearSearchReasult.Visible = true;
+                        buttonClearSearchResult.Visible = true;
                         label1ListTip.Text = "搜索结果：";
                         labelBillDateTo.Visible = false;
                         dateTimePickerDateFrom.Visible = false;
@@ -785,7 +785,7 @@ namespace MELNOZO.Delivering
                             //找到出库单的欠款金额（通过调用找单据的还款方法）
                             for (int i = 0; i < DS.Tables[0].Rows.Count; )
                             {
-                                Arrearage = GetArreaageByDeliverBillID(DS.Tables[0].Rows[i]["单据内码"].ToString(), Convert
+                                Arrearage = GetArrearageByDeliverBillID(DS.Tables[0].Rows[i]["单据内码"].ToString(), Convert
                                     .ToDecimal(DS.Tables[0].Rows[i]["商品总价"]) - Convert.ToDecimal(DS.Tables[0].Rows[i]["初次付款金额"]), ref comm);
 
                                 if (Arrearage < ArrearageFrom || Arrearage > ArrearageTo)
@@ -863,7 +863,7 @@ namespace MELNOZO.Delivering
                         DealWithArrearage();
                         ViewBillList();
                         tabControlMain.SelectedTab = tabControlMain.TabPages["tabPageList"];
-                        buttonClearSearchReasult.Visible = true;
+                        buttonClearSearchResult.Visible = true;
                         label1ListTip.Text = "搜索结果：";
                         labelBillDateTo.Visible = false;
                         dateTimePickerDateFrom.Visible = false;
@@ -1011,12 +1011,12 @@ namespace MELNOZO.Delivering
                 {
                     conn.Open();
                     OleDbCommand comm = new OleDbCommand("select count(*) from 出库单详情 " +
-                        " where 用户编号=@UerID and 单据内码 = @tempBillInnerID and 有效='是' and 商品=@merchandiseInnerID"
+                        " where 用户编号=@UserID and 单据内码 = @tempBillInnerID and 有效='是' and 商品=@merchandiseInnerID"
                         , conn);
-                    comm.Parameters.Add("@UerID", OleDbType.Char);
+                    comm.Parameters.Add("@UserID", OleDbType.Char);
                     comm.Parameters.Add("@tempBillInnerID", OleDbType.Char);
                     comm.Parameters.Add("@merchandiseInnerID", OleDbType.Char);
-                    comm.Parameters["@UerID"].Value = ClassLocalSetting.SystemOption.UserID;
+                    comm.Parameters["@UserID"].Value = ClassLocalSetting.SystemOption.UserID;
                     comm.Parameters["@tempBillInnerID"].Value = tempBillInnerID;
                     comm.Parameters["@merchandiseInnerID"].Value = merchandiseInnerID;
                     object value = comm.ExecuteScalar();

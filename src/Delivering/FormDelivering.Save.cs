@@ -37,7 +37,7 @@ namespace MELNOZO.Delivering
 
             if (IsTrue)
             {
-                string inPutWarehouseIncode = Convert.ToString(comboBoxWarehouse.SelectedValue).Trim();
+                string inputWarehouseIncode = Convert.ToString(comboBoxWarehouse.SelectedValue).Trim();
                 string inputWarehouseName = comboBoxWarehouse.Text.Trim();
 
                 string inputOpName = "";
@@ -51,13 +51,13 @@ namespace MELNOZO.Delivering
                     inputOpName = "100203";
                 }
 
-                if (inPutWarehouseIncode.Equals(""))
+                if (inputWarehouseIncode.Equals(""))
                 {
                     IsTrue = false;
                     MessageBox.Show(this, "请选择出库的店铺。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     comboBoxWarehouse.Focus();
                 }
-                else if (!StaticData.ClassWarehouseRight.Authentication(StaticData.ClassLocalSetting.LoginnedStaffID, RIGHT_WAREHOUSEDS, inPutWarehouseIncode, inputOpName))
+                else if (!StaticData.ClassWarehouseRight.Authentication(StaticData.ClassLocalSetting.LoginnedStaffID, RIGHT_WAREHOUSEDS, inputWarehouseIncode, inputOpName))
                 {
                     IsTrue = false;
                     MessageBox.Show(this, "您没有“" + inputWarehouseName + "”" + BillState + "出库单的权限，请与管理员联系。", "拒绝访问", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -240,8 +240,8 @@ namespace MELNOZO.Delivering
                      if (balanceInB < inputCount)
                      {
                          flag = false;
-                         string merchandiseName_ = DataSourceDS.Tables[0].Rows[i]["商品名称"].ToString();
-                         MessageBox.Show(this, "商品“" + merchandiseName_ + "”在仓库“" + comboBoxWarehouse.Text + "”的库存和数量为：" + balanceInB.ToString() + " 小于当前出库数量：" + inputCount.ToString() + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                         string merchandiseName = DataSourceDS.Tables[0].Rows[i]["商品名称"].ToString();
+                         MessageBox.Show(this, "商品“" + merchandiseName + "”在仓库“" + comboBoxWarehouse.Text + "”的库存和数量为：" + balanceInB.ToString() + " 小于当前出库数量：" + inputCount.ToString() + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                          break;
                      }
 
@@ -373,7 +373,7 @@ namespace MELNOZO.Delivering
             return flag;       
         }        
 
-        private bool InsertBillBaseInfo(string dataID, string billIncode, string billID, DateTime billDT, string warehouse, string type, string customer, decimal totalMoeny, decimal getMoeny, string staffID, string operateStaffID, string memo, DateTime updateDT)
+        private bool InsertBillBaseInfo(string dataID, string billIncode, string billID, DateTime billDT, string warehouse, string type, string customer, decimal totalMoney, decimal getMoney, string staffID, string operateStaffID, string memo, DateTime updateDT)
         {
             bool flag = false;
             string useIncode = StaticData.ClassLocalSetting.UserID;
@@ -393,8 +393,8 @@ namespace MELNOZO.Delivering
                     AddParameter(tempCommand, "@warehouse", warehouse);
                     AddParameter(tempCommand, "@type", type);
                     AddParameter(tempCommand, "@customer", customer);
-                    AddParameter(tempCommand, "@totalMoney", totalMoeny);
-                    AddParameter(tempCommand, "@getMoney", getMoeny);
+                    AddParameter(tempCommand, "@totalMoney", totalMoney);
+                    AddParameter(tempCommand, "@getMoney", getMoney);
                     AddParameter(tempCommand, "@memo", memo);
                     AddParameter(tempCommand, "@staffID", staffID);
                     AddParameter(tempCommand, "@operateStaffID", operateStaffID);
@@ -483,7 +483,7 @@ namespace MELNOZO.Delivering
                     tempDR[0]["客户"] = userControlCustomer.CustomerInnerID;
                     tempDR[0]["商品总价"] = decimal.Parse(textBoxTotalMoney.Text.Trim());
                     tempDR[0]["初次付款金额"] = decimal.Parse(textBoxGetMoney.Text.Trim());
-                    tempDR[0]["欠款"] = GetArreaageByDeliverBillID(BillInnerID, decimal.Parse(textBoxTotalMoney.Text.Trim()) - decimal.Parse(textBoxGetMoney.Text.Trim()));
+                    tempDR[0]["欠款"] = GetArrearageByDeliverBillID(BillInnerID, decimal.Parse(textBoxTotalMoney.Text.Trim()) - decimal.Parse(textBoxGetMoney.Text.Trim()));
                     tempDR[0]["经手人"] = userControlStaff.StaffInnerID;
                     tempDR[0]["操作员"] = StaticData.ClassLocalSetting.LoginnedStaffID;
                     tempDR[0]["备注"] = textBoxMemo.Text.Trim();
@@ -507,7 +507,7 @@ namespace MELNOZO.Delivering
             return flag;
         }
 
-        private bool UpdateBillBaseInfo(string billIncode, string billID, string warehouse, string type, string customer, decimal totalMoeny, decimal getMoeny, string staffID, string operateStaffID, string memo, DateTime updateDT)
+        private bool UpdateBillBaseInfo(string billIncode, string billID, string warehouse, string type, string customer, decimal totalMoney, decimal getMoney, string staffID, string operateStaffID, string memo, DateTime updateDT)
         {
             bool flag = false;
             string userIncode = StaticData.ClassLocalSetting.UserID;
@@ -525,8 +525,8 @@ namespace MELNOZO.Delivering
                     AddParameter(tempCommand, "@warehouse", warehouse);
                     AddParameter(tempCommand, "@type", type);
                     AddParameter(tempCommand, "@customer", customer);
-                    AddParameter(tempCommand, "@totalMoney", totalMoeny);
-                    AddParameter(tempCommand, "@getMoney", getMoeny);
+                    AddParameter(tempCommand, "@totalMoney", totalMoney);
+                    AddParameter(tempCommand, "@getMoney", getMoney);
                     AddParameter(tempCommand, "@memo", memo);
                     AddParameter(tempCommand, "@staffID", staffID);
                     AddParameter(tempCommand, "@operateStaffID", operateStaffID);

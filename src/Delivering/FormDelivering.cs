@@ -46,7 +46,7 @@ namespace MELNOZO.Delivering
         private TabPage tabPageList;
         private StatusStrip statusStripState;
         private ToolStripStatusLabel toolStripStatusLabelSummary;
-        private Button buttonClearSearchReasult;
+        private Button buttonClearSearchResult;
         private Label label1ListTip;
         private Button buttonViewBill;
         private Button buttonAdd;
@@ -85,7 +85,7 @@ namespace MELNOZO.Delivering
         private TextBox textBoxPrice;
         private Label label12;
         private Label label13;
-        private Button buttonCancle;
+        private Button buttonCancel;
         private Button buttonSave;
         private Label label14;
         private TabPage tabPageSearch;
@@ -282,7 +282,7 @@ namespace MELNOZO.Delivering
                 for (int i = 0; i < this.dataSetOutBillBase.出库单.Rows.Count; i++)
                 {
                     billIncode = this.dataSetOutBillBase.出库单.Rows[i]["单据内码"].ToString();
-                    arrear = GetArreaageByDeliverBillID(billIncode,
+                    arrear = GetArrearageByDeliverBillID(billIncode,
                         Convert.ToDecimal(this.dataSetOutBillBase.出库单.Rows[i]["商品总价"]) -
                         Convert.ToDecimal(this.dataSetOutBillBase.出库单.Rows[i]["初次付款金额"]),
                         ref cmdLocal);
@@ -314,7 +314,7 @@ namespace MELNOZO.Delivering
         /// <summary>
         /// 根据指定的单据内码和首次欠款金额，获得客户的还欠款信息
         /// </summary>
-        private decimal GetArreaageByDeliverBillID(string billIncode, decimal firstArrearageMoney)
+        private decimal GetArrearageByDeliverBillID(string billIncode, decimal firstArrearageMoney)
         {
             decimal ArrearageMoney = 0.0M;
             OleDbConnection cnLocal = new OleDbConnection(ClassSystemSetting.ConnectionString);
@@ -322,7 +322,7 @@ namespace MELNOZO.Delivering
             {
                 cnLocal.Open();
                 OleDbCommand cmdLocal = new OleDbCommand("", cnLocal);
-                ArrearageMoney = GetArreaageByDeliverBillID(billIncode, firstArrearageMoney, ref cmdLocal);
+                ArrearageMoney = GetArrearageByDeliverBillID(billIncode, firstArrearageMoney, ref cmdLocal);
             }
             catch (Exception ey)
             {
@@ -341,7 +341,7 @@ namespace MELNOZO.Delivering
         /// <summary>
         /// 根据指定的单据内码和首次欠款金额，获得客户的还欠款信息
         /// </summary>
-        private decimal GetArreaageByDeliverBillID(string billIncode, decimal firstArrearageMoney,
+        private decimal GetArrearageByDeliverBillID(string billIncode, decimal firstArrearageMoney,
             ref OleDbCommand cmd)
         {
             decimal ArrearageMoney = 0.0M;
@@ -452,8 +452,8 @@ namespace MELNOZO.Delivering
             }
 
             //转换数据集中的id
-            ClassSystemSelect.UpdateDatsetStaff(ref dDS, "经手人名称");
-            ClassSystemSelect.UpdateDatsetStaff(ref dDS, "操作员名称");
+            ClassSystemSelect.UpdateDataSetStaff(ref dDS, "经手人名称");
+            ClassSystemSelect.UpdateDataSetStaff(ref dDS, "操作员名称");
             ClassSystemSelect.UpdateDataSetWarehouse(ref dDS, "店铺名称");
             ClassSystemSelect.UpdateDataSetCustomer(ref dDS, "客户名称");
         }
@@ -655,7 +655,7 @@ namespace MELNOZO.Delivering
             textBoxMemo.Enabled = state;
 
             buttonSave.Enabled = state;
-            buttonCancle.Enabled = state;
+            buttonCancel.Enabled = state;
         }
 
         private void buttonRefresh_Click(object sender, EventArgs e)
@@ -663,9 +663,9 @@ namespace MELNOZO.Delivering
             RefreshBillList();
         }
 
-        private void buttonClearSearchReasult_Click(object sender, EventArgs e)
+        private void buttonClearSearchResult_Click(object sender, EventArgs e)
         {
-            buttonClearSearchReasult.Visible = false;
+            buttonClearSearchResult.Visible = false;
 
             dateTimePickerDateFrom.Visible = true;
             labelBillDateTo.Visible = true;

@@ -226,7 +226,7 @@ namespace MELNOZO.Entering
             textBoxAmount.Text = "";
             textBoxTotalAmount.Text = "";
             textBoxTotalMoney.Text = "";
-            textBoxPaiedMoney.Text = "";
+            textBoxPaidMoney.Text = "";
             textBoxArrearage.Text = "";
             textBoxMemo.Text = "";
             //清空相应的数据集
@@ -245,16 +245,16 @@ namespace MELNOZO.Entering
         private string GetNewBillID(string BillHead)
         {
             string returnValue = "";
-            using (OleDbConnection connnectionSelect = new OleDbConnection(ClassSystemSetting.ConnectionString))
+            using (OleDbConnection connectionSelect = new OleDbConnection(ClassSystemSetting.ConnectionString))
             {
                 try
                 {
-                    connnectionSelect.Open();
-                    OleDbCommand cmdSelect = new OleDbCommand("select max(单据编号) from 入库单  where 用户编号=@UerID and 单据编号 like @BillHead and 有效='是' and 单据时间>#"
-                        + DateTime.Now.ToString("yyyy-MM-dd") + "#", connnectionSelect);
-                    cmdSelect.Parameters.Add("@UerID", OleDbType.Char);
+                    connectionSelect.Open();
+                    OleDbCommand cmdSelect = new OleDbCommand("select max(单据编号) from 入库单  where 用户编号=@UserID and 单据编号 like @BillHead and 有效='是' and 单据时间>#"
+                        + DateTime.Now.ToString("yyyy-MM-dd") + "#", connectionSelect);
+                    cmdSelect.Parameters.Add("@UserID", OleDbType.Char);
                     cmdSelect.Parameters.Add("@BillHead", OleDbType.Char);
-                    cmdSelect.Parameters["@UerID"].Value = ClassLocalSetting.SystemOption.UserID;
+                    cmdSelect.Parameters["@UserID"].Value = ClassLocalSetting.SystemOption.UserID;
                     cmdSelect.Parameters["@BillHead"].Value = BillHead + "________%";// 2009-12-26修订
                     object selectMaxBillID = cmdSelect.ExecuteScalar();
                     if (selectMaxBillID != null && !Convert.IsDBNull(selectMaxBillID) && selectMaxBillID.ToString().Length > 6)
@@ -277,9 +277,9 @@ namespace MELNOZO.Entering
                 }
                 finally
                 {
-                    if (connnectionSelect.State == ConnectionState.Open)
+                    if (connectionSelect.State == ConnectionState.Open)
                     {
-                        connnectionSelect.Close();
+                        connectionSelect.Close();
                     }
                 }
             }
@@ -305,7 +305,7 @@ namespace MELNOZO.Entering
                     //加上刷新的金额数据
                     // 2009-12-27修订
                     textBoxArrearage.Text = (foundRows[0]["欠款"]).ToString();
-                    textBoxPaiedMoney.Text = (Convert.ToDecimal(foundRows[0]["商品总价"]) - Convert.ToDecimal(foundRows[0]["欠款"])).ToString();
+                    textBoxPaidMoney.Text = (Convert.ToDecimal(foundRows[0]["商品总价"]) - Convert.ToDecimal(foundRows[0]["欠款"])).ToString();
                 }
                 userControlMerchandise.MerchandiseName = "";
                 userControlMerchandise.MerchandiseInnerID = "";
@@ -321,7 +321,7 @@ namespace MELNOZO.Entering
                 {
                     totalAmount += decimal.Parse(tempDS.Tables[0].Rows[i]["数量"].ToString());
                     //设置当前单位的图片地址URL
-                    tempDS.Tables[0].Rows[i]["图片"] = getMerchandisePicRUL(tempDS.Tables[0].Rows[i]["商品"].ToString());
+                    tempDS.Tables[0].Rows[i]["图片"] = getMerchandisePicURL(tempDS.Tables[0].Rows[i]["商品"].ToString());
                     tempDS.Tables[0].Rows[i]["修改"] = "修改";
                     tempDS.Tables[0].Rows[i]["删除"] = "删除";
                 }
@@ -337,7 +337,7 @@ namespace MELNOZO.Entering
         }
 
 
-        private string getMerchandisePicRUL(string merchandiseInnerID)
+        private string getMerchandisePicURL(string merchandiseInnerID)
         {
             string returnValue = "";
 
@@ -413,16 +413,16 @@ namespace MELNOZO.Entering
         private bool GetBillDetailDS(string BillInnerID, ref DataSet tempDS)
         {
             bool returnValue = false;
-            using (OleDbConnection connnectionSelect = new OleDbConnection(ClassSystemSetting.ConnectionString))
+            using (OleDbConnection connectionSelect = new OleDbConnection(ClassSystemSetting.ConnectionString))
             {
                 try
                 {
-                    connnectionSelect.Open();
+                    connectionSelect.Open();
                     OleDbDataAdapter tempDA = new OleDbDataAdapter
                     (
                         "select Detail.*,Merchandise.商品 as 商品名称,Merchandise.图片,'修改' as 修改,'删除' as 删除 from 入库单详情 as Detail , 商品 as Merchandise where Detail.用户编号=Merchandise.用户编号"
                         + " and Detail.用户编号=@UserID and 单据内码=@BillInnerID and Detail.有效='是' and Detail.商品=Merchandise.内码",
-                        connnectionSelect
+                        connectionSelect
                     );
                     tempDA.SelectCommand.Parameters.Add("@UserID", OleDbType.Char).Value = ClassLocalSetting.SystemOption.UserID ?? "";
                     tempDA.SelectCommand.Parameters.Add("@BillInnerID", OleDbType.Char).Value = BillInnerID ?? "";
@@ -435,9 +435,9 @@ namespace MELNOZO.Entering
                 }
                 finally
                 {
-                    if (connnectionSelect.State == ConnectionState.Open)
+                    if (connectionSelect.State == ConnectionState.Open)
                     {
-                        connnectionSelect.Close();
+                        connectionSelect.Close();
                     }
                 }
             }
@@ -515,7 +515,7 @@ namespace MELNOZO.Entering
             }
         }
 
-        private void buttonCancle_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
             bool goOn = true;
             if (IsModifed || IsModifedDetail)
@@ -641,19 +641,19 @@ namespace MELNOZO.Entering
 
             if (isValid)
             {
-                string paiedMoney = textBoxPaiedMoney.Text.Trim();
-                if (paiedMoney == "")
+                string paidMoney = textBoxPaidMoney.Text.Trim();
+                if (paidMoney == "")
                 {
                     isValid = false;
                     MessageBox.Show(this, "请输入该单的收款金额。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    textBoxPaiedMoney.Focus();
+                    textBoxPaidMoney.Focus();
                 }
-                else if (!ClassCommon.IsValidNumber(paiedMoney))
+                else if (!ClassCommon.IsValidNumber(paidMoney))
                 {
                     isValid = false;
                     MessageBox.Show(this, "您输入收款金额不是有效数字，请重新输入。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    textBoxPaiedMoney.Focus();
-                    textBoxPaiedMoney.SelectAll();
+                    textBoxPaidMoney.Focus();
+                    textBoxPaidMoney.SelectAll();
                 }
             }
             if (isValid && !ModifyMerchandiseID.Equals(""))

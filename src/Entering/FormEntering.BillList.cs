@@ -231,10 +231,10 @@ namespace MELNOZO.Entering
             buttonAddDetail.Enabled = state;
             textBoxTotalAmount.Enabled = state;
             textBoxTotalMoney.Enabled = state;
-            textBoxPaiedMoney.Enabled = state;
+            textBoxPaidMoney.Enabled = state;
             textBoxMemo.Enabled = state;
             buttonSave.Enabled = state;
-            buttonCancle.Enabled = state;
+            buttonCancel.Enabled = state;
         }
 
         private void buttonRefresh_Click(object sender, EventArgs e)
@@ -293,7 +293,7 @@ namespace MELNOZO.Entering
                         thisDeliverBillIncode = dataSetEnterBillBase.入库单.Rows[i]["单据内码"].ToString();
                         firstArrearageMoney = Convert.ToDecimal(dataSetEnterBillBase.入库单.Rows[i]["商品总价"]) - Convert.ToDecimal(dataSetEnterBillBase.入库单.Rows[i]["初次付款金额"]);
 
-                        ArrearageMoney = this.GetArreaageByDeliverBillID(thisDeliverBillIncode, firstArrearageMoney, ref SqlCmd);
+                        ArrearageMoney = this.GetArrearageByDeliverBillID(thisDeliverBillIncode, firstArrearageMoney, ref SqlCmd);
 
                         dataSetEnterBillBase.入库单.Rows[i]["欠款"] = ArrearageMoney;
 
@@ -324,7 +324,7 @@ namespace MELNOZO.Entering
             }
         }
 
-        private decimal GetArreaageByDeliverBillID(string billIncode, decimal firstArrearageMoney)
+        private decimal GetArrearageByDeliverBillID(string billIncode, decimal firstArrearageMoney)
         {
             decimal ArrearageMoney = 0.0M;
 
@@ -334,7 +334,7 @@ namespace MELNOZO.Entering
                 {
                     SqlCon.Open();
                     OleDbCommand SqlCmd = new OleDbCommand("", SqlCon);
-                    ArrearageMoney = this.GetArreaageByDeliverBillID(billIncode, firstArrearageMoney, ref SqlCmd);
+                    ArrearageMoney = this.GetArrearageByDeliverBillID(billIncode, firstArrearageMoney, ref SqlCmd);
                 }
                 catch (System.Exception ex)
                 {
@@ -350,7 +350,7 @@ namespace MELNOZO.Entering
             return ArrearageMoney;
         }
 
-        private decimal GetArreaageByDeliverBillID(string billIncode, decimal firstArrearageMoney, ref OleDbCommand cmd)
+        private decimal GetArrearageByDeliverBillID(string billIncode, decimal firstArrearageMoney, ref OleDbCommand cmd)
         {
             decimal ArrearageMoney = 0.0M;
 
@@ -467,8 +467,8 @@ namespace MELNOZO.Entering
                 dr["欠款"] = sDS.Tables[0].Rows[i]["欠款"];
                 dDS.Tables[0].Rows.Add(dr);
             }
-            ClassSystemSelect.UpdateDatsetStaff(ref dDS, "经手人名称");
-            ClassSystemSelect.UpdateDatsetStaff(ref dDS, "操作员名称");
+            ClassSystemSelect.UpdateDataSetStaff(ref dDS, "经手人名称");
+            ClassSystemSelect.UpdateDataSetStaff(ref dDS, "操作员名称");
             ClassSystemSelect.UpdateDataSetWarehouse(ref dDS, "店铺名称");
             ClassSystemSelect.UpdateDataSetVendor(ref dDS, "供货商名称");
         }
@@ -489,9 +489,9 @@ namespace MELNOZO.Entering
             return allow;
         }
 
-        private void buttonClearSearchReasult_Click(object sender, EventArgs e)
+        private void buttonClearSearchResult_Click(object sender, EventArgs e)
         {
-            buttonClearSearchReasult.Visible = false;
+            buttonClearSearchResult.Visible = false;
             dateTimePickerDateFrom.Visible = true;
             labelBillDateTo.Visible = true;
             dateTimePickerDateTo.Visible = true;
@@ -522,8 +522,8 @@ namespace MELNOZO.Entering
         // 判断当前元素是否可以被修改
         private void ModifyBill()
         {
-            Point dataGrivViewLocation = dataGridViewEnterBillBase.CurrentCellAddress;
-            if (dataGrivViewLocation.Y >= 0)
+            Point dataGridViewLocation = dataGridViewEnterBillBase.CurrentCellAddress;
+            if (dataGridViewLocation.Y >= 0)
             {
                 int RowIndex = dataGridViewEnterBillBase.CurrentCellAddress.Y;
 
@@ -579,12 +579,12 @@ namespace MELNOZO.Entering
                         }
 
                         // 获得被删除的票据编号
-                        string BaseBillceID = dataGridViewEnterBillBase["单据编号", dataGridViewEnterBillBase.CurrentRow.Index].Value.ToString().Trim();
+                        string BaseBillID = dataGridViewEnterBillBase["单据编号", dataGridViewEnterBillBase.CurrentRow.Index].Value.ToString().Trim();
 
                         string nextRowID = this.GetNextRowID();
 
                         // 先删除票据基础信息
-                        if (MessageBox.Show(this, "您确定要删除单据“" + BaseBillceID + "”的信息吗？", "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                        if (MessageBox.Show(this, "您确定要删除单据“" + BaseBillID + "”的信息吗？", "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                         {
                             if (this.updateDetailBillState(BaseBillInnerID, "否") && this.updateBaseBillState(BaseBillInnerID, "否") == true)
                             {

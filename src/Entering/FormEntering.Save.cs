@@ -28,7 +28,7 @@ namespace MELNOZO.Entering
             if (InsertBillBaseInfo(dataID,BillInnerID,textBoxEnterBillID.Text.Trim(),
                                     dateTimePickerBillDate.Value,comboBoxWarehouse.SelectedValue.ToString().Trim(),
                                     comboBoxEnterBillCategory.Text.Trim(), userControlVendor.VendorInnerID, 
-                                    decimal.Parse(textBoxTotalMoney.Text.Trim()),decimal.Parse(textBoxPaiedMoney.Text.Trim()),
+                                    decimal.Parse(textBoxTotalMoney.Text.Trim()),decimal.Parse(textBoxPaidMoney.Text.Trim()),
                                     userControlStaff.StaffInnerID,ClassLocalSetting.LoginnedStaffID,
                                     textBoxMemo.Text.Trim(),updateTime))
             {
@@ -46,8 +46,8 @@ namespace MELNOZO.Entering
                 dr["入库分类"] = comboBoxEnterBillCategory.Text.Trim();
                 dr["供货商"] = userControlVendor.VendorInnerID;
                 dr["商品总价"] = decimal.Parse(textBoxTotalMoney.Text.Trim());
-                dr["初次付款金额"] = decimal.Parse(textBoxPaiedMoney.Text.Trim());
-                dr["欠款"] = decimal.Parse(textBoxTotalMoney.Text.Trim()) - decimal.Parse(textBoxPaiedMoney.Text.Trim());
+                dr["初次付款金额"] = decimal.Parse(textBoxPaidMoney.Text.Trim());
+                dr["欠款"] = decimal.Parse(textBoxTotalMoney.Text.Trim()) - decimal.Parse(textBoxPaidMoney.Text.Trim());
                 dr["经手人"] = userControlStaff.StaffInnerID;
                 dr["操作员"] = ClassLocalSetting.LoginnedStaffID;
                 dr["备注"] = textBoxMemo.Text.Trim();
@@ -90,8 +90,8 @@ namespace MELNOZO.Entering
         /// <param name="warehouse">店铺</param>
         /// <param name="type">入库类型</param>
         /// <param name="customer">供货商</param>
-        /// <param name="totalMoeny">商品总价</param>
-        /// <param name="getMoeny">初次付款</param>
+        /// <param name="totalMoney">商品总价</param>
+        /// <param name="getMoney">初次付款</param>
         /// <param name="staffID">经手人</param>
         /// <param name="operateStaffID">操作员</param>
         /// <param name="memo">备注</param>
@@ -99,7 +99,7 @@ namespace MELNOZO.Entering
         /// <returns>是否插入成功</returns>
         private bool InsertBillBaseInfo(string dataID, string billIncode, string billID,
                                         DateTime billDT, string warehouse, string type, string customer, 
-                                        decimal totalMoeny, decimal getMoeny, string staffID, string operateStaffID,
+                                        decimal totalMoney, decimal getMoney, string staffID, string operateStaffID,
                                         string memo, DateTime updateDT)
         {
             bool result = false;
@@ -130,8 +130,8 @@ namespace MELNOZO.Entering
                     savecom.Parameters.AddWithValue("@店铺", warehouse ?? "");
                     savecom.Parameters.AddWithValue("@入库分类", type ?? "");
                     savecom.Parameters.AddWithValue("@供货商", customer ?? "");
-                    savecom.Parameters.Add("@商品总价", OleDbType.Decimal).Value = totalMoeny;
-                    savecom.Parameters.Add("@初次付款金额", OleDbType.Decimal).Value = getMoeny;
+                    savecom.Parameters.Add("@商品总价", OleDbType.Decimal).Value = totalMoney;
+                    savecom.Parameters.Add("@初次付款金额", OleDbType.Decimal).Value = getMoney;
                     savecom.Parameters.AddWithValue("@备注", memo ?? "");
                     savecom.Parameters.AddWithValue("@经手人", staffID ?? "");
                     savecom.Parameters.AddWithValue("@操作员", operateStaffID ?? "");
@@ -279,7 +279,7 @@ namespace MELNOZO.Entering
                 if (UpdateBillBaseInfo(BillInnerID, textBoxEnterBillID.Text.Trim(),
                                         comboBoxWarehouse.SelectedValue.ToString().Trim(),
                                         comboBoxEnterBillCategory.Text.Trim(), userControlVendor.VendorInnerID, 
-                                        decimal.Parse(textBoxTotalMoney.Text.Trim()), decimal.Parse(textBoxPaiedMoney.Text.Trim()),
+                                        decimal.Parse(textBoxTotalMoney.Text.Trim()), decimal.Parse(textBoxPaidMoney.Text.Trim()),
                                         userControlStaff.StaffInnerID,ClassLocalSetting.LoginnedStaffID,
                                         textBoxMemo.Text.Trim(), updateTime))
                 {
@@ -293,9 +293,9 @@ namespace MELNOZO.Entering
                     dr["入库分类"] = comboBoxEnterBillCategory.Text.Trim();
                     dr["供货商"] = userControlVendor.VendorInnerID;
                     dr["商品总价"] = decimal.Parse(textBoxTotalMoney.Text.Trim());
-                    dr["初次付款金额"] = decimal.Parse(textBoxPaiedMoney.Text.Trim());
-                    dr["欠款"] = GetArreaageByDeliverBillID(BillInnerID, 
-                                                            decimal.Parse(textBoxTotalMoney.Text.Trim()) - decimal.Parse(textBoxPaiedMoney.Text.Trim()));
+                    dr["初次付款金额"] = decimal.Parse(textBoxPaidMoney.Text.Trim());
+                    dr["欠款"] = GetArrearageByDeliverBillID(BillInnerID, 
+                                                            decimal.Parse(textBoxTotalMoney.Text.Trim()) - decimal.Parse(textBoxPaidMoney.Text.Trim()));
                     dr["经手人"] = userControlStaff.StaffInnerID;
                     dr["操作员"] = ClassLocalSetting.LoginnedStaffID;
                     dr["备注"] = textBoxMemo.Text.Trim();
@@ -332,8 +332,8 @@ namespace MELNOZO.Entering
         /// <param name="warehouse">店铺</param>
         /// <param name="type">入库类型</param>
         /// <param name="customer">供应商</param>
-        /// <param name="totalMoeny">商品总价</param>
-        /// <param name="payMoeny">初次付款</param>
+        /// <param name="totalMoney">商品总价</param>
+        /// <param name="payMoney">初次付款</param>
         /// <param name="staffID">经手员</param>
         /// <param name="operateStaffID">操作人</param>
         /// <param name="memo">备注</param>
@@ -341,7 +341,7 @@ namespace MELNOZO.Entering
         /// <returns>是否更新成功</returns>
         private bool UpdateBillBaseInfo(string billIncode, string billID, string warehouse,
                                         string type, string customer, 
-                                        decimal totalMoeny, decimal payMoeny, string staffID, string operateStaffID,
+                                        decimal totalMoney, decimal payMoney, string staffID, string operateStaffID,
                                         string memo, DateTime updateDT)
         {
             bool result = false;
@@ -364,8 +364,8 @@ namespace MELNOZO.Entering
                     savecom.Parameters.AddWithValue("@店铺", warehouse ?? "");
                     savecom.Parameters.AddWithValue("@入库分类", type ?? "");
                     savecom.Parameters.AddWithValue("@供货商", customer ?? "");
-                    savecom.Parameters.Add("@商品总价", OleDbType.Decimal).Value = totalMoeny;
-                    savecom.Parameters.Add("@初次付款金额", OleDbType.Decimal).Value = payMoeny;
+                    savecom.Parameters.Add("@商品总价", OleDbType.Decimal).Value = totalMoney;
+                    savecom.Parameters.Add("@初次付款金额", OleDbType.Decimal).Value = payMoney;
                     savecom.Parameters.AddWithValue("@备注", memo ?? "");
                     savecom.Parameters.AddWithValue("@经手人", staffID ?? "");
                     savecom.Parameters.AddWithValue("@操作员", operateStaffID ?? "");
@@ -533,7 +533,7 @@ namespace MELNOZO.Entering
                         string szDetailMerchandiseID = tempDR["商品"].ToString();
                         decimal dOtherInAmount = decimal.Parse(tempDR["数量"].ToString());
                         decimal otherInPrice = decimal.Parse(tempDR["单价"].ToString());
-                        decimal otherInMoeny = decimal.Parse(tempDR["金额"].ToString());
+                        decimal otherInMoney = decimal.Parse(tempDR["金额"].ToString());
 
                         decimal dNowMerchandiseCostPrice = new decimal(0.0);
                         decimal dNowMerchandiseAllBalance = new decimal(0.0);
@@ -545,7 +545,7 @@ namespace MELNOZO.Entering
                         dNowAllBalanceMoney = dNowMerchandiseCostPrice * (dNowMerchandiseAllBalance - dOtherInAmount + balance) - balanceMoney;
 
                         decimal dAllInAddStockAmount = dNowMerchandiseAllBalance;
-                        decimal dAllInAddStockMoney = dNowAllBalanceMoney + otherInMoeny;
+                        decimal dAllInAddStockMoney = dNowAllBalanceMoney + otherInMoney;
                         decimal dNewCostPrice = otherInPrice;
                         if (dAllInAddStockAmount != 0)
                         {
@@ -689,7 +689,7 @@ namespace MELNOZO.Entering
             dr["有效"] = "是";
             dr["更新时间"] = System.DateTime.Now;
 
-            dr["图片"] = getMerchandisePicRUL(szDetailMerchandiseId);
+            dr["图片"] = getMerchandisePicURL(szDetailMerchandiseId);
             dr["修改"] = "修改";
             dr["删除"] = "删除";
             

@@ -54,7 +54,7 @@ namespace MELNOZO.Entering
             this.buttonPayMoney = new Button();
             this.statusStripState = new StatusStrip();
             this.toolStripStatusLabelSummary = new ToolStripStatusLabel();
-            this.buttonClearSearchReasult = new Button();
+            this.buttonClearSearchResult = new Button();
             this.label1ListTip = new Label();
             this.buttonViewBill = new Button();
             this.buttonAdd = new Button();
@@ -83,7 +83,7 @@ namespace MELNOZO.Entering
             this.tabPageDetail = new TabPage();
             this.textBoxArrearage = new TextBox();
             this.label17 = new Label();
-            this.textBoxPaiedMoney = new TextBox();
+            this.textBoxPaidMoney = new TextBox();
             this.label1 = new Label();
             this.userControlMerchandise = new UserControlMerchandise();
             this.buttonManagementMerchandise = new Button();
@@ -128,7 +128,7 @@ namespace MELNOZO.Entering
             this.textBoxPrice = new TextBox();
             this.label12 = new Label();
             this.label13 = new Label();
-            this.buttonCancle = new Button();
+            this.buttonCancel = new Button();
             this.buttonSave = new Button();
             this.label14 = new Label();
             this.tabPageSearch = new TabPage();
@@ -211,7 +211,7 @@ namespace MELNOZO.Entering
             // 
             this.tabPageList.Controls.Add(this.buttonPayMoney);
             this.tabPageList.Controls.Add(this.statusStripState);
-            this.tabPageList.Controls.Add(this.buttonClearSearchReasult);
+            this.tabPageList.Controls.Add(this.buttonClearSearchResult);
             this.tabPageList.Controls.Add(this.label1ListTip);
             this.tabPageList.Controls.Add(this.buttonViewBill);
             this.tabPageList.Controls.Add(this.buttonAdd);
@@ -261,18 +261,18 @@ namespace MELNOZO.Entering
             this.toolStripStatusLabelSummary.Size = new System.Drawing.Size(191, 17);
             this.toolStripStatusLabelSummary.Text = "共 0 张单据 | 总金额合计 0.00元";
             // 
-            // buttonClearSearchReasult
+            // buttonClearSearchResult
             // 
-            this.buttonClearSearchReasult.AutoSize = true;
-            this.buttonClearSearchReasult.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.buttonClearSearchReasult.Location = new Point(107, 9);
-            this.buttonClearSearchReasult.Name = "buttonClearSearchReasult";
-            this.buttonClearSearchReasult.Size = new System.Drawing.Size(116, 31);
-            this.buttonClearSearchReasult.TabIndex = 0;
-            this.buttonClearSearchReasult.Text = "清除搜索结果";
-            this.buttonClearSearchReasult.UseVisualStyleBackColor = true;
-            this.buttonClearSearchReasult.Visible = false;
-            this.buttonClearSearchReasult.Click += new EventHandler(this.buttonClearSearchReasult_Click);
+            this.buttonClearSearchResult.AutoSize = true;
+            this.buttonClearSearchResult.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.buttonClearSearchResult.Location = new Point(107, 9);
+            this.buttonClearSearchResult.Name = "buttonClearSearchResult";
+            this.buttonClearSearchResult.Size = new System.Drawing.Size(116, 31);
+            this.buttonClearSearchResult.TabIndex = 0;
+            this.buttonClearSearchResult.Text = "清除搜索结果";
+            this.buttonClearSearchResult.UseVisualStyleBackColor = true;
+            this.buttonClearSearchResult.Visible = false;
+            this.buttonClearSearchResult.Click += new EventHandler(this.buttonClearSearchResult_Click);
             // 
             // label1ListTip
             // 
@@ -554,7 +554,7 @@ namespace MELNOZO.Entering
             // 
             this.tabPageDetail.Controls.Add(this.textBoxArrearage);
             this.tabPageDetail.Controls.Add(this.label17);
-            this.tabPageDetail.Controls.Add(this.textBoxPaiedMoney);
+            this.tabPageDetail.Controls.Add(this.textBoxPaidMoney);
             this.tabPageDetail.Controls.Add(this.label1);
             this.tabPageDetail.Controls.Add(this.userControlMerchandise);
             this.tabPageDetail.Controls.Add(this.buttonManagementMerchandise);
@@ -587,7 +587,7 @@ namespace MELNOZO.Entering
             this.tabPageDetail.Controls.Add(this.textBoxPrice);
             this.tabPageDetail.Controls.Add(this.label12);
             this.tabPageDetail.Controls.Add(this.label13);
-            this.tabPageDetail.Controls.Add(this.buttonCancle);
+            this.tabPageDetail.Controls.Add(this.buttonCancel);
             this.tabPageDetail.Controls.Add(this.buttonSave);
             this.tabPageDetail.Controls.Add(this.label14);
             this.tabPageDetail.Location = new Point(4, 44);
@@ -620,17 +620,17 @@ namespace MELNOZO.Entering
             this.label17.TabIndex = 176;
             this.label17.Text = "欠款金额";
             // 
-            // textBoxPaiedMoney
+            // textBoxPaidMoney
             // 
-            this.textBoxPaiedMoney.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
-            this.textBoxPaiedMoney.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.textBoxPaiedMoney.Location = new Point(307, 413);
-            this.textBoxPaiedMoney.Name = "textBoxPaiedMoney";
-            this.textBoxPaiedMoney.Size = new System.Drawing.Size(126, 29);
-            this.textBoxPaiedMoney.TabIndex = 16;
-            this.textBoxPaiedMoney.TextAlign = HorizontalAlignment.Center;
-            this.textBoxPaiedMoney.Leave += new EventHandler(this.textBoxPaiedMoney_Leave);
-            this.textBoxPaiedMoney.Enter += new EventHandler(this.textBoxPaiedMoney_Enter);
+            this.textBoxPaidMoney.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.textBoxPaidMoney.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.textBoxPaidMoney.Location = new Point(307, 413);
+            this.textBoxPaidMoney.Name = "textBoxPaidMoney";
+            this.textBoxPaidMoney.Size = new System.Drawing.Size(126, 29);
+            this.textBoxPaidMoney.TabIndex = 16;
+            this.textBoxPaidMoney.TextAlign = HorizontalAlignment.Center;
+            this.textBoxPaidMoney.Leave += new EventHandler(this.textBoxPaidMoney_Leave);
+            this.textBoxPaidMoney.Enter += new EventHandler(this.textBoxPaidMoney_Enter);
             // 
             // label1
             // 
@@ -1157,22 +1157,22 @@ namespace MELNOZO.Entering
             this.label13.TabIndex = 156;
             this.label13.Text = "入库商品";
             // 
-            // buttonCancle
+            // buttonCancel
             // 
-            this.buttonCancle.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            this.buttonCancle.BackgroundImageLayout = ImageLayout.Zoom;
-            this.buttonCancle.Enabled = false;
-            this.buttonCancle.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.buttonCancle.Image = ((Image)(resources.GetObject("buttonCancle.Image")));
-            this.buttonCancle.ImageAlign = ContentAlignment.MiddleLeft;
-            this.buttonCancle.Location = new Point(803, 381);
-            this.buttonCancle.Name = "buttonCancle";
-            this.buttonCancle.Size = new System.Drawing.Size(116, 69);
-            this.buttonCancle.TabIndex = 19;
-            this.buttonCancle.Text = "取消";
-            this.buttonCancle.TextAlign = ContentAlignment.MiddleRight;
-            this.buttonCancle.UseVisualStyleBackColor = true;
-            this.buttonCancle.Click += new EventHandler(this.buttonCancle_Click);
+            this.buttonCancel.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.buttonCancel.BackgroundImageLayout = ImageLayout.Zoom;
+            this.buttonCancel.Enabled = false;
+            this.buttonCancel.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.buttonCancel.Image = ((Image)(resources.GetObject("buttonCancel.Image")));
+            this.buttonCancel.ImageAlign = ContentAlignment.MiddleLeft;
+            this.buttonCancel.Location = new Point(803, 381);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(116, 69);
+            this.buttonCancel.TabIndex = 19;
+            this.buttonCancel.Text = "取消";
+            this.buttonCancel.TextAlign = ContentAlignment.MiddleRight;
+            this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.Click += new EventHandler(this.buttonCancel_Click);
             // 
             // buttonSave
             // 
@@ -1765,7 +1765,7 @@ namespace MELNOZO.Entering
         private Button buttonPayMoney;
         private StatusStrip statusStripState;
         private ToolStripStatusLabel toolStripStatusLabelSummary;
-        private Button buttonClearSearchReasult;
+        private Button buttonClearSearchResult;
         private Label label1ListTip;
         private Button buttonViewBill;
         private Button buttonAdd;
@@ -1794,7 +1794,7 @@ namespace MELNOZO.Entering
         private TabPage tabPageDetail;
         private TextBox textBoxArrearage;
         private Label label17;
-        private TextBox textBoxPaiedMoney;
+        private TextBox textBoxPaidMoney;
         private Label label1;
         private UserControlMerchandise userControlMerchandise;
         private Button buttonManagementMerchandise;
@@ -1839,7 +1839,7 @@ namespace MELNOZO.Entering
         private TextBox textBoxPrice;
         private Label label12;
         private Label label13;
-        private Button buttonCancle;
+        private Button buttonCancel;
         private Button buttonSave;
         private Label label14;
         private TabPage tabPageSearch;

@@ -60,8 +60,8 @@ namespace MELNOZO.Entering
             if (this.dataGridViewEnterBillDetail.Columns[e.ColumnIndex].Name.Equals("图片"))
             {
                 //开启图片窗体
-                string pirtureStr = this.dataGridViewEnterBillDetail["图片", e.RowIndex].Value.ToString();
-                Merchandise.FormMerchandisePicture form = new Merchandise.FormMerchandisePicture(pirtureStr);
+                string pictureURL = this.dataGridViewEnterBillDetail["图片", e.RowIndex].Value.ToString();
+                Merchandise.FormMerchandisePicture form = new Merchandise.FormMerchandisePicture(pictureURL);
                 form.ShowDialog(this);
                 form.Dispose();
             }
@@ -365,7 +365,7 @@ namespace MELNOZO.Entering
             }
             else if (this.radioButtonFind2.Checked)
             {
-                //根据组合查询条件查找“单据清单” 修改对应的dataSetEnterBillBase变量，buttonClearSearchReasult可见
+                //根据组合查询条件查找“单据清单” 修改对应的dataSetEnterBillBase变量，buttonClearSearchResult可见
                 this.selectBillByFilterString();
             }
         }
@@ -429,7 +429,7 @@ namespace MELNOZO.Entering
                         this.tabControlMain.SelectedTab = this.tabControlMain.TabPages["tabPageList"];
 
                         //将button设置为可见
-                        this.buttonClearSearchReasult.Visible = true;
+                        this.buttonClearSearchResult.Visible = true;
                         this.label1ListTip.Text = "搜索结果：";
                         //屏蔽刷新相关的控件
                         this.labelBillDateTo.Visible = false;
@@ -504,15 +504,15 @@ namespace MELNOZO.Entering
                             conn.Open();
 
                             OleDbCommand aCommand = new OleDbCommand("", conn);
-                            decimal tempArreaage = 0.0m;
+                            decimal tempArrearage = 0.0m;
 
                             //逐条记录校对
                             for (int i = 0; i < DS.Tables[0].Rows.Count; )
                             {
-                                tempArreaage = GetArreaageByDeliverBillID(DS.Tables[0].Rows[i]["单据内码"].ToString(), Convert.ToDecimal(DS.Tables[0].Rows[i]["商品总价"]) - Convert.ToDecimal(DS.Tables[0].Rows[i]["初次付款金额"]), ref aCommand);
-                                DS.Tables[0].Rows[i]["欠款"] = tempArreaage;
+                                tempArrearage = GetArrearageByDeliverBillID(DS.Tables[0].Rows[i]["单据内码"].ToString(), Convert.ToDecimal(DS.Tables[0].Rows[i]["商品总价"]) - Convert.ToDecimal(DS.Tables[0].Rows[i]["初次付款金额"]), ref aCommand);
+                                DS.Tables[0].Rows[i]["欠款"] = tempArrearage;
 
-                                if ((tempArreaage < leftlimit) || (tempArreaage > rightlimit))
+                                if ((tempArrearage < leftlimit) || (tempArrearage > rightlimit))
                                 {
                                     DS.Tables[0].Rows.RemoveAt(i);
 
@@ -592,7 +592,7 @@ namespace MELNOZO.Entering
                         this.tabControlMain.SelectedTab = this.tabControlMain.TabPages["tabPageList"];
 
                         //将button设置为可见
-                        this.buttonClearSearchReasult.Visible = true;
+                        this.buttonClearSearchResult.Visible = true;
                         this.label1ListTip.Text = "搜索结果：";
 
                         //屏蔽刷新相关的控件
@@ -668,11 +668,11 @@ namespace MELNOZO.Entering
                     //打开数据库
                     conn.Open();
                     OleDbCommand aCommand = new OleDbCommand("select count(*) from 入库单详情 "
-                        + " where 用户编号=@UerID  and 单据内码 = @tempBillInnerID and 有效='是' and 商品=@merchandiseID", conn);
-                    aCommand.Parameters.Add("@UerID", OleDbType.Char);
+                        + " where 用户编号=@UserID  and 单据内码 = @tempBillInnerID and 有效='是' and 商品=@merchandiseID", conn);
+                    aCommand.Parameters.Add("@UserID", OleDbType.Char);
                     aCommand.Parameters.Add("@tempBillInnerID", OleDbType.Char);
                     aCommand.Parameters.Add("@merchandiseID", OleDbType.Char);
-                    aCommand.Parameters["@UerID"].Value = ClassLocalSetting.SystemOption.UserID;
+                    aCommand.Parameters["@UserID"].Value = ClassLocalSetting.SystemOption.UserID;
                     aCommand.Parameters["@tempBillInnerID"].Value = tempBillInnerID;
                     aCommand.Parameters["@merchandiseID"].Value = merchandiseID;
                     object obj = aCommand.ExecuteScalar();
@@ -706,13 +706,13 @@ namespace MELNOZO.Entering
         private string GetSelectString(ref List<string> paraNameList, ref List<string> paraValueList, ref List<OleDbType> paraType)
         {
             //添加临时“查询语句”
-            string unchanedSelectString = "select * from 入库单 " +
+            string unchangedSelectString = "select * from 入库单 " +
                  " where 用户编号=@UserID and 有效='是' ";
             paraNameList.Add("@UserID");
             paraValueList.Add(Convert.ToString(ClassLocalSetting.UserID) ?? "");
             paraType.Add(OleDbType.Char);
 
-            string selectString = unchanedSelectString + " and 单据时间>=#" + this.dateTimePickerDateFrom_Search.Value.ToString("yyyy-MM-dd")
+            string selectString = unchangedSelectString + " and 单据时间>=#" + this.dateTimePickerDateFrom_Search.Value.ToString("yyyy-MM-dd")
                         + "# and 单据时间<#" + this.dateTimePickerDateTo_Search.Value.AddDays(1).ToString("yyyy-MM-dd")
                         + "# ";
             //如果“入库分类”的“筛选条件”被选中
@@ -993,26 +993,26 @@ namespace MELNOZO.Entering
 
         #region "首次付款界面控制"
 
-        private void textBoxPaiedMoney_Enter(object sender, EventArgs e)
+        private void textBoxPaidMoney_Enter(object sender, EventArgs e)
         {
             if (this.textBoxTotalMoney.Text == "")
             {
-                this.textBoxPaiedMoney.Text = "";
+                this.textBoxPaidMoney.Text = "";
             }
 
             else
             {
-                this.textBoxPaiedMoney.Text = this.textBoxTotalMoney.Text;
-                this.textBoxPaiedMoney.SelectAll();
+                this.textBoxPaidMoney.Text = this.textBoxTotalMoney.Text;
+                this.textBoxPaidMoney.SelectAll();
             }
         }
 
-        private void textBoxPaiedMoney_Leave(object sender, EventArgs e)
+        private void textBoxPaidMoney_Leave(object sender, EventArgs e)
         {
-            if (this.textBoxTotalMoney.Text.Trim() != "" && this.textBoxPaiedMoney.Text.Trim() != "" && ClassCommon.IsValidNumber(this.textBoxTotalMoney.Text.Trim()) && ClassCommon.IsValidNumber(this.textBoxPaiedMoney.Text.Trim()))
+            if (this.textBoxTotalMoney.Text.Trim() != "" && this.textBoxPaidMoney.Text.Trim() != "" && ClassCommon.IsValidNumber(this.textBoxTotalMoney.Text.Trim()) && ClassCommon.IsValidNumber(this.textBoxPaidMoney.Text.Trim()))
             {
                 decimal totalValue = Convert.ToDecimal(this.textBoxTotalMoney.Text.Trim());
-                decimal paidValue = Convert.ToDecimal(this.textBoxPaiedMoney.Text.Trim());
+                decimal paidValue = Convert.ToDecimal(this.textBoxPaidMoney.Text.Trim());
                 decimal arrearage = totalValue - paidValue;
 
                 if (arrearage >= 0)

@@ -68,7 +68,7 @@ namespace MELNOZO.Message
                 int newtotalAvailableWidth = totalWidth - headerWidth - gridBuffer - 2;
 
                 // 12.create a running total
-                int newruningWidthTotal = 0;
+                int newRunningWidthTotal = 0;
 
                 // 13.loop through the columns in the grid, except for the last one, leaving the last one calculated 
                 // on what is left over after assigning widths to all the rest
@@ -81,13 +81,13 @@ namespace MELNOZO.Message
                     DG.TableStyles[0].GridColumnStyles[i].Width= (int)newColWidth;
 
                     // 15.add the new width to the running total
-                    newruningWidthTotal += (int)newColWidth;
+                    newRunningWidthTotal += (int)newColWidth;
                 }
 
                 // 17.the value of the last column width is what remains of the available width after all the 
                 // preceding columns have been resized proportionately
 
-                DG.TableStyles[0].GridColumnStyles[numCol - 1].Width = newtotalAvailableWidth - newruningWidthTotal;
+                DG.TableStyles[0].GridColumnStyles[numCol - 1].Width = newtotalAvailableWidth - newRunningWidthTotal;
 
             }
 
@@ -132,7 +132,7 @@ namespace MELNOZO.Message
                 decimal growFactor = totalAvailableWidth == 0 ? 1 : (decimal)(newtotalAvailableWidth + 4) / totalAvailableWidth;//没有可见列时不调整
                 if (Math.Abs(growFactor - 1) > new decimal(.01))//resize columns only if the size changes by more than 1 %
                 {
-                    int newruningWidthTotal = 0;
+                    int newRunningWidthTotal = 0;
 
                     //work down the columns ; all but the last
                     for (int i = 0; i < numCol - 1; i++)
@@ -145,12 +145,12 @@ namespace MELNOZO.Message
                             DGV.Columns[i].Width = newColWidth;
 
                             //keep the running total
-                            newruningWidthTotal += newColWidth;
+                            newRunningWidthTotal += newColWidth;
                         }
                     }
 
                     //the value of the last column width is what remains
-                    DGV.Columns[numCol - 1].Width = newtotalAvailableWidth - newruningWidthTotal;
+                    DGV.Columns[numCol - 1].Width = newtotalAvailableWidth - newRunningWidthTotal;
                 }
             }
         }

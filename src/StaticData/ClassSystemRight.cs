@@ -59,13 +59,13 @@ namespace MELNOZO.StaticData
         public const string SYSTEM_REPORT = "008000";
         public const string SYSTEM_REPORT_ENTERINGSUMMARY = "008010";
         public const string SYSTEM_REPORT_ENTERINGSUMMARY_VIEWPRICE = "008011";
-        public const string SYSTEM_REPORT_ENTERINGSUMMARY_VIEWALLWAREHOUSW = "008012";
+        public const string SYSTEM_REPORT_ENTERINGSUMMARY_VIEWALLWAREHOUSE = "008012";
         public const string SYSTEM_REPORT_DELIVERINGSUMMARY = "008020";
         public const string SYSTEM_REPORT_DELIVERINGSUMMARY_VIEWCOST = "008021";
         public const string SYSTEM_REPORT_DELIVERINGSUMMARY_VIEWALLWAREHOUSE = "008022";
-        public const string SYSTEM_REPORT_MERCHANDISEEBALANCE = "008030";
-        public const string SYSTEM_REPORT_MERCHANDISEEBALANCE_VIEWCOST = "008031";
-        public const string SYSTEM_REPORT_MERCHANDISEEBALANCE_VIEWALLWAREWHOUSE = "008032";
+        public const string SYSTEM_REPORT_MERCHANDISEBALANCE = "008030";
+        public const string SYSTEM_REPORT_MERCHANDISEBALANCE_VIEWCOST = "008031";
+        public const string SYSTEM_REPORT_MERCHANDISEBALANCE_VIEWALLWAREHOUSE = "008032";
         public const string SYSTEM_REPORT_ARREARAGESUMMARY = "008080";
         public const string SYSTEM_REPORT_BUSINESSSUMMARY = "008040";
         public const string SYSTEM_REPORT_BUSINESSSUMMARY_VIEWALLWAREHOUSE = "008041";
@@ -74,7 +74,7 @@ namespace MELNOZO.StaticData
         public const string SYSTEM_REPORT_WASTEBOOK_VIEWALLWAREHOUSE = "008052";
         public const string SYSTEM_REPORT_MARGIN = "008060";
         public const string SYSTEM_REPORT_MARGIN_VIEWALLWAREHOUSE = "008061";
-        public const string SYSTEM_REPORT_STAFFACHIEVENMENT = "008070";
+        public const string SYSTEM_REPORT_STAFFACHIEVEMENT = "008070";
         public const string SYSTEM_DATAMAINTAIN = "009000";
         public const string SYSTEM_DATAMAINTAIN_BACKUP = "009001";
         public const string SYSTEM_DATAMAINTAIN_RESTORE = "009002";

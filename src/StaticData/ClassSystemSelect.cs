@@ -379,7 +379,7 @@ namespace MELNOZO.StaticData
 
         }
 
-        public static bool GetMerchandisOutData(string MerchandiseInnerID, DateTime fromDate, DateTime toDate,string warehouseName, ref decimal OutAmount, ref decimal OutMoney, ref decimal OutProfit, ref string ErrorMessage)
+        public static bool GetMerchandiseOutData(string MerchandiseInnerID, DateTime fromDate, DateTime toDate,string warehouseName, ref decimal OutAmount, ref decimal OutMoney, ref decimal OutProfit, ref string ErrorMessage)
         {
             bool IsOK = false;
             OutAmount = 0.0M;
@@ -442,7 +442,7 @@ namespace MELNOZO.StaticData
 
         }
 
-        public static bool GetMerchandisEnterData(string MerchandiseInnerID, DateTime fromDate, DateTime toDate, string warehouseName, ref decimal OutAmount, ref decimal OutMoney, ref string ErrorMessage)
+        public static bool GetMerchandiseEnterData(string MerchandiseInnerID, DateTime fromDate, DateTime toDate, string warehouseName, ref decimal OutAmount, ref decimal OutMoney, ref string ErrorMessage)
         {
             bool IsOK = false;
             OutAmount = 0.0M;
@@ -505,7 +505,7 @@ namespace MELNOZO.StaticData
         /// <summary>
         /// 依据数据集中员工的内码，在员工表中检索员工，将数据集中的内码字段替换为检索到的员工姓名
         /// </summary>
-        public static bool UpdateDatsetStaff(ref DataSet tempDS, string colunmName)
+        public static bool UpdateDataSetStaff(ref DataSet tempDS, string columnName)
         {
             bool IsOK = true;
             OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString);
@@ -519,7 +519,7 @@ namespace MELNOZO.StaticData
                 string tempValue = "";
                 for (int i = 0; i < tempDS.Tables[0].Rows.Count; i++)
                 {
-                    fieldValue = tempDS.Tables[0].Rows[i][colunmName].ToString().Trim();
+                    fieldValue = tempDS.Tables[0].Rows[i][columnName].ToString().Trim();
                     Cmd.CommandText = "select 姓名 from 员工  where 用户编号=?        and 内码=?";
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.SystemOption.UserID ?? "");
@@ -534,7 +534,7 @@ namespace MELNOZO.StaticData
                         tempValue = "";
                     }
 
-                    tempDS.Tables[0].Rows[i][colunmName] = tempValue;
+                    tempDS.Tables[0].Rows[i][columnName] = tempValue;
                 }
             }
             catch (Exception exc)
@@ -583,7 +583,7 @@ namespace MELNOZO.StaticData
         /// <summary>
         /// 依据数据集中店铺的内码，在店铺表中检索店铺，将数据集中的内码字段替换为检索到的店铺名称
         /// </summary>
-        public static bool UpdateDataSetWarehouse(ref DataSet tempDS, string colunmName)
+        public static bool UpdateDataSetWarehouse(ref DataSet tempDS, string columnName)
         {
             bool IsOK = true;
             OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString);
@@ -597,7 +597,7 @@ namespace MELNOZO.StaticData
                 string tempValue = "";
                 for (int i = 0; i < tempDS.Tables[0].Rows.Count; i++)
                 {
-                    fieldValue = tempDS.Tables[0].Rows[i][colunmName].ToString().Trim();
+                    fieldValue = tempDS.Tables[0].Rows[i][columnName].ToString().Trim();
                     Cmd.CommandText = "select 店铺 from 店铺  where 用户编号=?        and 内码=?";
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.SystemOption.UserID ?? "");
@@ -612,7 +612,7 @@ namespace MELNOZO.StaticData
                         tempValue = "";
                     }
 
-                    tempDS.Tables[0].Rows[i][colunmName] = tempValue;
+                    tempDS.Tables[0].Rows[i][columnName] = tempValue;
                 }
             }
             catch (Exception exc)
@@ -638,7 +638,7 @@ namespace MELNOZO.StaticData
         /// <summary>
         /// 依据数据集中供货商的内码，在供货商表中检索供货商，将数据集中的内码字段替换为检索到的供货商名称
         /// </summary>
-        public static bool UpdateDataSetVendor(ref DataSet tempDS, string colunmName)
+        public static bool UpdateDataSetVendor(ref DataSet tempDS, string columnName)
         {
             bool IsOK = true;
             OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString);
@@ -651,7 +651,7 @@ namespace MELNOZO.StaticData
                 string tempValue = "";
                 for (int i = 0; i < tempDS.Tables[0].Rows.Count; i++)
                 {
-                    fieldValue = tempDS.Tables[0].Rows[i][colunmName].ToString().Trim();
+                    fieldValue = tempDS.Tables[0].Rows[i][columnName].ToString().Trim();
                     Cmd.CommandText = "select 供货商 from 供货商  where 用户编号=?        and 内码=?";
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.SystemOption.UserID ?? "");
@@ -666,7 +666,7 @@ namespace MELNOZO.StaticData
                         tempValue = "";
                     }
 
-                    tempDS.Tables[0].Rows[i][colunmName] = tempValue;
+                    tempDS.Tables[0].Rows[i][columnName] = tempValue;
                 }
             }
             catch (Exception exc)
@@ -694,7 +694,7 @@ namespace MELNOZO.StaticData
         /// <summary>
         /// 依据数据集中客户的内码，在客户表中检索客户，将数据集中的内码字段替换为检索到的客户
         /// </summary>
-        public static bool UpdateDataSetCustomer(ref DataSet tempDS, string colunmName)
+        public static bool UpdateDataSetCustomer(ref DataSet tempDS, string columnName)
         {
             bool IsOK = true;
             OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString);
@@ -707,7 +707,7 @@ namespace MELNOZO.StaticData
                 string tempValue = "";
                 for (int i = 0; i < tempDS.Tables[0].Rows.Count; i++)
                 {
-                    fieldValue = tempDS.Tables[0].Rows[i][colunmName].ToString().Trim();
+                    fieldValue = tempDS.Tables[0].Rows[i][columnName].ToString().Trim();
                     Cmd.CommandText = "select '['+IIf(手机电话 Is Null,'',手机电话)+']'+客户 as 客户 from 客户  where 用户编号=?        and 内码=?";
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.SystemOption.UserID ?? "");
@@ -722,7 +722,7 @@ namespace MELNOZO.StaticData
                         tempValue = "";
                     }
 
-                    tempDS.Tables[0].Rows[i][colunmName] = tempValue;
+                    tempDS.Tables[0].Rows[i][columnName] = tempValue;
                 }
             }
             catch (Exception exc)

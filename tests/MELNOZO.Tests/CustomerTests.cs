@@ -16,10 +16,10 @@ namespace MELNOZO.Tests
     /// </summary>
     public class CustomerTests
     {
-        private static void Customer(string id, string name, string phone, string ragion = "", int year = 1990, int month = 5, int day = 10, string memo = "", string allowDebt = "否")
+        private static void Customer(string id, string name, string phone, string region = "", int year = 1990, int month = 5, int day = 10, string memo = "", string allowDebt = "否")
         {
             TestDb.Exec("insert into 客户 (用户编号,数据编号,内码,客户,拼音码,手机电话,性别,地区,出生年份,出生月份,出生日期,备注,是否允许欠款,帐期,业务员) values (?,?,?,?,'',?,'男',?,?,?,?,?,?,30,'我的员工')",
-                ClassLocalSetting.UserID, id, id, name, phone, ragion, year, month, day, memo, allowDebt);
+                ClassLocalSetting.UserID, id, id, name, phone, region, year, month, day, memo, allowDebt);
         }
 
         // 销售出库单及一行明细（商品 m1 可乐 × 2）
@@ -140,7 +140,7 @@ namespace MELNOZO.Tests
                 Ui.Get<ComboBox>(f, "comboBoxYear").SelectedItem = "1985";
                 Ui.Get<ComboBox>(f, "comboBoxMonth").SelectedItem = "2";
                 Ui.Get<ComboBox>(f, "comboBoxDay").SelectedItem = "28";
-                Set(f, "textBoxRagion", "杭州");
+                Set(f, "textBoxRegion", "杭州");
                 Set(f, "textBoxMemo", "老客户");
                 Ui.Get<CheckBox>(f, "checkBoxAllowArrearage").Checked = true;
                 Ui.Get<UserControlStaff>(f, "userControlStaff1").StaffInnerID = "我的员工";
@@ -182,7 +182,7 @@ namespace MELNOZO.Tests
                 Pick(f, "张三");
                 Ui.Click(f, "buttonViewCustomer");
                 Assert.Equal("张三|13900000001|杭州|1990|1|31", string.Join("|", Ui.Get<TextBox>(f, "textBoxName").Text, Ui.Get<TextBox>(f, "textBoxPhone").Text,
-                    Ui.Get<TextBox>(f, "textBoxRagion").Text, Ui.Get<ComboBox>(f, "comboBoxYear").Text, Ui.Get<ComboBox>(f, "comboBoxMonth").Text, Ui.Get<ComboBox>(f, "comboBoxDay").Text));
+                    Ui.Get<TextBox>(f, "textBoxRegion").Text, Ui.Get<ComboBox>(f, "comboBoxYear").Text, Ui.Get<ComboBox>(f, "comboBoxMonth").Text, Ui.Get<ComboBox>(f, "comboBoxDay").Text));
                 DataGridView history = Ui.Get<DataGridView>(f, "dataGridViewSaleHistory");
                 Assert.Equal(1, history.Rows.Count);
                 Assert.Equal(200m, history["消费金额", 0].Value);
@@ -207,7 +207,7 @@ namespace MELNOZO.Tests
                 Pick(f, "张三");
                 Ui.Click(f, "buttonModify");
                 Set(f, "textBoxName", "张三丰");
-                Set(f, "textBoxRagion", "北京");
+                Set(f, "textBoxRegion", "北京");
                 Ui.Click(f, "buttonSave");
                 Idle(f);
                 Assert.Equal("客户信息保存成功。", ui.LastMessage);
@@ -250,13 +250,13 @@ namespace MELNOZO.Tests
 
                 Tab(f, "tabPageSearch");
                 Ui.Get<RadioButton>(f, "radioButtonFind2").Checked = true;
-                Ui.Get<CheckBox>(f, "checkBoxRagion_Search").Checked = true;
-                Set(f, "textBoxRagion_Search", "上海");
+                Ui.Get<CheckBox>(f, "checkBoxRegion_Search").Checked = true;
+                Set(f, "textBoxRegion_Search", "上海");
                 Search(f);
                 Assert.Equal("李四;", Names(f));
 
                 Tab(f, "tabPageSearch");
-                Set(f, "textBoxRagion_Search", "广州");
+                Set(f, "textBoxRegion_Search", "广州");
                 Search(f);
                 Assert.Equal("没有符合条件的客户。", ui.LastMessage);
 

@@ -106,7 +106,7 @@ namespace MELNOZO.Tests
             EnterBillID(f);
             AddLine(f, "P1", "5.00", "10");
             AddLine(f, "P2", "2.50", "4");
-            Box(f, "textBoxPaiedMoney").Text = "50";
+            Box(f, "textBoxPaidMoney").Text = "50";
             Ui.Click(f, "buttonSave");
         }
 
@@ -204,7 +204,7 @@ namespace MELNOZO.Tests
                 Assert.Equal(0, Detail(f).Rows.Count);
                 AddLine(f, "P1", "5", "10");
                 Ui.Get<UserControlStaff>(f, "userControlStaff").StaffName = "";
-                Box(f, "textBoxPaiedMoney").Text = "0";
+                Box(f, "textBoxPaidMoney").Text = "0";
                 Ui.Click(f, "buttonSave");
                 Assert.Equal("请输入经手人。", ui.LastMessage);
                 Ui.Get<UserControlStaff>(f, "userControlStaff").StaffInnerID = "我的员工";

@@ -110,12 +110,12 @@ namespace MELNOZO.Tests
             decimal amount = 0, money = 0, profit = 0;
             string error = "";
             DateTime from = new DateTime(2026, 3, 1), to = new DateTime(2026, 4, 1);
-            Assert.True(ClassSystemSelect.GetMerchandisEnterData("P1", from, to, "所有店铺", ref amount, ref money, ref error));
+            Assert.True(ClassSystemSelect.GetMerchandiseEnterData("P1", from, to, "所有店铺", ref amount, ref money, ref error));
             Assert.Equal(10m, amount);
             Assert.Equal(50m, money);
-            Assert.True(ClassSystemSelect.GetMerchandisOutData("P1", from, to, "我的店铺", ref amount, ref money, ref profit, ref error));
+            Assert.True(ClassSystemSelect.GetMerchandiseOutData("P1", from, to, "我的店铺", ref amount, ref money, ref profit, ref error));
             Assert.Equal(new[] { 3m, 27m, 12m }, new[] { amount, money, profit });
-            Assert.True(ClassSystemSelect.GetMerchandisOutData("P1", from, to, "别的店铺", ref amount, ref money, ref profit, ref error));
+            Assert.True(ClassSystemSelect.GetMerchandiseOutData("P1", from, to, "别的店铺", ref amount, ref money, ref profit, ref error));
             Assert.Equal(0m, amount);
         }
 
