@@ -29,12 +29,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                if (wsal.getTotalAccountBanlance(EncodeUserID, ref Banlance, ref ErrorMessage))
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                if (moneyWS.getTotalAccountBanlance(EncodeUserID, ref Banlance, ref ErrorMessage))
                 {
                     result = true;
                 }
@@ -56,12 +56,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                if (wsal.getAccountBanlance(EncodeUserID, AccountName, ref Banlance, ref ErrorMessage))
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                if (moneyWS.getAccountBanlance(EncodeUserID, AccountName, ref Banlance, ref ErrorMessage))
                 {
                     result = true;
                 }
@@ -83,12 +83,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                DS.Merge(wsal.getCalneTraServiceList(EncodeUserID, ref ErrorMessage));
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                DS.Merge(moneyWS.getCalneTraServiceList(EncodeUserID, ref ErrorMessage));
                 if (ErrorMessage == "")
                 {
                     result = true;
@@ -111,12 +111,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                DS.Merge(wsal.getAccountMoneyBook(EncodeUserID, AccountName, StartDate, EndDate, ref ErrorMessage));
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                DS.Merge(moneyWS.getAccountMoneyBook(EncodeUserID, AccountName, StartDate, EndDate, ref ErrorMessage));
                 if (ErrorMessage == "")
                 {
                     result = true;
@@ -140,12 +140,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                if (wsal.ProcessPayoutMoney(EncodeUserID, StaffName, ServiceID, FKMoney, ref showMessage, ref ErrorMessage))
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                if (moneyWS.ProcessPayoutMoney(EncodeUserID, StaffName, ServiceID, FKMoney, ref showMessage, ref ErrorMessage))
                 {
                     result = true;
                 }
@@ -169,12 +169,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                if (wsal.ProcessExtendDeadlineWithCard(EncodeUserID, CardID, CardPass, ref showMessage, ref ErrorMessage))
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                if (moneyWS.ProcessExtendDeadlineWithCard(EncodeUserID, CardID, CardPass, ref showMessage, ref ErrorMessage))
                 {
                     result = true;
                 }
@@ -193,12 +193,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                wsal.checkDeadlineInfo(EncodeUserID, ref deadlineString, ref ErrorMessage);
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                moneyWS.checkDeadlineInfo(EncodeUserID, ref deadlineString, ref ErrorMessage);
                 if (ErrorMessage == "")
                 {
                     result = true;
@@ -222,12 +222,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                wsal.checkMemberCardInfo(EncodeUserID, ref memberCardInfoString, ref ErrorMessage);
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                moneyWS.checkMemberCardInfo(EncodeUserID, ref memberCardInfoString, ref ErrorMessage);
                 if (ErrorMessage == "")
                 {
                     result = true;
@@ -262,12 +262,12 @@ namespace MELNOZO.CalneTraMoney
             bool result = false;
             try
             {
-                WebServiceCalneTraMoney wsal = new WebServiceCalneTraMoney();
-                string url = wsal.Url;
+                WebServiceCalneTraMoney moneyWS = new WebServiceCalneTraMoney();
+                string url = moneyWS.Url;
                 ClassData.SetUrl(ref url, ServerAddress);
-                wsal.Url = url;
-                wsal.Credentials = CredentialCache.DefaultCredentials;
-                wsal.checkParameterInfo(EncodeUserID, paraName, ref parameterInfoString, ref ErrorMessage);
+                moneyWS.Url = url;
+                moneyWS.Credentials = CredentialCache.DefaultCredentials;
+                moneyWS.checkParameterInfo(EncodeUserID, paraName, ref parameterInfoString, ref ErrorMessage);
                 if (ErrorMessage == "")
                 {
                     result = true;

@@ -175,7 +175,7 @@ namespace MELNOZO.Customer
             }
             if (state && !OldCustomerName.Equals(newName) &&!newName.Equals(""))
             {
-                state = IsNameExist(newName);
+                state = IsNameUnused(newName);
                 if (!state)
                 {
                     MessageBox.Show(this, "您输入的客户的名称已经存在，请核实后重新录入。", "数据无效", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -192,7 +192,7 @@ namespace MELNOZO.Customer
         /// </summary>
         /// <param name="newName">新的客户名称</param>
         /// <returns>true为不存在，false为存在</returns>
-        private bool IsNameExist(string newName)
+        private bool IsNameUnused(string newName)
         {
             bool state = true;
             using (OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString))

@@ -318,7 +318,7 @@ namespace MELNOZO.Customer
 
        private void GetCustomerSaleSummary(DataSet showCustomerDS)
        {
-           string tempCustomerName = "";
+           string customerInnerID = "";
            DateTime firstSaleDate = DateTime.Now;
            int SaleCount = 0;
            decimal AvgSaleMoney = 0.0M;
@@ -329,10 +329,10 @@ namespace MELNOZO.Customer
 
            for (int rowNo = 0; rowNo < showCustomerDS.Tables[0].Rows.Count; rowNo ++ )
            {
-               tempCustomerName=showCustomerDS.Tables[0].Rows[rowNo]["内码"].ToString();
+               customerInnerID=showCustomerDS.Tables[0].Rows[rowNo]["内码"].ToString();
                arrearageSummary = 0.0M;
                pastdueArrearage = 0.0M;
-               GetOneCustomerSaleSummary(tempCustomerName, ref firstSaleDate, ref SaleCount, ref SaleMoneySummary,ref arrearageSummary, ref pastdueArrearage);
+               GetOneCustomerSaleSummary(customerInnerID, ref firstSaleDate, ref SaleCount, ref SaleMoneySummary,ref arrearageSummary, ref pastdueArrearage);
                if (SaleCount > 0)
                {
                    AvgSaleMoney = SaleMoneySummary / SaleCount;
@@ -347,17 +347,17 @@ namespace MELNOZO.Customer
            }
        }
 
-       private void GetOneCustomerSaleSummary(string tempCustomerName, ref DateTime firstSaleDate ,ref int SaleCount, ref decimal SaleMoneySummary, ref decimal arrearageSummary,ref decimal pastdueArrearage)
+       private void GetOneCustomerSaleSummary(string customerInnerID, ref DateTime firstSaleDate ,ref int SaleCount, ref decimal SaleMoneySummary, ref decimal arrearageSummary,ref decimal pastdueArrearage)
         {
-            SaleCount = GetTotalSaleCount(tempCustomerName);
+            SaleCount = GetTotalSaleCount(customerInnerID);
             if (SaleCount > 0)
             {
-                firstSaleDate = GetFirstSaleDate(tempCustomerName);
-                SaleMoneySummary = GetSaleMoneySummary(tempCustomerName);
-                GetArrearageSummaryAndPastdueArrearage(tempCustomerName, ref arrearageSummary, ref pastdueArrearage);
+                firstSaleDate = GetFirstSaleDate(customerInnerID);
+                SaleMoneySummary = GetSaleMoneySummary(customerInnerID);
+                GetArrearageSummaryAndPastdueArrearage(customerInnerID, ref arrearageSummary, ref pastdueArrearage);
            }
        }
-       private int GetTotalSaleCount(string tempCustomerName)
+       private int GetTotalSaleCount(string customerInnerID)
        {
            int returnInt = 0;
            using (OleDbConnection Conn = new OleDbConnection(ClassSystemSetting.ConnectionString))
@@ -373,7 +373,7 @@ namespace MELNOZO.Customer
                        " where 客户=@Customer and 出库分类='销售出库' and 有效='是'";
                    OleDbCommand Comm = new OleDbCommand(strSQL, Conn);
                    Comm.Parameters.Add("@Customer", OleDbType.Char);
-                   Comm.Parameters["@Customer"].Value = tempCustomerName;
+                   Comm.Parameters["@Customer"].Value = customerInnerID;
                
                    Object obj = Comm.ExecuteScalar();
                    if (obj != null && !Convert.IsDBNull(obj))
@@ -398,7 +398,7 @@ namespace MELNOZO.Customer
            return returnInt;
        }
        
-       private DateTime GetFirstSaleDate(string tempCustomerName)
+       private DateTime GetFirstSaleDate(string customerInnerID)
        {
            DateTime returnDateTime = DateTime.Now;
            using (OleDbConnection Conn = new OleDbConnection(ClassSystemSetting.ConnectionString))
@@ -412,7 +412,7 @@ namespace MELNOZO.Customer
                        " where 客户=@Customer and 出库分类='销售出库' and 有效='是' order by 单据时间 asc";
                    OleDbCommand Comm = new OleDbCommand(strSQL, Conn);
                    Comm.Parameters.Add("@Customer", OleDbType.Char);
-                   Comm.Parameters["@Customer"].Value = tempCustomerName;
+                   Comm.Parameters["@Customer"].Value = customerInnerID;
 
                    Object obj = Comm.ExecuteScalar();
                    if (obj != null && !Convert.IsDBNull(obj))
@@ -437,7 +437,7 @@ namespace MELNOZO.Customer
            return returnDateTime;
        }
 
-       private decimal GetSaleMoneySummary(string tempCustomerName)
+       private decimal GetSaleMoneySummary(string customerInnerID)
        {
            decimal returnDecimal = 0.0M;
 
@@ -452,7 +452,7 @@ namespace MELNOZO.Customer
                       " where 客户=@Customer and 出库分类='销售出库' and 有效='是'";
                    OleDbCommand Comm = new OleDbCommand(strSQL, Conn);
                    Comm.Parameters.Add("@Customer", OleDbType.Char);
-                   Comm.Parameters["@Customer"].Value = tempCustomerName;
+                   Comm.Parameters["@Customer"].Value = customerInnerID;
 
                    Object obj = Comm.ExecuteScalar();
                    if (obj != null && !Convert.IsDBNull(obj))
@@ -481,10 +481,10 @@ namespace MELNOZO.Customer
         /// 单笔欠款=（出库单）销售出库－（客户还款）收款金额－（客户还款）免除欠款金额
         /// 欠款=总价－[最初付款金额]-（客户还款）收款金额－（客户还款）免除欠款金额
         /// </summary>
-        /// <param name="tempCustomerName"></param>
+        /// <param name="customerInnerID"></param>
         /// <param name="arrearageSummary"></param>
         /// <param name="pastdueArrearage"></param>
-       private void  GetArrearageSummaryAndPastdueArrearage(string tempCustomerName, ref decimal arrearageSummary,ref decimal pastdueArrearage)
+       private void  GetArrearageSummaryAndPastdueArrearage(string customerInnerID, ref decimal arrearageSummary,ref decimal pastdueArrearage)
        {
            using (OleDbConnection Conn = new OleDbConnection(ClassSystemSetting.ConnectionString))
            {
@@ -508,7 +508,7 @@ namespace MELNOZO.Customer
                    Comm.Parameters.Add("@UserID", OleDbType.Char);
                    Comm.Parameters["@UserID"].Value = tempID;
                    Comm.Parameters.Add("@Customer", OleDbType.Char);
-                   Comm.Parameters["@Customer"].Value = tempCustomerName;
+                   Comm.Parameters["@Customer"].Value = customerInnerID;
                    da.SelectCommand = Comm;
                    da.Fill(ds);
 
@@ -523,7 +523,7 @@ namespace MELNOZO.Customer
                            {
                                tempBillID = tempDS.Tables[0].Rows[i]["单据内码"].ToString();
                                 tempArrearageSum=GetArrearageByDeliverBillID(tempBillID, Convert.ToDecimal(tempDS.Tables[0].Rows[i]["商品总价"]) - Convert.ToDecimal(tempDS.Tables[0].Rows[i]["初次付款金额"]), ref Comm, ref da);
-                               if( CheckIsPastdueByDeliverBillID(tempBillID,tempCustomerName,ref Comm))
+                               if( CheckIsPastdueByDeliverBillID(tempBillID,customerInnerID,ref Comm))
                                {
                                    pastdueArrearage += tempArrearageSum;
                                }
@@ -645,8 +645,8 @@ namespace MELNOZO.Customer
            DataSet returnDS = new DataSet();
 
            System.Data.DataTable customerShowList = new System.Data.DataTable();
-           System.Data.DataColumn SaleCount = new System.Data.DataColumn("手机电话", System.Type.GetType("System.String"));
-           customerShowList.Columns.Add(SaleCount);
+           System.Data.DataColumn phoneColumn = new System.Data.DataColumn("手机电话", System.Type.GetType("System.String"));
+           customerShowList.Columns.Add(phoneColumn);
 
            System.Data.DataColumn customerNameColumn = new System.Data.DataColumn("客户", System.Type.GetType("System.String"));
            customerShowList.Columns.Add(customerNameColumn);

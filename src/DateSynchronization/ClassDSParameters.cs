@@ -95,7 +95,7 @@ namespace MELNOZO.DateSynchronization
         public static System.DateTime defaultDSUploadTime = System.DateTime.Parse("2010-6-30 00:00:00");
         public static System.DateTime defaultDSDownloadTime = System.DateTime.Parse("2010-6-30 00:00:00");
        
-           public static double acceptNetWordDueMillionSeconds = 500;
+           public static double acceptNetworkDelayMilliseconds = 500;
            public static void SetUrl(ref string Url)
            {
                MELNOZO.Common.ClassCommon.SetUrl(ref Url, serverAddress);

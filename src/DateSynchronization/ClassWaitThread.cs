@@ -183,7 +183,7 @@ namespace MELNOZO.DateSynchronization
                         {
                             TimeSpan duetime = DateTime.Now.Subtract(prevDateTime);
                             double duetimeByMSeconds = ((duetime.Hours * 60 + duetime.Minutes) * 60 + duetime.Seconds) * 1000 + duetime.Milliseconds;
-                            if (duetimeByMSeconds < ClassDSParameters.acceptNetWordDueMillionSeconds && duetimeByMSeconds >= 0)
+                            if (duetimeByMSeconds < ClassDSParameters.acceptNetworkDelayMilliseconds && duetimeByMSeconds >= 0)
                             {
                                 //修改系统时间，失败（如没有修改时间的权限）时重试也无用，同样结束
                                 SetLocalSystemDateTime(NetDateTimeReturn.AddMilliseconds(duetimeByMSeconds / 2));

@@ -553,9 +553,9 @@ namespace MELNOZO.Delivering
         /// <summary>
         /// 返回单号详情信息
         /// </summary>
-        /// <param name="BillID"></param>
+        /// <param name="BillInnerID"></param>
         /// <returns></returns>
-        private bool GetBillDetailDS(string BillID, ref DataSet tempDS)
+        private bool GetBillDetailDS(string BillInnerID, ref DataSet tempDS)
         {
             bool returnValue = false;
 
@@ -571,7 +571,7 @@ namespace MELNOZO.Delivering
                     myadapter.SelectCommand.Parameters.Add("@UserID", OleDbType.Char);
                     myadapter.SelectCommand.Parameters.Add("@BillID", OleDbType.Char);
                     myadapter.SelectCommand.Parameters["@UserID"].Value = ClassLocalSetting.SystemOption.UserID ?? "";
-                    myadapter.SelectCommand.Parameters["@BillID"].Value = BillID ?? "";
+                    myadapter.SelectCommand.Parameters["@BillID"].Value = BillInnerID ?? "";
                     myadapter.Fill(tempDS);
                     returnValue = true;
                 }

@@ -330,7 +330,7 @@ namespace MELNOZO.Delivering
         private void RefreshDetailSummary()
         {
             decimal amount = 0M;
-            decimal price = 0.0M;
+            decimal money = 0.0M;
             for (int i = 0; i < dataGridViewOutBillDetail.Rows.Count; i++)
             {
                 if (dataGridViewOutBillDetail["数量", i].Value != null)
@@ -340,11 +340,11 @@ namespace MELNOZO.Delivering
                 }
                 if (dataGridViewOutBillDetail["金额", i].Value != null)
                 {
-                    price += decimal.Parse(dataGridViewOutBillDetail["金额", i].Value.ToString());
+                    money += decimal.Parse(dataGridViewOutBillDetail["金额", i].Value.ToString());
                 }
             }
             this.textBoxTotalAmount.Text = amount.ToString("0.######");
-            this.textBoxTotalMoney.Text = price.ToString("0.00");
+            this.textBoxTotalMoney.Text = money.ToString("0.00");
         }
 
         private void dataGridViewOutBillDetail_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)

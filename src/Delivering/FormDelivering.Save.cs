@@ -40,15 +40,15 @@ namespace MELNOZO.Delivering
                 string inputWarehouseIncode = Convert.ToString(comboBoxWarehouse.SelectedValue).Trim();
                 string inputWarehouseName = comboBoxWarehouse.Text.Trim();
 
-                string inputOpName = "";
+                string warehouseRight = "";
 
                 if (BillState == "新增")
                 {
-                    inputOpName = "100202";
+                    warehouseRight = "100202";
                 }
                 else
                 {
-                    inputOpName = "100203";
+                    warehouseRight = "100203";
                 }
 
                 if (inputWarehouseIncode.Equals(""))
@@ -57,7 +57,7 @@ namespace MELNOZO.Delivering
                     MessageBox.Show(this, "请选择出库的店铺。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     comboBoxWarehouse.Focus();
                 }
-                else if (!StaticData.ClassWarehouseRight.Authentication(StaticData.ClassLocalSetting.LoginnedStaffID, RIGHT_WAREHOUSEDS, inputWarehouseIncode, inputOpName))
+                else if (!StaticData.ClassWarehouseRight.Authentication(StaticData.ClassLocalSetting.LoginnedStaffID, RIGHT_WAREHOUSEDS, inputWarehouseIncode, warehouseRight))
                 {
                     IsTrue = false;
                     MessageBox.Show(this, "您没有“" + inputWarehouseName + "”" + BillState + "出库单的权限，请与管理员联系。", "拒绝访问", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -195,8 +195,8 @@ namespace MELNOZO.Delivering
                 {
                     Conn.Open();
                     string userID = StaticData.ClassLocalSetting.UserID;
-                    string inputText = "select count(用户编号) from 客户 where 用户编号=? and 内码=? and 有效='是' and 是否允许欠款='是' and 帐期>0";
-                    OleDbCommand Command = new OleDbCommand(inputText, Conn);
+                    string sqlString = "select count(用户编号) from 客户 where 用户编号=? and 内码=? and 有效='是' and 是否允许欠款='是' and 帐期>0";
+                    OleDbCommand Command = new OleDbCommand(sqlString, Conn);
                     AddParameter(Command, "@userID", userID);
                     AddParameter(Command, "@customerIncode", customerIncode);
                     if (System.Convert.ToInt32(Command.ExecuteScalar()) > 0)
@@ -376,16 +376,16 @@ namespace MELNOZO.Delivering
         private bool InsertBillBaseInfo(string dataID, string billIncode, string billID, DateTime billDT, string warehouse, string type, string customer, decimal totalMoney, decimal getMoney, string staffID, string operateStaffID, string memo, DateTime updateDT)
         {
             bool flag = false;
-            string useIncode = StaticData.ClassLocalSetting.UserID;
+            string userIncode = StaticData.ClassLocalSetting.UserID;
             string clientIncode = StaticData.ClassLocalSetting.LocalMachineID;            
             using (OleDbConnection Conn = new OleDbConnection(StaticData.ClassSystemSetting.ConnectionString))
             {
                 try
                 {
                     Conn.Open();
-                    string inputText = "insert into 出库单(用户编号,数据编号,单据内码,单据编号,单据时间,店铺,出库分类,客户,商品总价,初次付款金额,备注,经手人,操作员,审核,有效,更新时间,客户端标识)" + "values(?,?,?,?,?,?,?,?,?,?,?,?,?,'是','是',?,?)";
-                    OleDbCommand tempCommand = new OleDbCommand(inputText, Conn);
-                    AddParameter(tempCommand, "@userID", useIncode);
+                    string sqlString = "insert into 出库单(用户编号,数据编号,单据内码,单据编号,单据时间,店铺,出库分类,客户,商品总价,初次付款金额,备注,经手人,操作员,审核,有效,更新时间,客户端标识)" + "values(?,?,?,?,?,?,?,?,?,?,?,?,?,'是','是',?,?)";
+                    OleDbCommand tempCommand = new OleDbCommand(sqlString, Conn);
+                    AddParameter(tempCommand, "@userID", userIncode);
                     AddParameter(tempCommand, "@dataID", dataID);
                     AddParameter(tempCommand, "@billIncode", billIncode);
                     AddParameter(tempCommand, "@billID", billID);
@@ -518,8 +518,8 @@ namespace MELNOZO.Delivering
                 try
                 {
                     Conn.Open();
-                    string inputText = "update 出库单 set 单据编号=?,单据时间=?,店铺=?,出库分类=?,客户=?,商品总价=?,初次付款金额=?,备注=?,经手人=?,操作员=?,审核='是',有效='是',更新时间=?,客户端标识=? where 用户编号=? and 单据内码=?";
-                    OleDbCommand tempCommand = new OleDbCommand(inputText, Conn);
+                    string sqlString = "update 出库单 set 单据编号=?,单据时间=?,店铺=?,出库分类=?,客户=?,商品总价=?,初次付款金额=?,备注=?,经手人=?,操作员=?,审核='是',有效='是',更新时间=?,客户端标识=? where 用户编号=? and 单据内码=?";
+                    OleDbCommand tempCommand = new OleDbCommand(sqlString, Conn);
                     AddParameter(tempCommand, "@billID", billID);
                     tempCommand.Parameters.Add("@billDT", OleDbType.Date).Value = dateTimePickerBillDate.Value;
                     AddParameter(tempCommand, "@warehouse", warehouse);

@@ -348,12 +348,12 @@ namespace MELNOZO.Delivering
             try
             {
                 //自动计算出总欠款金额
-                string operatorID = ClassLocalSetting.UserID;//用户编号
+                string userID = ClassLocalSetting.UserID;//用户编号
                 cmd.CommandText = "select 金额 from 客户还款单 "
                     + "where 用户编号=? and 出库单内码=?"
                     + " and 有效='是' and 审核='是' and (分类='收款' or 分类='免除')";
                 cmd.Parameters.Clear();
-                cmd.Parameters.AddWithValue("@用户编号", operatorID ?? "");
+                cmd.Parameters.AddWithValue("@用户编号", userID ?? "");
                 cmd.Parameters.AddWithValue("@出库单内码", billIncode ?? "");
                 OleDbDataAdapter oda = new OleDbDataAdapter();
                 oda.SelectCommand = cmd;

@@ -284,16 +284,16 @@ namespace MELNOZO.Entering
                 {
                     SqlCon.Open();
                     OleDbCommand SqlCmd = new OleDbCommand("", SqlCon);
-                    string thisDeliverBillIncode = "";
+                    string thisEnterBillIncode = "";
                     decimal firstArrearageMoney = 0.0M;
                     decimal ArrearageMoney = 0.0M;
 
                     for (int i = 0; i < dataSetEnterBillBase.入库单.Rows.Count; i++)
                     {
-                        thisDeliverBillIncode = dataSetEnterBillBase.入库单.Rows[i]["单据内码"].ToString();
+                        thisEnterBillIncode = dataSetEnterBillBase.入库单.Rows[i]["单据内码"].ToString();
                         firstArrearageMoney = Convert.ToDecimal(dataSetEnterBillBase.入库单.Rows[i]["商品总价"]) - Convert.ToDecimal(dataSetEnterBillBase.入库单.Rows[i]["初次付款金额"]);
 
-                        ArrearageMoney = this.GetArrearageByDeliverBillID(thisDeliverBillIncode, firstArrearageMoney, ref SqlCmd);
+                        ArrearageMoney = this.GetArrearageByEnterBillID(thisEnterBillIncode, firstArrearageMoney, ref SqlCmd);
 
                         dataSetEnterBillBase.入库单.Rows[i]["欠款"] = ArrearageMoney;
 
@@ -302,7 +302,7 @@ namespace MELNOZO.Entering
                         {
                             if (ArrearageMoney <= 0)
                             {
-                                DataRow[] ThisRow = dataSetEnterBillBase.入库单.Select("单据内码='" + thisDeliverBillIncode + "'");
+                                DataRow[] ThisRow = dataSetEnterBillBase.入库单.Select("单据内码='" + thisEnterBillIncode + "'");
                                 if (ThisRow.Length > 0)
                                 {
                                     dataSetEnterBillBase.入库单.Rows.Remove(ThisRow[0]);
@@ -324,7 +324,7 @@ namespace MELNOZO.Entering
             }
         }
 
-        private decimal GetArrearageByDeliverBillID(string billIncode, decimal firstArrearageMoney)
+        private decimal GetArrearageByEnterBillID(string billIncode, decimal firstArrearageMoney)
         {
             decimal ArrearageMoney = 0.0M;
 
@@ -334,7 +334,7 @@ namespace MELNOZO.Entering
                 {
                     SqlCon.Open();
                     OleDbCommand SqlCmd = new OleDbCommand("", SqlCon);
-                    ArrearageMoney = this.GetArrearageByDeliverBillID(billIncode, firstArrearageMoney, ref SqlCmd);
+                    ArrearageMoney = this.GetArrearageByEnterBillID(billIncode, firstArrearageMoney, ref SqlCmd);
                 }
                 catch (System.Exception ex)
                 {
@@ -350,7 +350,7 @@ namespace MELNOZO.Entering
             return ArrearageMoney;
         }
 
-        private decimal GetArrearageByDeliverBillID(string billIncode, decimal firstArrearageMoney, ref OleDbCommand cmd)
+        private decimal GetArrearageByEnterBillID(string billIncode, decimal firstArrearageMoney, ref OleDbCommand cmd)
         {
             decimal ArrearageMoney = 0.0M;
 
@@ -363,13 +363,13 @@ namespace MELNOZO.Entering
                 cmd.Parameters.Add("@BillIncode", OleDbType.Char).Value = billIncode ?? "";
                 OleDbDataAdapter da = new OleDbDataAdapter();
                 da.SelectCommand = cmd;
-                DataSet DeliverDS = new DataSet();
-                da.Fill(DeliverDS);
-                if (DeliverDS.Tables.Count > 0)
+                DataSet RepaymentDS = new DataSet();
+                da.Fill(RepaymentDS);
+                if (RepaymentDS.Tables.Count > 0)
                 {
-                    for (int i = 0; i < DeliverDS.Tables[0].Rows.Count; i++)
+                    for (int i = 0; i < RepaymentDS.Tables[0].Rows.Count; i++)
                     {
-                        ArrearageMoney = ArrearageMoney + Convert.ToDecimal(DeliverDS.Tables[0].Rows[i]["金额"]);
+                        ArrearageMoney = ArrearageMoney + Convert.ToDecimal(RepaymentDS.Tables[0].Rows[i]["金额"]);
                     }
                     if (ArrearageMoney < firstArrearageMoney)
                     {

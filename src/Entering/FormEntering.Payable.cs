@@ -70,9 +70,9 @@ namespace MELNOZO.Entering
             }
             try
             {
-                Decimal ArrearageTo_ForId = Decimal.Parse(strArrearageTo);
-                Decimal ArrearageFrom_ForId;//下限不是有效数字时由下限框自己提示
-                if (Decimal.TryParse(textBoxArrearageFrom_Search.Text, out ArrearageFrom_ForId) && ArrearageTo_ForId < ArrearageFrom_ForId)
+                Decimal arrearageTo = Decimal.Parse(strArrearageTo);
+                Decimal arrearageFrom;//下限不是有效数字时由下限框自己提示
+                if (Decimal.TryParse(textBoxArrearageFrom_Search.Text, out arrearageFrom) && arrearageTo < arrearageFrom)
                 {
                     MessageBox.Show(this, "您输入的上限金额小于下限金额，请重新输入！", "数据不合法", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.textBoxArrearageTo_Search.Focus();

@@ -89,7 +89,7 @@ namespace MELNOZO.Entering
         /// <param name="billDT">单据时间</param>
         /// <param name="warehouse">店铺</param>
         /// <param name="type">入库类型</param>
-        /// <param name="customer">供货商</param>
+        /// <param name="vendor">供货商</param>
         /// <param name="totalMoney">商品总价</param>
         /// <param name="getMoney">初次付款</param>
         /// <param name="staffID">经手人</param>
@@ -98,7 +98,7 @@ namespace MELNOZO.Entering
         /// <param name="updateDT">更新时间</param>
         /// <returns>是否插入成功</returns>
         private bool InsertBillBaseInfo(string dataID, string billIncode, string billID,
-                                        DateTime billDT, string warehouse, string type, string customer, 
+                                        DateTime billDT, string warehouse, string type, string vendor, 
                                         decimal totalMoney, decimal getMoney, string staffID, string operateStaffID,
                                         string memo, DateTime updateDT)
         {
@@ -129,7 +129,7 @@ namespace MELNOZO.Entering
                     savecom.Parameters.Add("@单据时间", OleDbType.Date).Value = billDT;
                     savecom.Parameters.AddWithValue("@店铺", warehouse ?? "");
                     savecom.Parameters.AddWithValue("@入库分类", type ?? "");
-                    savecom.Parameters.AddWithValue("@供货商", customer ?? "");
+                    savecom.Parameters.AddWithValue("@供货商", vendor ?? "");
                     savecom.Parameters.Add("@商品总价", OleDbType.Decimal).Value = totalMoney;
                     savecom.Parameters.Add("@初次付款金额", OleDbType.Decimal).Value = getMoney;
                     savecom.Parameters.AddWithValue("@备注", memo ?? "");
@@ -182,9 +182,9 @@ namespace MELNOZO.Entering
                     con.Open();
 
                     OleDbCommand com = con.CreateCommand();
-                    string szDetailID = tempDR["商品"].ToString();
-                    string szCategory = ClassSystemSelect.GetMerchandiseTotalCategory(szDetailID);
-                    string szCostMode = ClassSystemSelect.GetMerchandiseCostMode(szDetailID);
+                    string szMerchandiseID = tempDR["商品"].ToString();
+                    string szCategory = ClassSystemSelect.GetMerchandiseTotalCategory(szMerchandiseID);
+                    string szCostMode = ClassSystemSelect.GetMerchandiseCostMode(szMerchandiseID);
                     decimal amount = decimal.Parse(tempDR["数量"].ToString());
                     decimal price = decimal.Parse(tempDR["单价"].ToString());
                     decimal money = decimal.Parse(tempDR["金额"].ToString());
@@ -194,8 +194,8 @@ namespace MELNOZO.Entering
 
                     if (szCategory.Equals("产品") && szCostMode.Equals("平均成本价"))
                     {
-                        dCostPrice = ClassSystemSelect.GetMerchandiseCostPrice(szDetailID);
-                        ClassSystemSelect.GetOneMerchandiseAllWarehouseBalance(szDetailID, ref allBalance);
+                        dCostPrice = ClassSystemSelect.GetMerchandiseCostPrice(szMerchandiseID);
+                        ClassSystemSelect.GetOneMerchandiseAllWarehouseBalance(szMerchandiseID, ref allBalance);
                         allBalanceMoney = dCostPrice * allBalance;
                     }
 
@@ -235,7 +235,7 @@ namespace MELNOZO.Entering
                         com.Parameters.Add("@更新时间", OleDbType.Date).Value = System.DateTime.Now;
                         com.Parameters.AddWithValue("@客户端标识", ClassLocalSetting.LocalMachineID ?? "");
                         com.Parameters.AddWithValue("@用户编号", ClassLocalSetting.SystemOption.UserID ?? "");
-                        com.Parameters.AddWithValue("@内码", szDetailID);
+                        com.Parameters.AddWithValue("@内码", szMerchandiseID);
                         com.ExecuteNonQuery();
 
                         result = true;
@@ -294,7 +294,7 @@ namespace MELNOZO.Entering
                     dr["供货商"] = userControlVendor.VendorInnerID;
                     dr["商品总价"] = decimal.Parse(textBoxTotalMoney.Text.Trim());
                     dr["初次付款金额"] = decimal.Parse(textBoxPaidMoney.Text.Trim());
-                    dr["欠款"] = GetArrearageByDeliverBillID(BillInnerID, 
+                    dr["欠款"] = GetArrearageByEnterBillID(BillInnerID, 
                                                             decimal.Parse(textBoxTotalMoney.Text.Trim()) - decimal.Parse(textBoxPaidMoney.Text.Trim()));
                     dr["经手人"] = userControlStaff.StaffInnerID;
                     dr["操作员"] = ClassLocalSetting.LoginnedStaffID;
@@ -331,7 +331,7 @@ namespace MELNOZO.Entering
         /// <param name="billID">单据编号</param>
         /// <param name="warehouse">店铺</param>
         /// <param name="type">入库类型</param>
-        /// <param name="customer">供应商</param>
+        /// <param name="vendor">供应商</param>
         /// <param name="totalMoney">商品总价</param>
         /// <param name="payMoney">初次付款</param>
         /// <param name="staffID">经手员</param>
@@ -340,7 +340,7 @@ namespace MELNOZO.Entering
         /// <param name="updateDT">更新时间</param>
         /// <returns>是否更新成功</returns>
         private bool UpdateBillBaseInfo(string billIncode, string billID, string warehouse,
-                                        string type, string customer, 
+                                        string type, string vendor, 
                                         decimal totalMoney, decimal payMoney, string staffID, string operateStaffID,
                                         string memo, DateTime updateDT)
         {
@@ -363,7 +363,7 @@ namespace MELNOZO.Entering
                     savecom.Parameters.AddWithValue("@单据编号", billID ?? "");
                     savecom.Parameters.AddWithValue("@店铺", warehouse ?? "");
                     savecom.Parameters.AddWithValue("@入库分类", type ?? "");
-                    savecom.Parameters.AddWithValue("@供货商", customer ?? "");
+                    savecom.Parameters.AddWithValue("@供货商", vendor ?? "");
                     savecom.Parameters.Add("@商品总价", OleDbType.Decimal).Value = totalMoney;
                     savecom.Parameters.Add("@初次付款金额", OleDbType.Decimal).Value = payMoney;
                     savecom.Parameters.AddWithValue("@备注", memo ?? "");
@@ -418,16 +418,16 @@ namespace MELNOZO.Entering
                     OleDbCommand com = con.CreateCommand();
                     decimal balance = new decimal(0.0);
                     decimal balanceMoney = new decimal(0.0);
-                    string szDetailID = tempDR["商品"].ToString();
-                    string szCategory = ClassSystemSelect.GetMerchandiseTotalCategory(szDetailID);
-                    string szCostMode = ClassSystemSelect.GetMerchandiseCostMode(szDetailID);
+                    string szMerchandiseID = tempDR["商品"].ToString();
+                    string szCategory = ClassSystemSelect.GetMerchandiseTotalCategory(szMerchandiseID);
+                    string szCostMode = ClassSystemSelect.GetMerchandiseCostMode(szMerchandiseID);
                     if (szCategory.Equals("产品") && szCostMode.Equals("平均成本价"))
                     {
                         com.CommandText = "select 数量,金额  from 入库单详情  where 用户编号=? and 数据编号=? and 有效='是'   and 商品=?";
                         com.Parameters.Clear();
                         com.Parameters.AddWithValue("@用户编号", ClassLocalSetting.SystemOption.UserID ?? "");
                         com.Parameters.AddWithValue("@数据编号", tempDR["数据编号"].ToString());
-                        com.Parameters.AddWithValue("@商品", szDetailID);
+                        com.Parameters.AddWithValue("@商品", szMerchandiseID);
                         dr = com.ExecuteReader();
                         if (dr.Read())
                         {

@@ -142,7 +142,7 @@ namespace MELNOZO.Entering
             this.userControlVendor_Search = new UserControlVendor();
             this.userControlStaff_Search = new UserControlStaff();
             this.linkLabel1 = new LinkLabel();
-            this.linkLabelCostModeAbstract = new LinkLabel();
+            this.linkLabelFuzzySearchHelp = new LinkLabel();
             this.checkBoxTotalMoney = new CheckBox();
             this.checkBoxMerchandise = new CheckBox();
             this.checkBoxVendor = new CheckBox();
@@ -1214,7 +1214,7 @@ namespace MELNOZO.Entering
             this.tabPageSearch.Controls.Add(this.userControlVendor_Search);
             this.tabPageSearch.Controls.Add(this.userControlStaff_Search);
             this.tabPageSearch.Controls.Add(this.linkLabel1);
-            this.tabPageSearch.Controls.Add(this.linkLabelCostModeAbstract);
+            this.tabPageSearch.Controls.Add(this.linkLabelFuzzySearchHelp);
             this.tabPageSearch.Controls.Add(this.checkBoxTotalMoney);
             this.tabPageSearch.Controls.Add(this.checkBoxMerchandise);
             this.tabPageSearch.Controls.Add(this.checkBoxVendor);
@@ -1366,17 +1366,17 @@ namespace MELNOZO.Entering
             this.linkLabel1.Text = "何时使用精确查找？";
             this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
-            // linkLabelCostModeAbstract
+            // linkLabelFuzzySearchHelp
             // 
-            this.linkLabelCostModeAbstract.AutoSize = true;
-            this.linkLabelCostModeAbstract.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.linkLabelCostModeAbstract.Location = new Point(155, 69);
-            this.linkLabelCostModeAbstract.Name = "linkLabelCostModeAbstract";
-            this.linkLabelCostModeAbstract.Size = new System.Drawing.Size(154, 21);
-            this.linkLabelCostModeAbstract.TabIndex = 3;
-            this.linkLabelCostModeAbstract.TabStop = true;
-            this.linkLabelCostModeAbstract.Text = "何时使用模糊查找？";
-            this.linkLabelCostModeAbstract.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelCostModeAbstract_LinkClicked);
+            this.linkLabelFuzzySearchHelp.AutoSize = true;
+            this.linkLabelFuzzySearchHelp.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.linkLabelFuzzySearchHelp.Location = new Point(155, 69);
+            this.linkLabelFuzzySearchHelp.Name = "linkLabelFuzzySearchHelp";
+            this.linkLabelFuzzySearchHelp.Size = new System.Drawing.Size(154, 21);
+            this.linkLabelFuzzySearchHelp.TabIndex = 3;
+            this.linkLabelFuzzySearchHelp.TabStop = true;
+            this.linkLabelFuzzySearchHelp.Text = "何时使用模糊查找？";
+            this.linkLabelFuzzySearchHelp.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelFuzzySearchHelp_LinkClicked);
             // 
             // checkBoxTotalMoney
             // 
@@ -1853,7 +1853,7 @@ namespace MELNOZO.Entering
         private UserControlVendor userControlVendor_Search;
         private UserControlStaff userControlStaff_Search;
         private LinkLabel linkLabel1;
-        private LinkLabel linkLabelCostModeAbstract;
+        private LinkLabel linkLabelFuzzySearchHelp;
         private CheckBox checkBoxTotalMoney;
         private CheckBox checkBoxMerchandise;
         private CheckBox checkBoxVendor;

@@ -509,7 +509,7 @@ namespace MELNOZO.Entering
                             //逐条记录校对
                             for (int i = 0; i < DS.Tables[0].Rows.Count; )
                             {
-                                tempArrearage = GetArrearageByDeliverBillID(DS.Tables[0].Rows[i]["单据内码"].ToString(), Convert.ToDecimal(DS.Tables[0].Rows[i]["商品总价"]) - Convert.ToDecimal(DS.Tables[0].Rows[i]["初次付款金额"]), ref aCommand);
+                                tempArrearage = GetArrearageByEnterBillID(DS.Tables[0].Rows[i]["单据内码"].ToString(), Convert.ToDecimal(DS.Tables[0].Rows[i]["商品总价"]) - Convert.ToDecimal(DS.Tables[0].Rows[i]["初次付款金额"]), ref aCommand);
                                 DS.Tables[0].Rows[i]["欠款"] = tempArrearage;
 
                                 if ((tempArrearage < leftlimit) || (tempArrearage > rightlimit))
@@ -970,7 +970,7 @@ namespace MELNOZO.Entering
         /// <summary>
         /// linklabel 是何时该使用模糊查询
         /// </summary>
-        private void linkLabelCostModeAbstract_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabelFuzzySearchHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string tempTitle = "何时使用模糊查找？";
             string tempContent = "当只能提供入库单据的某些信息时使用。可输入单据编号、分类、店铺、供货商、备注、经手人的信息进行查找。";

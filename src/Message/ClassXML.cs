@@ -304,8 +304,7 @@ namespace MELNOZO.Message
             }
             catch (Exception err)
             {
-                string mqqerr = err.ToString().Trim();
-                errmessage = errmessage + mqqerr;
+                errmessage = errmessage + err.ToString().Trim();
             }
             return result;
         }
@@ -333,8 +332,7 @@ namespace MELNOZO.Message
             }
             catch (Exception err)
             {
-                string mqqerr = err.ToString().Trim();
-                errmessage = errmessage + mqqerr;
+                errmessage = errmessage + err.ToString().Trim();
                 result = false;
             }
             return result;
@@ -387,7 +385,7 @@ namespace MELNOZO.Message
             {
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.XmlResolver = null;
-                XmlElement xmleamer = null;//定义XML节点中指定的一个项
+                XmlElement element = null;//定义XML节点中指定的一个项
                 xmldoc.Load(FileURL);//添加XML文件，并得到一个XML对象
                 XmlNodeList xn = xmldoc.SelectSingleNode("/configuration/appSettings").ChildNodes;
                 //定义XML节点列表
@@ -395,8 +393,8 @@ namespace MELNOZO.Message
                 bool flag = false;
                 foreach (XmlNode xnc in xn)
                 {
-                    xmleamer = xnc as XmlElement;
-                    if (xmleamer != null && xmleamer.GetAttribute("key") == KeyName)
+                    element = xnc as XmlElement;
+                    if (element != null && element.GetAttribute("key") == KeyName)
                     {
                         flag = true;
                         break;
@@ -404,7 +402,7 @@ namespace MELNOZO.Message
                 }//循环获得指定的节点
                 if (flag == true)
                 {
-                    KeyValue = xmleamer.GetAttribute("value");
+                    KeyValue = element.GetAttribute("value");
                     value = true;
                 }
             }

@@ -392,7 +392,7 @@ namespace MELNOZO.StaticData
             {
                 conn.Open();
                 DataSet tempDS = new DataSet();
-                String B = " select sum(Detail.数量) as 出库数量,"
+                String sql = " select sum(Detail.数量) as 出库数量,"
                         + "        sum(Detail.金额) as 出库金额,"
                         + "        sum(Detail.毛利润) as 毛利润"
                         + "        from 出库单 Base,出库单详情 Detail,店铺 Warehouse "
@@ -405,9 +405,9 @@ namespace MELNOZO.StaticData
                 if (!warehouseName.Equals("所有店铺"))
                 {
                     //且单据条件未设为所有仓库，在sql语句中添加与仓库名的限定
-                    B = B + " and Warehouse.店铺=?";
+                    sql = sql + " and Warehouse.店铺=?";
                 }
-                OleDbCommand cmd = new OleDbCommand(B, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 cmd.Parameters.AddWithValue("@Merchandise", MerchandiseInnerID ?? "");
                 if (!warehouseName.Equals("所有店铺"))
@@ -442,11 +442,11 @@ namespace MELNOZO.StaticData
 
         }
 
-        public static bool GetMerchandiseEnterData(string MerchandiseInnerID, DateTime fromDate, DateTime toDate, string warehouseName, ref decimal OutAmount, ref decimal OutMoney, ref string ErrorMessage)
+        public static bool GetMerchandiseEnterData(string MerchandiseInnerID, DateTime fromDate, DateTime toDate, string warehouseName, ref decimal EnterAmount, ref decimal EnterMoney, ref string ErrorMessage)
         {
             bool IsOK = false;
-            OutAmount = 0.0M;
-            OutMoney = 0.0M;
+            EnterAmount = 0.0M;
+            EnterMoney = 0.0M;
 
             OleDbConnection conn = new OleDbConnection(ClassSystemSetting.ConnectionString);
 
@@ -454,7 +454,7 @@ namespace MELNOZO.StaticData
             {
                 conn.Open();
                 DataSet tempDS = new DataSet();
-                String B = " select sum(Detail.数量) as 入库数量,"
+                String sql = " select sum(Detail.数量) as 入库数量,"
                         + "        sum(Detail.金额) as 入库金额"
                         + "        from 入库单 Base,入库单详情 Detail,店铺 Warehouse "
                         + "  where Base.用户编号=? and Base.有效='是'"
@@ -466,9 +466,9 @@ namespace MELNOZO.StaticData
                 if (!warehouseName.Equals("所有店铺"))
                 {
                     //且单据条件未设为所有仓库，在sql语句中添加与仓库名的限定
-                    B = B + " and Warehouse.店铺=?";
+                    sql = sql + " and Warehouse.店铺=?";
                 }
-                OleDbCommand cmd = new OleDbCommand(B, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 cmd.Parameters.AddWithValue("@Merchandise", MerchandiseInnerID ?? "");
                 if (!warehouseName.Equals("所有店铺"))
@@ -478,8 +478,8 @@ namespace MELNOZO.StaticData
                 OleDbDataReader reader = cmd.ExecuteReader();
                 if (reader.Read())
                 {
-                    if (reader[0] != null && reader[0] != DBNull.Value) { OutAmount = reader.GetDecimal(0); }
-                    if (reader[1] != null && reader[1] != DBNull.Value) { OutMoney = reader.GetDecimal(1); }
+                    if (reader[0] != null && reader[0] != DBNull.Value) { EnterAmount = reader.GetDecimal(0); }
+                    if (reader[1] != null && reader[1] != DBNull.Value) { EnterMoney = reader.GetDecimal(1); }
                 }
                 IsOK = true;
                 reader.Close();

@@ -470,7 +470,7 @@ namespace MELNOZO.Tests
                 List<string> shown = new List<string>();
                 ui.OnDialog = d => { shown.Add(d.Text); d.Close(); };
                 Tab(f, "tabPageSearch");
-                foreach (string link in new[] { "linkLabelCostModeAbstract", "linkLabel1" })
+                foreach (string link in new[] { "linkLabelFuzzySearchHelp", "linkLabel1" })
                 {
                     LinkLabel l = Ui.Get<LinkLabel>(f, link);
                     typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l, new object[] { new LinkLabelLinkClickedEventArgs(l.Links[0]) });
