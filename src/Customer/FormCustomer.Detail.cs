@@ -77,7 +77,7 @@ namespace MELNOZO.Customer
                         this.checkBoxAllowArrearage.Checked = this.dataGridViewCustomer["是否允许欠款DataGridViewTextBoxColumn", row].Value.ToString().Trim().Equals("是");
                         this.numericUpDown1.Value = Convert.ToInt32(this.dataGridViewCustomer["帐期DataGridViewTextBoxColumn", row].Value.ToString().Trim());
                         this.userControlStaff1.StaffInnerID = this.dataGridViewCustomer["业务员DataGridViewTextBoxColumn", row].Value.ToString().Trim();
-                        break; ;
+                        break;
                     }
                 }
             }
@@ -558,8 +558,7 @@ namespace MELNOZO.Customer
                         dcmd.Parameters["@insertDT"].Value = insertDT;
                         dcmd.Parameters["@localMachineID"].Value = LocalMachineID;
 
-                        int a = dcmd.ExecuteNonQuery();
-                        if (a > 0)
+                        if (dcmd.ExecuteNonQuery() > 0)
                         {
                             flag = true;
                         }
@@ -692,7 +691,7 @@ namespace MELNOZO.Customer
                     finally
                     {
                         if (myCommand != null)
-                            ((IDisposable)myCommand).Dispose();
+                            myCommand.Dispose();
                     }
 
                 }

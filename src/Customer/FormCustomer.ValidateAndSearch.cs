@@ -849,7 +849,7 @@ namespace MELNOZO.Customer
                     DataSet ds = new DataSet();
                     OleDbDataAdapter da = new OleDbDataAdapter("select * from 商品  where 用户编号=@UserID and 有效='是' and 商品 like @MerchandiseInfo", conn);
                     da.SelectCommand.Parameters.Add("@UserID", OleDbType.Char);
-                    da.SelectCommand.Parameters["@UserID"].Value = Convert.ToString(ClassLocalSetting.UserID);
+                    da.SelectCommand.Parameters["@UserID"].Value = ClassLocalSetting.UserID;
                     da.SelectCommand.Parameters.Add("@MerchandiseInfo", OleDbType.Char);
                     da.SelectCommand.Parameters["@MerchandiseInfo"].Value = "%" + merchandiseInfo + "%";
                     da.Fill(ds);
@@ -921,7 +921,7 @@ namespace MELNOZO.Customer
                     DataSet ds = new DataSet();
                     OleDbDataAdapter da = new OleDbDataAdapter("select * from 客户  where 用户编号=@UserID and 有效='是'  and (客户 like @keyword or 手机电话 like @keyword or 拼音码 like @keyword  or 地区 like @keyword or 备注 like @keyword)", conn);
                     da.SelectCommand.Parameters.Add("@UserID", OleDbType.Char);
-                    da.SelectCommand.Parameters["@UserID"].Value = Convert.ToString(ClassLocalSetting.UserID);
+                    da.SelectCommand.Parameters["@UserID"].Value = ClassLocalSetting.UserID;
                     da.SelectCommand.Parameters.Add("@keyword", OleDbType.Char);
                     da.SelectCommand.Parameters["@keyword"].Value = keyword;
                     da.Fill(ds);

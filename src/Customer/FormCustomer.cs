@@ -197,7 +197,7 @@ namespace MELNOZO.Customer
         public FormCustomer(string RunningMode)
         {
             InitializeComponent();
-            this.SelectMode = RunningMode == "选择" ? true : false;
+            this.SelectMode = RunningMode == "选择";
         }
         
         private void FormCustomer_Load(object sender, EventArgs e)
@@ -258,12 +258,12 @@ namespace MELNOZO.Customer
 
         private void SetFunction(string systemRightString)
         {
-            Right_LIST = ClassSystemRight.Authentication(systemRightString, "005001");
-            Right_ADD = ClassSystemRight.Authentication(systemRightString, "005002");
-            Right_EDIT = ClassSystemRight.Authentication(systemRightString, "005003");
-            Right_DELETE = ClassSystemRight.Authentication(systemRightString, "005004");
-            Right_VIEWHISTORY = ClassSystemRight.Authentication(systemRightString, "005005");
-            Right_SMS = ClassSystemRight.Authentication(systemRightString, "005006");
+            Right_LIST = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_CUSTOMER_LIST);
+            Right_ADD = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_CUSTOMER_ADD);
+            Right_EDIT = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_CUSTOMER_EDIT);
+            Right_DELETE = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_CUSTOMER_DELETE);
+            Right_VIEWHISTORY = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_CUSTOMER_VIEWHISTORY);
+            Right_SMS = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_CUSTOMER_SMS);
 
             if (Right_LIST || Right_ADD || Right_EDIT || Right_DELETE || Right_SMS)
             {

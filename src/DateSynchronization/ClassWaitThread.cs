@@ -205,8 +205,7 @@ namespace MELNOZO.DateSynchronization
             {
                 //换算为世界基准时间
                 DateTime utcDateTime = ServerDateTime.AddHours(-8);
-                SystemTime time;
-                time = new SystemTime();
+                SystemTime time = new SystemTime();
                 time.wYear = Convert.ToUInt16(utcDateTime.Year);
                 time.wMonth = Convert.ToUInt16(utcDateTime.Month);
                 time.wDay = Convert.ToUInt16(utcDateTime.Day);

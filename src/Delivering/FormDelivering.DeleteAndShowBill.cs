@@ -439,7 +439,7 @@ namespace MELNOZO.Delivering
             }
 
             DataSet tempDS = new DataSet();
-            decimal totalAmount = new decimal(0.00);
+            decimal totalAmount = 0.0M;
             if (this.GetBillDetailDS(this.BillInnerID, ref tempDS))//获得当前单号的详情信息
             {
                 for (int i = 0; i < tempDS.Tables[0].Rows.Count; i++)
@@ -515,7 +515,7 @@ namespace MELNOZO.Delivering
         /// <returns></returns>
         private decimal getMerchandisePrice(string merchandiseName)
         {
-            decimal price = new decimal(0.00);
+            decimal price = 0.0M;
             using (OleDbConnection mycon = new OleDbConnection(ClassSystemSetting.ConnectionString))
             {
                 try
@@ -600,12 +600,11 @@ namespace MELNOZO.Delivering
                     if (this.dataGridViewOutBillBase.CurrentRow != null)
                     {
                         decimal arrearage = Convert.ToDecimal(this.dataGridViewOutBillBase["欠款", dataGridViewOutBillBase.CurrentRow.Index].Value);
-                        if (arrearage > new decimal(0))
+                        if (arrearage > 0)
                         {
-                            ClassBill bill = null;
                             string BillIncode = this.dataGridViewOutBillBase["单据内码", dataGridViewOutBillBase.CurrentRow.Index].Value.ToString().Trim();
                             string BillID = this.dataGridViewOutBillBase["单据编号", dataGridViewOutBillBase.CurrentRow.Index].Value.ToString().Trim();
-                            bill = new ClassBill();
+                            ClassBill bill = new ClassBill();
                             bill.BillIncode = BillIncode;
                             bill.BillID = BillID;
                             this.Tag = bill;

@@ -274,8 +274,7 @@ namespace MELNOZO.Delivering
                 }
                 catch (Exception ex)
                 {
-                    string inputText = "错误代码：201007171732，检查出库单明细商品错误。\n" + ex.ToString();
-                    MessageBox.Show(inputText, "查询失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("错误代码：201007171732，检查出库单明细商品错误。\n" + ex.ToString(), "查询失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
@@ -425,8 +424,7 @@ namespace MELNOZO.Delivering
         private bool InsertBillDetailToDB(DataRow tempDR, int flowID)
         {
             bool flag = false;
-            decimal costPrice = 0.0M;
-            costPrice = StaticData.ClassSystemSelect.GetMerchandiseCostPrice(tempDR["商品"].ToString());
+            decimal costPrice = StaticData.ClassSystemSelect.GetMerchandiseCostPrice(tempDR["商品"].ToString());
             decimal profitAmount = decimal.Parse(tempDR["金额"].ToString()) - costPrice * decimal.Parse(tempDR["数量"].ToString());
 
             using (OleDbConnection Conn = new OleDbConnection(StaticData.ClassSystemSetting.ConnectionString))
@@ -559,8 +557,7 @@ namespace MELNOZO.Delivering
         private bool UpdateBillDetailToDB(DataRow tempDR, int flowID)
         {
             bool flag = false;
-            decimal costPrice = 0.0M;
-            costPrice = StaticData.ClassSystemSelect.GetMerchandiseCostPrice(tempDR["商品"].ToString());
+            decimal costPrice = StaticData.ClassSystemSelect.GetMerchandiseCostPrice(tempDR["商品"].ToString());
             decimal profitAmount = decimal.Parse(tempDR["金额"].ToString()) - costPrice * decimal.Parse(tempDR["数量"].ToString());
 
             using (OleDbConnection Conn = new OleDbConnection(StaticData.ClassSystemSetting.ConnectionString))

@@ -519,27 +519,27 @@ namespace MELNOZO.Delivering
         private void SetFunction(string systemRightString,DataSet rightWarehouseDS)
         {
             RIGHT_SYSTEM_BILL_EDITBILLDATE =
-                ClassSystemRight.Authentication(systemRightString, "007001");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_BILL_EDITBILLDATE);
             RIGHT_SYSTEM_BILL_VIEWOTHERBILL =
-                ClassSystemRight.Authentication(systemRightString, "007002");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_BILL_VIEWOTHERBILL);
             RIGHT_SYSTEM_BILL_EDITOTHERBILL =
-                ClassSystemRight.Authentication(systemRightString, "007003");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_BILL_EDITOTHERBILL);
             RIGHT_SYSTEM_BILL_DELETEOTHERBILL =
-                ClassSystemRight.Authentication(systemRightString, "007004");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_BILL_DELETEOTHERBILL);
 
             RIGHT_SYSTEM_MERCHANDISE_VIEWCOST =
-                ClassSystemRight.Authentication(systemRightString, "004005");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_MERCHANDISE_VIEWCOST);
             RIGHT_SYSTEM_RECEIVABLEMONEY =
-                ClassSystemRight.Authentication(systemRightString, "011000");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_RECEIVABLEMONEY);
 
             RIGHT_SYSTEM_MERCHANDISE =
-                ClassSystemRight.Authentication(systemRightString, "004000");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_MERCHANDISE);
             RIGHT_SYSTEM_STAFF =
-                ClassSystemRight.Authentication(systemRightString, "002000");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_STAFF);
             RIGHT_SYSTEM_CUSTOMER =
-                ClassSystemRight.Authentication(systemRightString, "005000");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_CUSTOMER);
             RIGHT_SYSTEM_WAREHOUSE =
-                ClassSystemRight.Authentication(systemRightString, "003000");
+                ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_WAREHOUSE);
 
             RIGHT_WAREHOUSEDS = rightWarehouseDS;
             DeleteUnauthenticationWarehouse();//删除没有权限的店铺

@@ -460,10 +460,9 @@ namespace MELNOZO.Entering
                         }
                         if (arrearageMoney > 0)
                         {
-                            ClassBill tempBill = null;
                             string billIncode = dataGridViewEnterBillBase["单据内码", dataGridViewEnterBillBase.CurrentRow.Index].Value.ToString().Trim();
                             string billID = dataGridViewEnterBillBase["单据编号", dataGridViewEnterBillBase.CurrentRow.Index].Value.ToString().Trim();
-                            tempBill = new ClassBill();
+                            ClassBill tempBill = new ClassBill();
                             tempBill.BillIncode = billIncode;
                             tempBill.BillID = billID;
                             this.Tag = tempBill;
@@ -677,7 +676,6 @@ namespace MELNOZO.Entering
         private bool SaveDetail()
         {
             bool isSaved = false;
-            string tempBillID = textBoxEnterBillID.Text.Trim();
             if (BillInnerID == "")
             {
                 BillInnerID = ClassCommon.NewDataID();

@@ -79,15 +79,15 @@ namespace MELNOZO.Entering
         private void SetFunction(string systemRightString, DataSet rightWarehouseDS)
         {
             // 进货录入功能的8项系统权限
-            this.RIGHT_SYSTEM_BILL_EDITBILLDATE = ClassSystemRight.Authentication(systemRightString, "007001");
-            this.RIGHT_SYSTEM_BILL_VIEWOTHERBILL = ClassSystemRight.Authentication(systemRightString, "007002");
-            this.RIGHT_SYSTEM_BILL_EDITOTHERBILL = ClassSystemRight.Authentication(systemRightString, "007003");
-            this.RIGHT_SYSTEM_BILL_DELETEOTHERBILL = ClassSystemRight.Authentication(systemRightString, "007004");
+            this.RIGHT_SYSTEM_BILL_EDITBILLDATE = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_BILL_EDITBILLDATE);
+            this.RIGHT_SYSTEM_BILL_VIEWOTHERBILL = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_BILL_VIEWOTHERBILL);
+            this.RIGHT_SYSTEM_BILL_EDITOTHERBILL = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_BILL_EDITOTHERBILL);
+            this.RIGHT_SYSTEM_BILL_DELETEOTHERBILL = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_BILL_DELETEOTHERBILL);
 
-            this.RIGHT_SYSTEM_MERCHANDISE = ClassSystemRight.Authentication(systemRightString, "004000");
-            this.RIGHT_SYSTEM_STAFF = ClassSystemRight.Authentication(systemRightString, "002000");
-            this.RIGHT_SYSTEM_VENDOR = ClassSystemRight.Authentication(systemRightString, "006000");
-            this.RIGHT_SYSTEM_WAREHOUSE = ClassSystemRight.Authentication(systemRightString, "003000");
+            this.RIGHT_SYSTEM_MERCHANDISE = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_MERCHANDISE);
+            this.RIGHT_SYSTEM_STAFF = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_STAFF);
+            this.RIGHT_SYSTEM_VENDOR = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_VENDOR);
+            this.RIGHT_SYSTEM_WAREHOUSE = ClassSystemRight.Authentication(systemRightString, ClassSystemRight.SYSTEM_WAREHOUSE);
 
             // 进货录入账套权限
             this.RIGHT_WAREHOUSEDS = rightWarehouseDS;
@@ -223,7 +223,6 @@ namespace MELNOZO.Entering
             userControlStaff.Enabled = state;
             comboBoxWarehouse.Enabled = state;
             userControlVendor.Enabled = state;
-            buttonManagementVendor.Enabled = state && RIGHT_SYSTEM_VENDOR;
 
             userControlMerchandise.Enabled = state;
             textBoxPrice.Enabled = state;
@@ -572,7 +571,7 @@ namespace MELNOZO.Entering
                     if (RIGHT_SYSTEM_BILL_DELETEOTHERBILL == true || staffInCode == ClassLocalSetting.LoginnedStaffID)
                     {
                         string BaseBillInnerID = dataGridViewEnterBillBase["单据内码", dataGridViewEnterBillBase.CurrentRow.Index].Value.ToString().Trim();
-                        if (this.CheckIsHavePayArrearageBill(BaseBillInnerID) == Convert.ToBoolean("true"))
+                        if (this.CheckIsHavePayArrearageBill(BaseBillInnerID))
                         {
                             MessageBox.Show(this, "该入库单有与之对应的供货商还款单，无法删除。", "拒绝访问", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;

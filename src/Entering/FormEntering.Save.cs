@@ -416,8 +416,8 @@ namespace MELNOZO.Entering
                     con.Open();
 
                     OleDbCommand com = con.CreateCommand();
-                    decimal balance = new decimal(0.0);
-                    decimal balanceMoney = new decimal(0.0);
+                    decimal balance = 0.0M;
+                    decimal balanceMoney = 0.0M;
                     string szMerchandiseID = tempDR["商品"].ToString();
                     string szCategory = ClassSystemSelect.GetMerchandiseTotalCategory(szMerchandiseID);
                     string szCostMode = ClassSystemSelect.GetMerchandiseCostMode(szMerchandiseID);
@@ -535,9 +535,9 @@ namespace MELNOZO.Entering
                         decimal otherInPrice = decimal.Parse(tempDR["单价"].ToString());
                         decimal otherInMoney = decimal.Parse(tempDR["金额"].ToString());
 
-                        decimal dNowMerchandiseCostPrice = new decimal(0.0);
-                        decimal dNowMerchandiseAllBalance = new decimal(0.0);
-                        decimal dNowAllBalanceMoney = new decimal(0.0);
+                        decimal dNowMerchandiseCostPrice = 0.0M;
+                        decimal dNowMerchandiseAllBalance = 0.0M;
+                        decimal dNowAllBalanceMoney = 0.0M;
 
                         dNowMerchandiseCostPrice = ClassSystemSelect.GetMerchandiseCostPrice(szDetailMerchandiseID);
                         ClassSystemSelect.GetOneMerchandiseAllWarehouseBalance(szDetailMerchandiseID, ref dNowMerchandiseAllBalance);

@@ -89,7 +89,7 @@ namespace MELNOZO.Entering
             decimal totalMoney = 0.0m;
             for (int i = 0; i < this.dataGridViewEnterBillBase.Rows.Count; i++)
             {
-                decimal money = new decimal(0);
+                decimal money = 0M;
                 if (null != this.dataGridViewEnterBillBase["总金额", i].Value)
                 {
                     decimal.TryParse(this.dataGridViewEnterBillBase["总金额", i].Value.ToString(), out money);
@@ -123,8 +123,8 @@ namespace MELNOZO.Entering
         /// </summary>
         private void RefreshDetailSummary()
         {
-            decimal totalAmount = new decimal(0.0);
-            decimal totalMoney = new decimal(0.0);
+            decimal totalAmount = 0.0M;
+            decimal totalMoney = 0.0M;
             for (int i = 0; i < this.dataGridViewEnterBillDetail.Rows.Count; i++)
             {
                 if (null != this.dataGridViewEnterBillDetail["数量", i].Value)
@@ -406,7 +406,7 @@ namespace MELNOZO.Entering
                         " or 入库单.备注 like @keyword) ", conn);
                     //设置参数信息
                     tempDataAdapter.SelectCommand.Parameters.Add("@UserID", OleDbType.Char);
-                    tempDataAdapter.SelectCommand.Parameters["@UserID"].Value = Convert.ToString(ClassLocalSetting.UserID) ?? "";
+                    tempDataAdapter.SelectCommand.Parameters["@UserID"].Value = ClassLocalSetting.UserID ?? "";
                     tempDataAdapter.SelectCommand.Parameters.Add("@keyword", OleDbType.Char);
                     tempDataAdapter.SelectCommand.Parameters["@keyword"].Value = keyword;
                     //开始查找
@@ -709,7 +709,7 @@ namespace MELNOZO.Entering
             string unchangedSelectString = "select * from 入库单 " +
                  " where 用户编号=@UserID and 有效='是' ";
             paraNameList.Add("@UserID");
-            paraValueList.Add(Convert.ToString(ClassLocalSetting.UserID) ?? "");
+            paraValueList.Add(ClassLocalSetting.UserID ?? "");
             paraType.Add(OleDbType.Char);
 
             string selectString = unchangedSelectString + " and 单据时间>=#" + this.dateTimePickerDateFrom_Search.Value.ToString("yyyy-MM-dd")
@@ -818,7 +818,7 @@ namespace MELNOZO.Entering
                 {
                     if (this.DataValid())
                     {
-                        if ((!this.SaveDetail()))
+                        if (!this.SaveDetail())
                         {
                             e.Cancel = true;
                             this.IsUserOperate = false;

@@ -22,8 +22,7 @@ namespace MELNOZO.Message
                 }
 
                 // set this value to width of border of grid
-                int gridBuffer = 16;
-                gridBuffer = 0;
+                int gridBuffer = 0;
 
                 // 3.create a collection to store the column proportions
                 int numCol = DG.TableStyles[0].GridColumnStyles.Count;
@@ -57,7 +56,7 @@ namespace MELNOZO.Message
 
                     // we want to know each column width as a proportion of the total
                     // this way as the table resixes each column will resize proportionately
-                    decimal colWidth = ((decimal)decimal.Parse(proportions[i].ToString())) / ((decimal)totalAvailableWidth);
+                    decimal colWidth = decimal.Parse(proportions[i].ToString()) / totalAvailableWidth;
 
                     // 10.store the proportions for each width
                     newproportions.Add(colWidth);
@@ -104,8 +103,7 @@ namespace MELNOZO.Message
                 if (!DGV.RowHeadersVisible)
                     headerWidth = 0;
                 int gridBuffer = 16;// for the vertical border of datagrid and left horizontal border of last column
-                int numCol;
-                numCol = DGV.ColumnCount;
+                int numCol = DGV.ColumnCount;
 
                 //Store Existing Widths to calculate proportions
                 System.Collections.ArrayList proportions = new System.Collections.ArrayList();
@@ -130,7 +128,7 @@ namespace MELNOZO.Message
                 //calculate the true available datagrid space less the scrollbar
                 int newtotalAvailableWidth = totalWidth - headerWidth - gridBuffer - 2;//2:app border to border:app window border on datagrid pane border
                 decimal growFactor = totalAvailableWidth == 0 ? 1 : (decimal)(newtotalAvailableWidth + 4) / totalAvailableWidth;//没有可见列时不调整
-                if (Math.Abs(growFactor - 1) > new decimal(.01))//resize columns only if the size changes by more than 1 %
+                if (Math.Abs(growFactor - 1) > 0.01M)//resize columns only if the size changes by more than 1 %
                 {
                     int newRunningWidthTotal = 0;
 

@@ -58,8 +58,6 @@ namespace MELNOZO.Message
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(FileName);
-                //获取根节点。
-                XmlNode rootNode = doc.SelectSingleNode("configuration");
                 //找到下面的节点
                 XmlNodeList xn = doc.SelectSingleNode("configuration").ChildNodes;
 
@@ -198,8 +196,6 @@ namespace MELNOZO.Message
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(FileName);
-                //获取根节点。
-                XmlNode rootNode = doc.SelectSingleNode("configuration");
                 //找到下面的节点
                 XmlNodeList xn = doc.SelectSingleNode("configuration").ChildNodes;
 

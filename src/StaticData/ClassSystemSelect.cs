@@ -56,7 +56,6 @@ namespace MELNOZO.StaticData
             try
             {
                 conn.Open();
-                DataSet tempDS = new DataSet();
                 OleDbCommand Cmd = new OleDbCommand("select sum(Detail.数量) from 入库单 as Base, 入库单详情 as Detail where Base.用户编号=? and Base.有效='是' and Base.店铺=?       and Base.用户编号=Detail.用户编号 and Base.单据内码=Detail.单据内码 and Detail.有效='是' and Detail.商品=?", conn);
                 Cmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 Cmd.Parameters.AddWithValue("@Warehouse", WarehouseInnerID ?? "");
@@ -102,7 +101,6 @@ namespace MELNOZO.StaticData
             try
             {
                 conn.Open();
-                DataSet merchandiseDS = new DataSet();
                 OleDbCommand merchandiseCmd = new OleDbCommand("select 总类别,成本,成本模式 from 商品 where 用户编号=? and 有效='是'       and 内码=?", conn);
                 merchandiseCmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 merchandiseCmd.Parameters.AddWithValue("@Merchandise", MerchandiseInnerID ?? "");
@@ -148,7 +146,6 @@ namespace MELNOZO.StaticData
             try
             {
                 conn.Open();
-                DataSet merchandiseDS = new DataSet();
                 OleDbCommand merchandiseCmd = new OleDbCommand("select 总类别 from 商品 where 用户编号=? and 有效='是'       and 内码=?", conn);
                 merchandiseCmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 merchandiseCmd.Parameters.AddWithValue("@Merchandise", MerchandiseInnerID ?? "");
@@ -187,7 +184,6 @@ namespace MELNOZO.StaticData
             try
             {
                 conn.Open();
-                DataSet merchandiseDS = new DataSet();
                 OleDbCommand merchandiseCmd = new OleDbCommand("select 成本模式 from 商品 where 用户编号=? and 有效='是'       and 内码=?", conn);
                 merchandiseCmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 merchandiseCmd.Parameters.AddWithValue("@Merchandise", MerchandiseInnerID ?? "");
@@ -226,7 +222,6 @@ namespace MELNOZO.StaticData
             try
             {
                 conn.Open();
-                DataSet merchandiseDS = new DataSet();
                 OleDbCommand merchandiseCmd = new OleDbCommand("select 总类别,成本,成本模式 from 商品 where 用户编号=? and 有效='是'       and 内码=?", conn);
                 merchandiseCmd.Parameters.AddWithValue("@UserID", ClassLocalSetting.UserID ?? "");
                 merchandiseCmd.Parameters.AddWithValue("@Merchandise", MerchandiseInnerID ?? "");
@@ -303,7 +298,7 @@ namespace MELNOZO.StaticData
                     {
                         MovingAmount = MovingAmount + Decimal.Parse(dataRow[i]["数量"].ToString());
                         MovingCost = MovingCost + Decimal.Parse(dataRow[i]["金额"].ToString());
-                        if (MovingAmount != Convert.ToDecimal(0))
+                        if (MovingAmount != 0)
                         {
                             MovingUnitPrice = MovingCost / MovingAmount;
                         }
@@ -391,7 +386,6 @@ namespace MELNOZO.StaticData
             try
             {
                 conn.Open();
-                DataSet tempDS = new DataSet();
                 String sql = " select sum(Detail.数量) as 出库数量,"
                         + "        sum(Detail.金额) as 出库金额,"
                         + "        sum(Detail.毛利润) as 毛利润"
@@ -453,7 +447,6 @@ namespace MELNOZO.StaticData
             try
             {
                 conn.Open();
-                DataSet tempDS = new DataSet();
                 String sql = " select sum(Detail.数量) as 入库数量,"
                         + "        sum(Detail.金额) as 入库金额"
                         + "        from 入库单 Base,入库单详情 Detail,店铺 Warehouse "
