@@ -358,7 +358,7 @@ namespace MELNOZO.Customer
 
         private void buttonAddNewCustomer_Click(object sender, EventArgs e)
         {
-            if (IsModifed)
+            if (IsModified)
             {
                 if (CustomerState == "新增客户")
                 {
@@ -428,7 +428,7 @@ namespace MELNOZO.Customer
             if (flag)
             {
                 CustomerState = "";
-                IsModifed = false;
+                IsModified = false;
                 EnableDetail(false);
                 EnableButton(true);
                 SelectRow(textCustomerID);

@@ -64,13 +64,13 @@ namespace MELNOZO.Customer
         /// </summary>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            if (IsModifed)
+            if (IsModified)
             {
                 if (CustomerState == "新增客户")
                 {
                     if (MessageBox.Show(this, "是否取消新增的客户？", "确认是否取消", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        IsModifed = false;
+                        IsModified = false;
                         CustomerState = "";
                         tabControlMain_SelectedIndexChanged(null, null);
                         tabControlMain.SelectedIndex = 0;
@@ -81,7 +81,7 @@ namespace MELNOZO.Customer
                     string temp = "[" + OldCustomerPhone + "]" + OldCustomerName;
                     if (MessageBox.Show(this, "是否取消对客户“" + temp + "”的修改？", "确认是否取消", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        IsModifed = false;
+                        IsModified = false;
                         CustomerState = "";
                         tabControlMain_SelectedIndexChanged(null, null);
                         tabControlMain.SelectedIndex = 0;
@@ -364,7 +364,7 @@ namespace MELNOZO.Customer
                     OldCustomerID = "";
                     OldCustomerName = "";
                     OldCustomerPhone = "";
-                    IsModifed = false;
+                    IsModified = false;
                 }
                 else if (CustomerState.Equals("编辑客户"))
                 {
@@ -436,7 +436,7 @@ namespace MELNOZO.Customer
         {
             if (textBoxPhone.Enabled)
             {
-                IsModifed = true;
+                IsModified = true;
             }
 
         }
@@ -463,7 +463,7 @@ namespace MELNOZO.Customer
         /// </summary>
         private void FormCustomer_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (IsModifed)
+            if (IsModified)
             {
                 string temp = OldCustomerName;
                 if (temp.Equals(""))

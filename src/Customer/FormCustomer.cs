@@ -13,7 +13,7 @@ namespace MELNOZO.Customer
     public partial class FormCustomer : Form
     {
         private bool SelectMode = false;
-        private bool IsModifed = false;  //用于记录【客户列表资料】中的单元格内容，是否发生过变化，通知其他功能窗口进行相应更改．
+        private bool IsModified = false;  //用于记录【客户列表资料】中的单元格内容，是否发生过变化，通知其他功能窗口进行相应更改．
         
         string CustomerState= "查看";  // "查看" "新建" "修改" "删除"
         

@@ -315,8 +315,8 @@ namespace MELNOZO.Delivering
                         EnableDetail(false);//查看模式
                         showBillInfo();
                     }
-                    this.IsModifed = false;
-                    this.IsModifedDetail = false;
+                    this.IsModified = false;
+                    this.IsModifiedDetail = false;
                 }
                 this.IsUserOperate = true;
             }
@@ -638,7 +638,7 @@ namespace MELNOZO.Delivering
 
         private void buttonBillNew2_Click(object sender, EventArgs e)
         {
-            if (this.IsModifed || this.IsModifedDetail)
+            if (this.IsModified || this.IsModifiedDetail)
             {
                 if (MessageBox.Show(this, "是否取消对当前单据的修改？", "确认是否取消", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -655,12 +655,12 @@ namespace MELNOZO.Delivering
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            if (this.IsModifed || this.IsModifedDetail)
+            if (this.IsModified || this.IsModifiedDetail)
             {
                 if (MessageBox.Show(this, "是否取消对当前单据的修改？", "确认是否取消", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    this.IsModifed = false;
-                    this.IsModifedDetail = false;
+                    this.IsModified = false;
+                    this.IsModifiedDetail = false;
                     this.BillState = "";
                     tabControlMain_SelectedIndexChanged(null, null);
                     tabControlMain.SelectedIndex = 0;

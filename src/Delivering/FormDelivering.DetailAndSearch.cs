@@ -25,7 +25,7 @@ namespace MELNOZO.Delivering
                 {
                     if (AddDetailToList())
                     {
-                        IsModifedDetail = true;
+                        IsModifiedDetail = true;
                         userControlMerchandise.MerchandiseName = "";
                         userControlMerchandise.MerchandiseInnerID = "";
                         textBoxPrice.Text = "";
@@ -69,7 +69,7 @@ namespace MELNOZO.Delivering
                         ds.Tables[0].Rows[index]["金额"]
                             = decimal.Parse(textBoxPrice.Text.Trim()) * decimal.Parse(textBoxAmount.Text.Trim());
                         RefreshDetailSummary();
-                        IsModifedDetail = true;
+                        IsModifiedDetail = true;
                         userControlMerchandise.MerchandiseName = "";
                         userControlMerchandise.MerchandiseInnerID = "";
                         textBoxPrice.Text = "";
@@ -231,7 +231,7 @@ namespace MELNOZO.Delivering
             {
                 if (IsUserOperate)
                 {
-                    IsModifed = true;
+                    IsModified = true;
                 }
             }
         }

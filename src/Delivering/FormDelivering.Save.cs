@@ -310,8 +310,8 @@ namespace MELNOZO.Delivering
             {
                 BillState = "";
 
-                IsModifed = false;
-                IsModifedDetail = false;
+                IsModified = false;
+                IsModifiedDetail = false;
 
                 EnableDetail(false);
                 EnableButton(true);
@@ -490,7 +490,7 @@ namespace MELNOZO.Delivering
                     tempDR[0]["客户端标识"] = StaticData.ClassLocalSetting.LocalMachineID;
 
                     bool detailOK = true;//明细未全部保存时不报告成功
-                    if (this.IsModifedDetail == true && this.dataGridViewOutBillDetail.Rows.Count > 0)
+                    if (this.IsModifiedDetail == true && this.dataGridViewOutBillDetail.Rows.Count > 0)
                     {
                         DataSet dataGridViewDS = (DataSet)this.dataGridViewOutBillDetail.DataSource;
                         for (int j = 0; j < dataGridViewDS.Tables[0].Rows.Count; j++)

@@ -15,8 +15,8 @@ namespace MELNOZO.Delivering
     public partial class FormDelivering : Form
     {
         //窗口是否修改了的标志
-        private bool IsModifed = false;
-        private bool IsModifedDetail = false;
+        private bool IsModified = false;
+        private bool IsModifiedDetail = false;
 
         private string BillState = "";//单据状态
         private bool IsUserOperate = true;//判断是用户编辑还是程序自动更新

@@ -500,7 +500,7 @@ namespace MELNOZO.Entering
         private void buttonBillNew2_Click(object sender, EventArgs e)
         {
             bool goOn = true;
-            if (IsModifed || IsModifedDetail)
+            if (IsModified || IsModifiedDetail)
             {
                 if (MessageBox.Show(this, "是否取消对当前单据的修改？", "确认是否取消", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
@@ -517,7 +517,7 @@ namespace MELNOZO.Entering
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             bool goOn = true;
-            if (IsModifed || IsModifedDetail)
+            if (IsModified || IsModifiedDetail)
             {
                 if (MessageBox.Show(this, "是否取消对当前单据的修改？", "确认是否取消", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
@@ -526,8 +526,8 @@ namespace MELNOZO.Entering
             }
             if (goOn)
             {
-                IsModifed = false;
-                IsModifedDetail = false;
+                IsModified = false;
+                IsModifiedDetail = false;
                 BillState = "";
                 tabControlMain_SelectedIndexChanged(null, null);
                 tabControlMain.SelectedIndex = 0;
@@ -688,8 +688,8 @@ namespace MELNOZO.Entering
             if (isSaved)
             {
                 BillState = "";
-                IsModifed = false;
-                IsModifedDetail = false;
+                IsModified = false;
+                IsModifiedDetail = false;
                 EnableDetail(false);
                 EnableButton(true);
                 SelectRow(BillInnerID);

@@ -307,7 +307,7 @@ namespace MELNOZO.Entering
                     #endregion
                     //更新详情到数据库，明细未全部保存时不报告成功
                     bool detailOK = true;
-                    if (IsModifedDetail && dataGridViewEnterBillDetail.Rows.Count > 0)
+                    if (IsModifiedDetail && dataGridViewEnterBillDetail.Rows.Count > 0)
                     {
                         DataSet ds = (DataSet)dataGridViewEnterBillDetail.DataSource;
                         for (int k = 0; k < ds.Tables[0].Rows.Count; k++)
@@ -616,7 +616,7 @@ namespace MELNOZO.Entering
                 {
                     if (AddDetailToList())
                     {
-                        IsModifedDetail = true;
+                        IsModifiedDetail = true;
                         userControlMerchandise.MerchandiseName = "";
                         userControlMerchandise.MerchandiseInnerID = "";
                         textBoxPrice.Text = "";
@@ -640,7 +640,7 @@ namespace MELNOZO.Entering
 
                     RefreshDetailSummary();
                    
-                    IsModifedDetail = true;
+                    IsModifiedDetail = true;
                     userControlMerchandise.MerchandiseName = "";
                     userControlMerchandise.MerchandiseInnerID = "";
                     textBoxPrice.Text = "";
@@ -780,7 +780,7 @@ namespace MELNOZO.Entering
         {
             if (comboBoxEnterBillCategory.Enabled && IsUserOperate)
             {
-                IsModifed = true;
+                IsModified = true;
             }
         } 
         #endregion

@@ -15,8 +15,8 @@ namespace MELNOZO.Entering
     public partial class FormEntering : Form
     {
         //窗口是否修改了的标志
-        private bool IsModifed = false;
-        private bool IsModifedDetail = false;
+        private bool IsModified = false;
+        private bool IsModifiedDetail = false;
 
         private bool RIGHT_SYSTEM_BILL_EDITBILLDATE = false;//判断操作员是否拥有修改单据日期的权限
         private bool RIGHT_SYSTEM_BILL_VIEWOTHERBILL = false;//判断操作员是否拥有查看他人所有单据的权限

@@ -805,7 +805,7 @@ namespace MELNOZO.Entering
         /// </summary>
         private void FormEntering_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this.IsModifed)
+            if (this.IsModified)
             {
                 string tempBillID = this.BillInnerID;
                 if (tempBillID.Equals(""))
