@@ -100,7 +100,7 @@ namespace MELNOZO.SystemManager
                     cmd.Parameters.AddWithValue("@数据编号", ClassCommon.NewDataID());
                     cmd.Parameters.Add("@更新时间", OleDbType.Date).Value = DateTime.Now;
                     cmd.Parameters.AddWithValue("@客户端标识", ClassLocalSetting.LocalMachineID);
-                    cmd.Parameters.AddWithValue("@入库单内码", BillIncode);
+                    cmd.Parameters.AddWithValue("@单据内码", BillIncode);
                     cmd.Parameters.Add("@单据时间", OleDbType.Date).Value = DateTime.Now;
                     cmd.Parameters.Add("@金额", OleDbType.Decimal).Value = decimal.Parse(money);
                     cmd.Parameters.AddWithValue("@操作员", ClassLocalSetting.LoginnedStaffID);
